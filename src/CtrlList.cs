@@ -1,0 +1,2 @@
+namespace PELDEBEX.Client.Main.Preference
+{}
