@@ -117,11 +117,8 @@ namespace PELDEBEX.Client.Main.Preference
             distanceunits.Add(LanguageService.GetString(PreferenceMapLanguage.IDS_KILOMETERS));
             this.cbDistanceUnits.Properties.Items.AddRange(distanceunits);
 
-            // The saved unit is matched by comparing localized display text: the item at index 0
-            // (miles) is checked against the string looked up under the key IDS_DISTANCEUNIT + ":"
-            // + the saved unit name. Any saved unit whose text does not equal the miles entry,
-            // including a missing translation, selects index 1 (kilometres).
-            if (this.cbDistanceUnits.Properties.Items[0].ToString() == LanguageService.GetString(PreferenceMapLanguage.IDS_DISTANCEUNIT + @":" + PELDEBEX.Client.Config.Map.DistanceUnit.ToString()))
+            // A saved unit of miles selects index 0; any other selects index 1 (kilometres).
+            if (PELDEBEX.Client.Config.Map.DistanceUnit == PELDEBEX.Client.Config.Map.DistanceUnits.miles)
             {
                 this.cbDistanceUnits.SelectedIndex = 0;
                 

@@ -1,0 +1,26 @@
+namespace PELDEBEX.Client.Config
+{
+	/// <summary>
+	/// How many days of each kind of activity log the client keeps.
+	/// </summary>
+	public class ActivityLog : ConfigBase<ActivityLog>
+	{
+		public static int CalendarDaysToKeep
+		{
+			get { return InstanceOf().Get(nameof(CalendarDaysToKeep), 0); }
+			set { InstanceOf().Set(nameof(CalendarDaysToKeep), value); }
+		}
+
+		public static int EmailDaysToKeep
+		{
+			get { return InstanceOf().Get(nameof(EmailDaysToKeep), 0); }
+			set { InstanceOf().Set(nameof(EmailDaysToKeep), value); }
+		}
+
+		public static int ScanDaysToKeep
+		{
+			get { return InstanceOf().Get(nameof(ScanDaysToKeep), 0); }
+			set { InstanceOf().Set(nameof(ScanDaysToKeep), value); }
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using PELDEBEX.ServerCluster.License;
+
+namespace PELDEBEX.Client.Global
+{
+	/// <summary>
+	/// The state the whole client shares.
+	/// </summary>
+	public static class Global
+	{
+		/// <summary>Whether the licence allows a feature; the licence server decides.</summary>
+		public static bool IsEnabled(ClientFeatureType feature)
+		{
+			return LicenseServer.IsFeatureEnabled(feature);
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace PELDEBEX.Client.Main.Preference
+{
+	public partial class BasePreference
+	{
+		/// <summary>String ids of the document page.</summary>
+		protected const string CST_LABLE_PROMPT_CHECKOUT = "CST_LABLE_PROMPT_CHECKOUT";
+
+		protected const string CST_LABEL_PROMPT_CHECKOUT_INFO = "CST_LABEL_PROMPT_CHECKOUT_INFO";
+
+		/// <summary>
+		/// Fills the page with m_isLoading set, and from then on a change to any of its editors
+		/// (the hidden ones that pages set to say "changed" among them) marks the page modified.
+		/// </summary>
+		private void BasePreference_Load(object sender, EventArgs e)
+		{
+			WatchEditors(this);
+			m_isLoading = true;
+			try
+			{
+				LoadControls();
+			}
+			finally
+			{
+				m_isLoading = false;
+			}
+		}
+
+		private void WatchEditors(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				var edit = control as BaseEdit;
+				if (edit != null)
+				{
+					edit.EditValueChanged += Control_Modified;
+				}
+				WatchEditors(control);
+			}
+		}
+	}
+}

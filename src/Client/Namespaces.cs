@@ -1,0 +1,9 @@
+// Namespaces that the files import and that hold nothing they use.
+namespace PELDEBEX.Client.Config.ClientConfig { }
+namespace PELDEBEX.Client.Library.ClientUtils { }
+namespace PELDEBEX.Client.Library.FormLibrary.Config.Objects { }
+namespace PELDEBEX.Client.Library.FormLibrary.DataEdit { }
+namespace PELDEBEX.Client.Framework.Security { }
+namespace PELDEBEX.Client.Framework.Extensions { }
+namespace PELDEBEX.Client.Main.CreateEntity { }
+namespace PELDEBEX.Client.Framework.Preference { }

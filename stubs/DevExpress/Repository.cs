@@ -1,0 +1,230 @@
+// Stand-in for the DevExpress repository items (DevExpress.XtraEditors.Repository): the settings of
+// an editor. An editor listens to Changed and applies them to the WinForms control it hosts.
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+	public class RepositoryItem : Component, ISupportInitialize
+	{
+		private bool m_readOnly;
+
+		public event EventHandler Changed;
+
+		public bool ReadOnly
+		{
+			get { return m_readOnly; }
+			set { m_readOnly = value; OnChanged(); }
+		}
+
+		public bool AutoHeight { get; set; } = true;
+
+		public string Name { get; set; }
+
+		public object Tag { get; set; }
+
+		public BorderStyles BorderStyle { get; set; }
+
+		protected void OnChanged()
+		{
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+			OnChanged();
+		}
+	}
+
+	public class RepositoryItemTextEdit : RepositoryItem
+	{
+		private int m_maxLength;
+		private char m_passwordChar;
+		private bool m_useSystemPasswordChar;
+
+		public int MaxLength
+		{
+			get { return m_maxLength; }
+			set { m_maxLength = value; OnChanged(); }
+		}
+
+		public char PasswordChar
+		{
+			get { return m_passwordChar; }
+			set { m_passwordChar = value; OnChanged(); }
+		}
+
+		public bool UseSystemPasswordChar
+		{
+			get { return m_useSystemPasswordChar; }
+			set { m_useSystemPasswordChar = value; OnChanged(); }
+		}
+
+		public MaskProperties Mask { get; } = new MaskProperties();
+	}
+
+	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+	{
+		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+		public TextEditStyles TextEditStyle { get; set; }
+	}
+
+	public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+	{
+		private bool m_isFloatValue = true;
+		private decimal m_increment = 1m;
+
+		public bool IsFloatValue
+		{
+			get { return m_isFloatValue; }
+			set { m_isFloatValue = value; OnChanged(); }
+		}
+
+		public decimal Increment
+		{
+			get { return m_increment; }
+			set { m_increment = value; OnChanged(); }
+		}
+
+		public decimal MinValue { get; set; }
+
+		public decimal MaxValue { get; set; }
+	}
+
+	public class RepositoryItemComboBox : RepositoryItemButtonEdit
+	{
+		private TextEditStyles m_textEditStyle;
+
+		public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+
+		public new TextEditStyles TextEditStyle
+		{
+			get { return m_textEditStyle; }
+			set { m_textEditStyle = value; OnChanged(); }
+		}
+	}
+
+	public class RepositoryItemCheckEdit : RepositoryItem
+	{
+		private string m_caption = string.Empty;
+
+		public string Caption
+		{
+			get { return m_caption; }
+			set { m_caption = value ?? string.Empty; OnChanged(); }
+		}
+	}
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+	public enum ButtonPredefines { Combo, Ellipsis, Glyph, Plus, Minus, Delete, OK, Close, SpinUp, SpinDown }
+
+	public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+	public class ChangingEventArgs : CancelEventArgs
+	{
+		public ChangingEventArgs(object oldValue, object newValue)
+		{
+			OldValue = oldValue;
+			NewValue = newValue;
+		}
+
+		public object OldValue { get; }
+
+		public object NewValue { get; set; }
+	}
+
+	public class EditorButton
+	{
+		public EditorButton()
+		{
+		}
+
+		public EditorButton(ButtonPredefines kind)
+		{
+			Kind = kind;
+		}
+
+		public ButtonPredefines Kind { get; set; }
+
+		public string Caption { get; set; }
+
+		public bool Visible { get; set; } = true;
+	}
+
+	public class EditorButtonCollection : Collection<EditorButton>
+	{
+		public void AddRange(EditorButton[] buttons)
+		{
+			foreach (EditorButton button in buttons)
+			{
+				Add(button);
+			}
+		}
+	}
+
+	/// <summary>The items of a combo box; Changed tells the editor to show them again.</summary>
+	public class ComboBoxItemCollection : Collection<object>
+	{
+		public event EventHandler Changed;
+
+		public void AddRange(ICollection items)
+		{
+			foreach (object item in items)
+			{
+				Items.Add(item);
+			}
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		protected override void InsertItem(int index, object item)
+		{
+			base.InsertItem(index, item);
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		protected override void RemoveItem(int index)
+		{
+			base.RemoveItem(index);
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		protected override void SetItem(int index, object item)
+		{
+			base.SetItem(index, item);
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		protected override void ClearItems()
+		{
+			base.ClearItems();
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+	}
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+	public enum MaskType { None, Numeric, RegEx, Simple, Regular, DateTime }
+
+	public class MaskProperties
+	{
+		public string EditMask { get; set; }
+
+		public MaskType MaskType { get; set; }
+
+		public bool UseMaskAsDisplayFormat { get; set; }
+	}
+}
