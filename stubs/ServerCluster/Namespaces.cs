@@ -1,6 +1,5 @@
 // Stand-in for the server: namespaces that the client imports and that hold nothing it uses.
 // A namespace of another assembly exists only through a type in it, hence the empty markers.
-namespace PELDEBEX.ServerCluster.Security { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Security.Common { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Data { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Common { internal static class NamespaceMarker { } }

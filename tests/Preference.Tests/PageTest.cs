@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Main.Preference;
 using Xunit;
 
@@ -10,7 +11,7 @@ using Xunit;
 namespace Preference.Tests
 {
 	/// <summary>
-	/// Gives each test its own data folder and opens pages in a window, as the dialog does.
+	/// Gives each test its own data folder, signed in as admin, and opens pages in a window, as the dialog does.
 	/// </summary>
 	public abstract class PageTest : IDisposable
 	{
@@ -22,6 +23,8 @@ namespace Preference.Tests
 		{
 			Directory.CreateDirectory(m_dataFolder);
 			Environment.SetEnvironmentVariable("PELDEBEX_DATA", m_dataFolder);
+			ServerProvider.Connect();
+			ServerProvider.SignIn("admin");
 		}
 
 		protected string DataFolder

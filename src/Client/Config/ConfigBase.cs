@@ -20,18 +20,9 @@ namespace PELDEBEX.Client.Config
 
 		private string m_file;
 
-		public static string DataFolder
-		{
-			get
-			{
-				string folder = Environment.GetEnvironmentVariable("PELDEBEX_DATA");
-				return string.IsNullOrEmpty(folder) ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PELDEBEX") : folder;
-			}
-		}
-
 		private static string FilePath
 		{
-			get { return Path.Combine(DataFolder, typeof(T).Name + ".xml"); }
+			get { return Path.Combine(Config.DataFolder.Path, typeof(T).Name + ".xml"); }
 		}
 
 		public static T InstanceOf()

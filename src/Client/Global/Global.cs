@@ -1,3 +1,4 @@
+using System;
 using PELDEBEX.ServerCluster.License;
 
 namespace PELDEBEX.Client.Global
@@ -7,6 +8,9 @@ namespace PELDEBEX.Client.Global
 	/// </summary>
 	public static class Global
 	{
+		/// <summary>The id of the signed-in user.</summary>
+		public static Guid LoginUserId { get; set; }
+
 		/// <summary>Whether the licence allows a feature; the licence server decides.</summary>
 		public static bool IsEnabled(ClientFeatureType feature)
 		{

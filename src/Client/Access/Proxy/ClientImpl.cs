@@ -1,0 +1,17 @@
+using PELDEBEX.ServerCluster.Server;
+
+namespace PELDEBEX.Client.Access.Proxy
+{
+	/// <summary>
+	/// The client side of the server: hands each call to the server's services.
+	/// </summary>
+	internal class ClientImpl : IClientImpl
+	{
+		private readonly ServerHost m_host;
+
+		public ClientImpl(ServerHost host)
+		{
+			m_host = host;
+		}
+	}
+}

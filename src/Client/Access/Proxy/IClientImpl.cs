@@ -1,0 +1,9 @@
+namespace PELDEBEX.Client.Access.Proxy
+{
+	/// <summary>
+	/// The services of the server, as the client sees them.
+	/// </summary>
+	public interface IClientImpl
+	{
+	}
+}
