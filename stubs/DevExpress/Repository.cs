@@ -15,6 +15,9 @@ namespace DevExpress.XtraEditors.Repository
 
 		public event EventHandler Changed;
 
+		/// <summary>Raised when the value of an in-place editor made from this item changes.</summary>
+		public event EventHandler EditValueChanged;
+
 		public bool ReadOnly
 		{
 			get { return m_readOnly; }
@@ -32,6 +35,11 @@ namespace DevExpress.XtraEditors.Repository
 		protected void OnChanged()
 		{
 			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		public void RaiseEditValueChanged(object editor)
+		{
+			EditValueChanged?.Invoke(editor, EventArgs.Empty);
 		}
 
 		public void BeginInit()
