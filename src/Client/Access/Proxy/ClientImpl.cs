@@ -13,5 +13,15 @@ namespace PELDEBEX.Client.Access.Proxy
 		{
 			m_host = host;
 		}
+
+		public PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB
+		{
+			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldDB(m_host.Store); }
+		}
+
+		public PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB
+		{
+			get { return new PELDEBEX.ServerCluster.Document.DocumentTypeDB(m_host.Store); }
+		}
 	}
 }

@@ -5,5 +5,8 @@ namespace PELDEBEX.Client.Access.Proxy
 	/// </summary>
 	public interface IClientImpl
 	{
+		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
+
+		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }
 	}
 }
