@@ -17,7 +17,7 @@ namespace Preference.Tests
 
 		public DocumentPageTests()
 		{
-			PELDEBEXMessageBox.Handler = (text, caption, buttons, icon) => { m_messages.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
+			PELDEBEXMessageBox.Answer = (text, caption, buttons) => { m_messages.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
 		}
 
 		/// <summary>Clicks Add and types a name in the new row's editor.</summary>

@@ -42,12 +42,12 @@ namespace PELDEBEX.ServerCluster.Common
 
 		public IList<MSWordField> LoadAll()
 		{
-			return m_store.Table<MSWordField>().Select(Records.Copy).ToList();
+			return m_store.Table<MSWordField>().Select(RecordCopies.Copy).ToList();
 		}
 
 		public Guid Insert(MSWordField field)
 		{
-			MSWordField record = Records.Copy(field);
+			MSWordField record = RecordCopies.Copy(field);
 			record.Id = Guid.NewGuid();
 			m_store.Table<MSWordField>().Add(record);
 			m_store.Save();
@@ -60,7 +60,7 @@ namespace PELDEBEX.ServerCluster.Common
 			int index = table.FindIndex(f => f.Id == field.Id);
 			if (index >= 0)
 			{
-				table[index] = Records.Copy(field);
+				table[index] = RecordCopies.Copy(field);
 				m_store.Save();
 			}
 		}

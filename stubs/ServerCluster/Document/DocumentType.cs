@@ -24,13 +24,13 @@ namespace PELDEBEX.ServerCluster.Document
 
 		public IList<DocumentType> ReadAll()
 		{
-			return m_store.Table<DocumentType>().Select(Records.Copy).ToList();
+			return m_store.Table<DocumentType>().Select(RecordCopies.Copy).ToList();
 		}
 
 		/// <summary>Stores a new type under a new id, which it returns.</summary>
 		public Guid Insert(DocumentType type)
 		{
-			DocumentType record = Records.Copy(type);
+			DocumentType record = RecordCopies.Copy(type);
 			record.Id = Guid.NewGuid();
 			m_store.Table<DocumentType>().Add(record);
 			m_store.Save();
@@ -43,7 +43,7 @@ namespace PELDEBEX.ServerCluster.Document
 			int index = table.FindIndex(t => t.Id == type.Id);
 			if (index >= 0)
 			{
-				table[index] = Records.Copy(type);
+				table[index] = RecordCopies.Copy(type);
 				m_store.Save();
 			}
 		}

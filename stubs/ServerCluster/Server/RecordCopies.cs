@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 
 namespace PELDEBEX.ServerCluster.Server
 {
-	public static class Records
+	public static class RecordCopies
 	{
 		public static T Copy<T>(T record)
 		{
