@@ -15,6 +15,9 @@ namespace DevExpress.XtraEditors.Repository
 
 		public event EventHandler Changed;
 
+		/// <summary>Raised when the value of an in-place editor made from this item changes.</summary>
+		public event EventHandler EditValueChanged;
+
 		public bool ReadOnly
 		{
 			get { return m_readOnly; }
@@ -34,6 +37,11 @@ namespace DevExpress.XtraEditors.Repository
 			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
+		public void RaiseEditValueChanged(object editor)
+		{
+			EditValueChanged?.Invoke(editor, EventArgs.Empty);
+		}
+
 		public void BeginInit()
 		{
 		}
@@ -41,6 +49,15 @@ namespace DevExpress.XtraEditors.Repository
 		public void EndInit()
 		{
 			OnChanged();
+		}
+
+		/// <summary>Raised when the editor of a grid cell made from this item is clicked.</summary>
+		public event EventHandler Click;
+
+		/// <summary>Raises Click; the grid calls it when the cell's editor is clicked.</summary>
+		public void RaiseClick()
+		{
+			Click?.Invoke(this, EventArgs.Empty);
 		}
 	}
 
@@ -162,6 +179,10 @@ namespace DevExpress.XtraEditors.Controls
 		public string Caption { get; set; }
 
 		public bool Visible { get; set; } = true;
+
+		public System.Drawing.Image Image { get; set; }
+
+		public string ToolTip { get; set; }
 	}
 
 	public class EditorButtonCollection : Collection<EditorButton>
