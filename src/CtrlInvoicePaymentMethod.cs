@@ -17,11 +17,8 @@ using PELDEBEX.Client.Access.Cache;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Global.Types;
 using PELDEBEX.Client.Language;
-using PELDEBEX.Client.Calendar.Item;
 using PELDEBEX.Library.ClientLibrary;
 using PELDEBEX.Library.FormLibrary;
-using PELDEBEX.Client.Permission.Action.Security;
-using PELDEBEX.Client.Permission.Action.Administer;
 using PELDEBEX.ServerCluster.Permission.Action.Security;
 using PELDEBEX.Client.Framework.Workspace;
 

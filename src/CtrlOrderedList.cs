@@ -330,7 +330,7 @@ namespace PELDEBEX.Client.Main.Preference
             // gridColumn7
             // 
             gridColumn7.Caption = "Source";
-            gridColumn7.FieldName = "Source";
+            gridColumn7.FieldName = "OrderIndex";
             gridColumn7.Name = "m_colSource";
             // 
             // m_cmdMoveDown

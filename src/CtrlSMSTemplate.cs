@@ -8,9 +8,6 @@ using PELDEBEX.ServerCluster.Module;
 
 using PELDEBEX.Client.Icon;
 using PELDEBEX.Client.Access.Proxy;
-using PELDEBEX.Client.Main.Preference.Language;
-using PELDEBEX.Client.Control.Basic;
-using PELDEBEX.Client.Control.Core;
 
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Library.ClientLibrary;

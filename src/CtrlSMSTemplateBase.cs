@@ -6,10 +6,8 @@ using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Module.Utility;
 
 using PELDEBEX.Client.Icon;
-using PELDEBEX.Client.Entity.Action;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Library.FormLibrary.Utility;
-using PELDEBEX.Client.Control.Core;
 using PELDEBEX.Client.Library.ClientLibrary;
 
 using PELDEBEX.Client.Language;

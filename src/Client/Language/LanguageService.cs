@@ -40,6 +40,24 @@ namespace PELDEBEX.Client.Language
 			return s_texts.TryGetValue(key, out text) ? text : key;
 		}
 
+		/// <summary>The text of a key, formatted with the arguments.</summary>
+		public static string GetString(string key, params object[] args)
+		{
+			return string.Format(GetString(key), args);
+		}
+
+		/// <summary>The text of a key of a section.</summary>
+		public static string GetString(LanguageSection section, string key)
+		{
+			return GetString(section + "." + key);
+		}
+
+		/// <summary>The name of the product, as the language gives it.</summary>
+		public static string ProductName
+		{
+			get { return GetString(nameof(ProductName)); }
+		}
+
 		private static Dictionary<string, string> ReadLanguage(string language)
 		{
 			var texts = new Dictionary<string, string>();

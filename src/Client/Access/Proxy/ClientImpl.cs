@@ -1,3 +1,6 @@
+using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Permission;
+using PELDEBEX.ServerCluster.Property;
 using PELDEBEX.ServerCluster.Server;
 
 namespace PELDEBEX.Client.Access.Proxy
@@ -13,5 +16,24 @@ namespace PELDEBEX.Client.Access.Proxy
 		{
 			m_host = host;
 		}
+
+		public TaskTypeService TaskTypeDB => new TaskTypeService(m_host.Store);
+		public TaskStatusService TaskStatusDB => new TaskStatusService(m_host.Store);
+		public TaskPriorityService TaskPriorityDB => new TaskPriorityService(m_host.Store);
+		public NoteTypeService NoteTypeDB => new NoteTypeService(m_host.Store);
+		public OpportunityTypeService OpportunityTypeDB => new OpportunityTypeService(m_host.Store);
+		public OpportunityStageService OpportunityStageDB => new OpportunityStageService(m_host.Store);
+		public ProjectTypeService ProjectTypeDB => new ProjectTypeService(m_host.Store);
+		public TicketCategoryService TicketCategoryDB => new TicketCategoryService(m_host.Store);
+		public TicketStatusService TicketStatusDB => new TicketStatusService(m_host.Store);
+		public PhoneStageService PhoneStageDB => new PhoneStageService(m_host.Store);
+		public InvoiceTermService InvoiceTermDB => new InvoiceTermService(m_host.Store);
+		public InvoicePaymentMethodService InvoicePaymentMethodDB => new InvoicePaymentMethodService(m_host.Store);
+		public ListService<InvoiceDiscount> InvoiceDiscountDB => new ListService<InvoiceDiscount>(m_host.Store);
+		public ListService<InvoiceProduct> InvoiceProductDB => new ListService<InvoiceProduct>(m_host.Store);
+		public ListService<Currency> CurrencyDB => new ListService<Currency>(m_host.Store);
+		public ListService<Tax> TaxDB => new ListService<Tax>(m_host.Store);
+		public ListService<MessageTemplate> SMSTemplateDB => new ListService<MessageTemplate>(m_host.Store);
+		public ListService<UserGroup> UserGroupDB => new ListService<UserGroup>(m_host.Store);
 	}
 }

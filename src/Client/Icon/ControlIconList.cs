@@ -1,0 +1,62 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PELDEBEX.Client.Icon
+{
+	/// <summary>
+	/// The program's icons. The images are not part of the sources: every icon is a blank 16x16 placeholder.
+	/// </summary>
+	public static class ControlIconList
+	{
+		public const int Edit = 0;
+		public const int SMS = 1;
+
+		/// <summary>The number of project type icons (numbered from 1).</summary>
+		public const int ProjectTypeIconCount = 8;
+
+		private const int NamedIconCount = 2;
+		private const int TaskStatusIconCount = 6;
+		private const int TaskPriorityIconCount = 5;
+
+		private static ImageList m_imageList;
+		private static ImageList m_taskStatusIcons;
+		private static ImageList m_taskPriorityIcons;
+
+		/// <summary>The named icons, then the project type icons.</summary>
+		public static ImageList ImageList
+		{
+			get { return m_imageList ?? (m_imageList = Blank(NamedIconCount + ProjectTypeIconCount)); }
+		}
+
+		public static ImageList TaskStatusIcons
+		{
+			get { return m_taskStatusIcons ?? (m_taskStatusIcons = Blank(TaskStatusIconCount)); }
+		}
+
+		public static ImageList TaskPriorityIcons
+		{
+			get { return m_taskPriorityIcons ?? (m_taskPriorityIcons = Blank(TaskPriorityIconCount)); }
+		}
+
+		/// <summary>The place in ImageList of project type icon number (1-based), large or small.</summary>
+		public static int GetProjectTypeIconIndex(int number, bool large)
+		{
+			return NamedIconCount + number - 1;
+		}
+
+		public static System.Drawing.Icon ToIcon(Image image)
+		{
+			return System.Drawing.Icon.FromHandle(((Bitmap)image).GetHicon());
+		}
+
+		private static ImageList Blank(int count)
+		{
+			var list = new ImageList { ImageSize = new Size(16, 16) };
+			for (int i = 0; i < count; i++)
+			{
+				list.Images.Add(new Bitmap(16, 16));
+			}
+			return list;
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System.Drawing;
+
+namespace PELDEBEX.Client.Main.Preference.Properties
+{
+	/// <summary>
+	/// The program's images. They are not part of the sources: each is a blank 16x16 placeholder.
+	/// </summary>
+	internal static class Resources
+	{
+		internal static Bitmap add_16x16
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap remove_16x16
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap up2_16x16
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap down_16x16
+		{
+			get { return new Bitmap(16, 16); }
+		}
+	}
+}

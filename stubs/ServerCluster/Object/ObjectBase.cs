@@ -1,0 +1,27 @@
+// Stand-in for the server's base of named, ordered records (PELDEBEX.ServerCluster.Object).
+using System;
+
+namespace PELDEBEX.ServerCluster.Object
+{
+	public abstract class ObjectBase : IObjectBase, IName, IOrderIndex
+	{
+		public Guid Id { get; set; } = Guid.NewGuid();
+
+		public string Name { get; set; }
+
+		public int OrderIndex { get; set; }
+
+		public DateTime Timestamp { get; set; }
+
+		public bool IsSameObject(object other)
+		{
+			return other is IObjectBase record && record.Id == Id;
+		}
+	}
+
+	/// <summary>A record of a list in which one item is the default.</summary>
+	public abstract class DefaultObjectBase : ObjectBase, IDefault
+	{
+		public bool IsDefault { get; set; }
+	}
+}

@@ -1,0 +1,104 @@
+// Stand-in for the server's list services (the …DB services of the client): each keeps one table of
+// the DataStore, hands out copies of its records and stores the changes it is sent.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using PELDEBEX.ServerCluster.Object;
+
+namespace PELDEBEX.ServerCluster.Server
+{
+	public class ListService<T> where T : class, IObjectBase, IOrderIndex
+	{
+		private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(T));
+
+		public ListService(DataStore store)
+		{
+			Store = store;
+		}
+
+		protected DataStore Store { get; }
+
+		private List<T> Table
+		{
+			get { return Store.Table<T>(); }
+		}
+
+		/// <summary>Copies of the stored records, in their order.</summary>
+		public List<T> LoadAll()
+		{
+			return Table.OrderBy(item => item.OrderIndex).Select(Copy).ToList();
+		}
+
+		/// <summary>Applies the bag's deletions, changes and additions; returns the new state.</summary>
+		public UpdateBag<T> Update(UpdateBag<T> bag)
+		{
+			foreach (T item in bag.DeleteList)
+			{
+				Table.RemoveAll(stored => stored.Id == item.Id);
+			}
+			foreach (T item in bag.UpdateList.Concat(bag.AddList))
+			{
+				Put(item);
+			}
+			Store.Save();
+			return new UpdateBag<T>(LoadAll());
+		}
+
+		/// <summary>Stores a changed record.</summary>
+		public void Update(T item)
+		{
+			Put(item);
+			Store.Save();
+		}
+
+		/// <summary>Stores a new record.</summary>
+		public void Save(T item)
+		{
+			Put(item);
+			Store.Save();
+		}
+
+		public void Delete(Guid id)
+		{
+			Table.RemoveAll(stored => stored.Id == id);
+			Store.Save();
+		}
+
+		/// <summary>Whether a stored record refers to the item.</summary>
+		public bool IsUsed(Guid id)
+		{
+			return IsReferred(id);
+		}
+
+		/// <summary>Overridden by the lists whose items other records refer to.</summary>
+		protected virtual bool IsReferred(Guid id)
+		{
+			return false;
+		}
+
+		private void Put(T item)
+		{
+			int index = Table.FindIndex(stored => stored.Id == item.Id);
+			if (index >= 0)
+			{
+				Table[index] = Copy(item);
+			}
+			else
+			{
+				Table.Add(Copy(item));
+			}
+		}
+
+		private static T Copy(T item)
+		{
+			using (var buffer = new MemoryStream())
+			{
+				Serializer.Serialize(buffer, item);
+				buffer.Position = 0;
+				return (T)Serializer.Deserialize(buffer);
+			}
+		}
+	}
+}

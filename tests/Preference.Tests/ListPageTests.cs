@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Main.Preference;
+using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Object;
+using PELDEBEX.ServerCluster.Property;
+using PELDEBEX.ServerCluster.Server;
+using Xunit;
+
+namespace Preference.Tests
+{
+	/// <summary>
+	/// The list pages (types, statuses, priorities, currencies, taxes …) on the server stand-in.
+	/// </summary>
+	public class ListPageTests : PageTest
+	{
+		private readonly List<string> m_messages = new List<string>();
+
+		public ListPageTests()
+		{
+			PELDEBEXMessageBox.Answer = (text, caption, buttons) =>
+			{
+				m_messages.Add(text);
+				return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+			};
+		}
+
+		/// <summary>Each page, how to read its list back from the server, and what it needs before it saves.</summary>
+		private static readonly Dictionary<string, (Func<BasePreference> Page, Func<IEnumerable<IName>> Stored, Action<GridView> Prepare)> Pages =
+			new Dictionary<string, (Func<BasePreference>, Func<IEnumerable<IName>>, Action<GridView>)>
+			{
+				["TaskType"] = (() => new CtrlTaskType(), () => ServerProvider.Server.TaskTypeDB.LoadAll(), null),
+				["TaskStatus"] = (() => new CtrlTaskStatus(), () => ServerProvider.Server.TaskStatusDB.LoadAll(), null),
+				["TaskPriority"] = (() => new CtrlTaskPriority(), () => ServerProvider.Server.TaskPriorityDB.LoadAll(), null),
+				["Tax"] = (() => new CtrlTax(), () => ServerProvider.Server.TaxDB.LoadAll(), null),
+				["InvoiceDiscount"] = (() => new CtrlInvoiceDiscount(), () => ServerProvider.Server.InvoiceDiscountDB.LoadAll(), null),
+				["InvoicePaymentMethod"] = (() => new CtrlInvoicePaymentMethod(), () => ServerProvider.Server.InvoicePaymentMethodDB.LoadAll(), null),
+				["InvoiceProduct"] = (() => new CtrlInvoiceProduct(), () => ServerProvider.Server.InvoiceProductDB.LoadAll(), null),
+				["InvoiceTerm"] = (() => new CtrlInvoiceTerm(), () => ServerProvider.Server.InvoiceTermDB.LoadAll(), null),
+				["NoteType"] = (() => new CtrlNoteType(), () => ServerProvider.Server.NoteTypeDB.LoadAll(), null),
+				["OpportunityType"] = (() => new CtrlOpportunityType(), () => ServerProvider.Server.OpportunityTypeDB.LoadAll(), null),
+				["OpportunityStage"] = (() => new CtrlOpportunityStage(), () => ServerProvider.Server.OpportunityStageDB.LoadAll(),
+					view => Assert.True(Edit(view, 0, "IsCompletedWon", true) && Edit(view, 1, "IsCompletedLost", true))),
+				["ProjectType"] = (() => new CtrlProjectType(), () => ServerProvider.Server.ProjectTypeDB.LoadAll(), null),
+				["TicketCategory"] = (() => new CtrlTicketCategory(), () => ServerProvider.Server.TicketCategoryDB.LoadAll(), null),
+				["TicketStatus"] = (() => new CtrlTicketStatus(), () => ServerProvider.Server.TicketStatusDB.LoadAll(), null),
+				["PhoneStage"] = (() => new CtrlPhoneStage(), () => ServerProvider.Server.PhoneStageDB.LoadAll(), null),
+				["UserGroup"] = (() => new CtrlUserGroup(), () => ServerProvider.Server.UserGroupDB.LoadAll(), null),
+				["SMSTemplate"] = (() => new CtrlSMSTemplate(), () => ServerProvider.Server.SMSTemplateDB.LoadAll(), null),
+			};
+
+		public static IEnumerable<object[]> PageNames
+		{
+			get { return Pages.Keys.Select(name => new object[] { name }); }
+		}
+
+		[Theory]
+		[MemberData(nameof(PageNames))]
+		public void PageAddsRenamesMovesAndSaves(string name)
+		{
+			// Task and ticket statuses have no column for the completed or closing flag: the server's
+			// list holds that status, as the default.
+			if (name == "TaskStatus")
+			{
+				ServerProvider.Server.TaskStatusDB.Save(new TaskStatus { Name = "Done", IsCompleted = true, IsDefault = true });
+			}
+			if (name == "TicketStatus")
+			{
+				ServerProvider.Server.TicketStatusDB.Save(new TicketStatus { Name = "Closed", IsClose = true, IsDefault = true });
+			}
+			BasePreference page = Open(Pages[name].Page());
+			GridView view = Grid(page);
+			int first = view.RowCount;
+			Click(page, "m_cmdNew");
+			Click(page, "m_cmdNew");
+			Assert.Equal(new[] { "Untitled 1", "Untitled 2" }, Names(view).Skip(first));
+			Assert.True(Edit(view, first + 1, "Name", "Second"));
+			Click(page, "m_cmdMoveUp");
+			Assert.Equal(new[] { "Second", "Untitled 1" }, Names(view).Skip(first));
+			Pages[name].Prepare?.Invoke(view);
+			Assert.True(page.Apply());
+			Assert.Empty(m_messages);
+
+			ServerProvider.Connect();
+			Assert.Equal(Names(view), Pages[name].Stored().Select(item => item.Name));
+			Assert.Equal(Names(view), Names(Grid(Open(Pages[name].Page()))));
+		}
+
+		[Fact]
+		public void CurrencyPageSetsTheDefaultAndOrder()
+		{
+			ServerProvider.Server.CurrencyDB.Save(new Currency { Name = "EUR", OrderIndex = 0, IsDefault = true });
+			ServerProvider.Server.CurrencyDB.Save(new Currency { Name = "USD", OrderIndex = 1 });
+			CtrlInvoiceCurrency page = Open(new CtrlInvoiceCurrency());
+			GridView view = Grid(page);
+			Assert.False(Field<SimpleButton>(page, "m_cmdNew").Visible);
+			Assert.False(Edit(view, 1, "Name", "GBP"));
+			Assert.True(Edit(view, 0, "IsDefault", false) && Edit(view, 1, "IsDefault", true));
+			Click(page, "m_cmdMoveUp");
+			Assert.True(page.Apply());
+
+			ServerProvider.Connect();
+			List<Currency> stored = ServerProvider.Server.CurrencyDB.LoadAll();
+			Assert.Equal(new[] { "USD", "EUR" }, stored.Select(currency => currency.Name));
+			Assert.True(stored[0].IsDefault && !stored[1].IsDefault);
+		}
+
+		[Fact]
+		public void NamesMustBeFilledAndUnique()
+		{
+			CtrlTaskType page = Open(new CtrlTaskType());
+			GridView view = Grid(page);
+			Click(page, "m_cmdNew");
+			Click(page, "m_cmdNew");
+			Assert.False(Edit(view, 0, "Name", " "));
+			Assert.False(Edit(view, 1, "Name", "Untitled 1"));
+			Assert.True(Edit(view, 1, "Name", "Other"));
+			Assert.Equal(new[] { "Untitled 1", "Other" }, Names(view));
+		}
+
+		[Fact]
+		public void ExactlyOneDefaultIsSaved()
+		{
+			CtrlTaskType page = Open(new CtrlTaskType());
+			GridView view = Grid(page);
+			Click(page, "m_cmdNew");
+			Click(page, "m_cmdNew");
+			Assert.Equal(new object[] { true, false }, new[] { 0, 1 }.Select(row => view.GetRowCellValue(row, view.Columns["IsDefault"])));
+			Assert.True(Edit(view, 1, "IsDefault", true));
+			Assert.False(page.Apply());
+			Assert.Single(m_messages);
+			Assert.True(Edit(view, 0, "IsDefault", false));
+			Assert.True(Edit(view, 1, "IsDefault", false));
+			Assert.False(page.Apply());
+			Assert.Empty(ServerProvider.Server.TaskTypeDB.LoadAll());
+			Assert.True(Edit(view, 0, "IsDefault", true));
+			Assert.True(page.Apply());
+			Assert.Single(ServerProvider.Server.TaskTypeDB.LoadAll(), type => type.IsDefault);
+		}
+
+		[Fact]
+		public void AnItemInUseIsNotRemoved()
+		{
+			CtrlTaskType page = Open(new CtrlTaskType());
+			Click(page, "m_cmdNew");
+			Click(page, "m_cmdNew");
+			Assert.True(page.Apply());
+			List<TaskType> types = ServerProvider.Server.TaskTypeDB.LoadAll();
+			ServerHost other = ServerHost.Connect(DataFolder);
+			other.Store.Table<TaskRecord>().Add(new TaskRecord { Id = Guid.NewGuid(), TypeId = types[0].Id });
+			other.Store.Save();
+			ServerProvider.Connect();
+
+			GridView view = Grid(page);
+			view.FocusedRowHandle = 0;
+			Click(page, "m_cmdRemove");
+			Assert.Equal(2, m_messages.Count);
+			view.FocusedRowHandle = 1;
+			Click(page, "m_cmdRemove");
+			Assert.Equal(new[] { "Untitled 1" }, Names(view));
+			Assert.True(page.Apply());
+			Assert.Equal(new[] { types[0].Id }, ServerProvider.Server.TaskTypeDB.LoadAll().Select(type => type.Id));
+		}
+
+		[Fact]
+		public void MovesKeepTheirOrder()
+		{
+			CtrlTaskPriority page = Open(new CtrlTaskPriority());
+			GridView view = Grid(page);
+			var up = Field<SimpleButton>(page, "m_cmdMoveUp");
+			var down = Field<SimpleButton>(page, "m_cmdMoveDown");
+			Click(page, "m_cmdNew");
+			Click(page, "m_cmdNew");
+			Click(page, "m_cmdNew");
+			view.FocusedRowHandle = 2;
+			Assert.True(up.Enabled && !down.Enabled);
+			up.PerformClick();
+			view.FocusedRowHandle = 0;
+			Assert.True(!up.Enabled && down.Enabled);
+			down.PerformClick();
+			Assert.Equal(new[] { "Untitled 3", "Untitled 1", "Untitled 2" }, Names(view));
+			Assert.True(page.Apply());
+			Assert.Equal(Names(view), ServerProvider.Server.TaskPriorityDB.LoadAll().Select(priority => priority.Name));
+		}
+
+		[Fact]
+		public void SMSTemplateDialogNeedsNameAndText()
+		{
+			var template = new MessageTemplate { Name = "Greeting", Body = "Hello" };
+			using (var form = new FrmSMSTemplate { MessageTemplate = template })
+			{
+				form.Show();
+				Field<TextEdit>(form, "m_txtSMSTemplateName").Text = "";
+				Field<SimpleButton>(form, "m_btnOk").PerformClick();
+				Assert.Single(m_messages);
+				Assert.Equal("Greeting", template.Name);
+				Field<TextEdit>(form, "m_txtSMSTemplateName").Text = " Welcome ";
+				Field<MemoEdit>(form, "m_txtSMSMessageText").Text = "Hi there";
+				Field<SimpleButton>(form, "m_btnOk").PerformClick();
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+				Assert.Equal(("Welcome", "Hi there"), (template.Name, template.Body));
+			}
+		}
+
+		private static GridView Grid(BasePreference page)
+		{
+			return Field<GridView>(page, "m_grvMain");
+		}
+
+		private static void Click(BasePreference page, string button)
+		{
+			Field<SimpleButton>(page, button).PerformClick();
+		}
+
+		private static IEnumerable<string> Names(GridView view)
+		{
+			return Enumerable.Range(0, view.RowCount).Select(row => ((IName)view.GetRow(row)).Name).ToList();
+		}
+
+		/// <summary>Types a value into a cell, as a user does; false when the grid refuses it.</summary>
+		private static bool Edit(GridView view, int row, string field, object value)
+		{
+			view.FocusedRowHandle = row;
+			view.FocusedColumn = view.Columns[field];
+			view.ShowEditor();
+			view.EditingValue = value;
+			view.CloseEditor();
+			view.HideEditor();
+			return Equals(view.GetRowCellValue(row, view.Columns[field]), value);
+		}
+	}
+}
