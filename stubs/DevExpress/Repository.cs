@@ -50,6 +50,15 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			OnChanged();
 		}
+
+		/// <summary>Raised when the editor of a grid cell made from this item is clicked.</summary>
+		public event EventHandler Click;
+
+		/// <summary>Raises Click; the grid calls it when the cell's editor is clicked.</summary>
+		public void RaiseClick()
+		{
+			Click?.Invoke(this, EventArgs.Empty);
+		}
 	}
 
 	public class RepositoryItemTextEdit : RepositoryItem
@@ -170,6 +179,10 @@ namespace DevExpress.XtraEditors.Controls
 		public string Caption { get; set; }
 
 		public bool Visible { get; set; } = true;
+
+		public System.Drawing.Image Image { get; set; }
+
+		public string ToolTip { get; set; }
 	}
 
 	public class EditorButtonCollection : Collection<EditorButton>

@@ -3,8 +3,7 @@ using System.Drawing;
 namespace PELDEBEX.Client.Main.Preference.Properties
 {
 	/// <summary>
-	/// The program's images. The pictures are not in the first commit: each is a blank placeholder
-	/// of its size.
+	/// The program's images. They are not part of the sources: each is a blank 16x16 placeholder.
 	/// </summary>
 	internal static class Resources
 	{
@@ -14,6 +13,16 @@ namespace PELDEBEX.Client.Main.Preference.Properties
 		}
 
 		internal static Bitmap remove_16x16
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap up2_16x16
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap down_16x16
 		{
 			get { return new Bitmap(16, 16); }
 		}
