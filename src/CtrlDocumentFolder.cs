@@ -95,6 +95,7 @@ namespace PELDEBEX.Client.Main.Preference
 			m_btnCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(m_barManager_ItemClick);
 			m_btnPaste.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(m_barManager_ItemClick);
 			btnSync.Click += BtnSync_Click;
+			m_ctrlDocumentFolderTree.OnModified += (sender, e) => SetModified();
 		}
 
 		public override PreferenceType PreferenceType

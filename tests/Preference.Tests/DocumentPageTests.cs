@@ -1,9 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Crownwood.DotNetMagic.Controls;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Main.Preference;
 using PELDEBEX.Client.Main.Preference.Document;
 using PELDEBEX.Library.FormLibrary;
 using Xunit;
@@ -25,6 +29,31 @@ namespace Preference.Tests
 		{
 			Field<SimpleButton>(page, button).PerformClick();
 			list.ActiveEditor.EditValue = name;
+		}
+
+		/// <summary>Runs an action that opens a dialog, and answers the dialog once it shows.</summary>
+		private static void WithDialog<T>(Action open, Action<T> answer) where T : Form
+		{
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog != null && dialog.Visible)
+				{
+					Application.Idle -= idle;
+					answer(dialog);
+				}
+			};
+			Application.Idle += idle;
+			open();
+			Application.Idle -= idle;
+		}
+
+		/// <summary>Fills the folder dialog and clicks OK.</summary>
+		private static void Answer(FrmAddDocumentFolder dialog, string name)
+		{
+			Field<TextEdit>(dialog, "tbName").Text = name;
+			Field<SimpleButton>(dialog, "btnOk").PerformClick();
 		}
 
 		/// <summary>Types a new value in the focused cell.</summary>
@@ -73,6 +102,36 @@ namespace Preference.Tests
 			Assert.True(page.Apply());
 
 			Assert.Equal(new[] { "Contract", "Invoice" }, ServerProvider.Server.DocumentTypeDB.ReadAll().Select(t => t.Name).OrderBy(n => n));
+		}
+	
+
+		[Fact]
+		public void FoldersAreAddedUnderAnotherRenamedAndBadNamesRefused()
+		{
+			CtrlDocumentFolder page = Open(new CtrlDocumentFolder());
+			var newFolder = Field<BarButtonItem>(page, "m_btnNewCategory");
+			WithDialog<FrmAddDocumentFolder>(newFolder.PerformClick, dialog =>
+			{
+				Field<ImageComboBoxEdit>(dialog, "imageListCombox").SelectedIndex = 0;
+				Answer(dialog, " ");
+				Answer(dialog, "a/b");
+				Assert.True(dialog.Visible);
+				Answer(dialog, "Contracts");
+			});
+			Assert.Equal(new[] { "NEED_INPUT_NAME", "CONTAINS_INVALID_CHARACTER" }, m_messages);
+			WithDialog<FrmAddDocumentFolder>(newFolder.PerformClick, dialog =>
+			{
+				Field<ImageComboBoxEdit>(dialog, "imageListCombox").SelectedIndex = 1;
+				Answer(dialog, "Letters");
+			});
+			WithDialog<FrmAddDocumentFolder>(Field<BarButtonItem>(page, "m_btnEdit").PerformClick, dialog => Answer(dialog, "Mail"));
+			Assert.True(page.Apply());
+
+			CtrlDocumentFolder reloaded = Open(new CtrlDocumentFolder());
+			Node root = (Node)Field<TreeControl>(reloaded, "m_ctrlDocumentFolderTree").Nodes[0];
+			Assert.Equal("Contracts", root.Nodes[0].Text);
+			Assert.Equal("Mail", root.Nodes[0].Nodes[0].Text);
+			Assert.Equal(2, root.Nodes[0].Nodes[0].ImageIndex);
 		}
 	}
 }

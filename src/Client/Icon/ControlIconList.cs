@@ -10,11 +10,15 @@ namespace PELDEBEX.Client.Icon
 	{
 		public const int Edit = 0;
 		public const int SMS = 1;
+		public const int Remove = 2;
+		public const int FolderNew = 3;
+		public const int Copy = 4;
+		public const int Paste = 5;
 
 		/// <summary>The number of project type icons (numbered from 1).</summary>
 		public const int ProjectTypeIconCount = 8;
 
-		private const int NamedIconCount = 2;
+		private const int NamedIconCount = 6;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
 

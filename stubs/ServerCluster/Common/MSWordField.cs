@@ -31,11 +31,11 @@ namespace PELDEBEX.ServerCluster.Common
 		}
 	}
 
-	public class MSWordFieldDB
+	public class MSWordFieldService
 	{
 		private readonly DataStore m_store;
 
-		public MSWordFieldDB(DataStore store)
+		public MSWordFieldService(DataStore store)
 		{
 			m_store = store;
 		}

@@ -13,11 +13,11 @@ namespace PELDEBEX.ServerCluster.Document
 		public string Name { get; set; }
 	}
 
-	public class DocumentTypeDB
+	public class DocumentTypeService
 	{
 		private readonly DataStore m_store;
 
-		public DocumentTypeDB(DataStore store)
+		public DocumentTypeService(DataStore store)
 		{
 			m_store = store;
 		}

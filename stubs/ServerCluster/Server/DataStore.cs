@@ -30,6 +30,12 @@ namespace PELDEBEX.ServerCluster.Server
 			}
 		}
 
+		/// <summary>The data folder the store's file is in.</summary>
+		public string Folder
+		{
+			get { return Path.GetDirectoryName(m_file); }
+		}
+
 		/// <summary>Opens the store of a data folder, seeding it when the folder has none.</summary>
 		public static DataStore Open(string folder)
 		{

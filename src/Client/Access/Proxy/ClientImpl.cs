@@ -17,14 +17,19 @@ namespace PELDEBEX.Client.Access.Proxy
 			m_host = host;
 		}
 
-		public PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB
+		public PELDEBEX.ServerCluster.Common.MSWordFieldService MSWordFieldDB
 		{
-			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldDB(m_host.Store); }
+			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldService(m_host.Store); }
 		}
 
-		public PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB
+		public PELDEBEX.ServerCluster.Document.DocumentTypeService DocumentTypeDB
 		{
-			get { return new PELDEBEX.ServerCluster.Document.DocumentTypeDB(m_host.Store); }
+			get { return new PELDEBEX.ServerCluster.Document.DocumentTypeService(m_host.Store); }
+		}
+
+		public PELDEBEX.ServerCluster.Document.DocumentCategoryService DocumentCategoryDB
+		{
+			get { return new PELDEBEX.ServerCluster.Document.DocumentCategoryService(m_host.Store); }
 		}
 		public TaskTypeService TaskTypeDB => new TaskTypeService(m_host.Store);
 		public TaskStatusService TaskStatusDB => new TaskStatusService(m_host.Store);

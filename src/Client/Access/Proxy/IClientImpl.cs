@@ -10,9 +10,11 @@ namespace PELDEBEX.Client.Access.Proxy
 	/// </summary>
 	public interface IClientImpl
 	{
-		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
+		PELDEBEX.ServerCluster.Common.MSWordFieldService MSWordFieldDB { get; }
 
-		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }
+		PELDEBEX.ServerCluster.Document.DocumentTypeService DocumentTypeDB { get; }
+
+		PELDEBEX.ServerCluster.Document.DocumentCategoryService DocumentCategoryDB { get; }
 		TaskTypeService TaskTypeDB { get; }
 		TaskStatusService TaskStatusDB { get; }
 		TaskPriorityService TaskPriorityDB { get; }

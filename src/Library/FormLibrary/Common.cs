@@ -1,0 +1,18 @@
+using System.Drawing;
+using Crownwood.DotNetMagic.Controls;
+
+namespace PELDEBEX.Library.FormLibrary
+{
+	/// <summary>
+	/// Helpers for the program's windows.
+	/// </summary>
+	public static class Common
+	{
+		/// <summary>The node of a tree at a point, in screen coordinates when screen is true.</summary>
+		public static Node FindTreeNode(TreeControl tree, int x, int y, bool screen)
+		{
+			Point point = new Point(x, y);
+			return tree.GetNodeAt(screen ? tree.PointToClient(point) : point) as Node;
+		}
+	}
+}
