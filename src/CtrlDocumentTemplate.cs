@@ -39,7 +39,7 @@ namespace PELDEBEX.Client.Main.Preference
             // The template list and the starting number load independently. The number comes from
             // the shared MSWordTemplate instance.
             m_ctrlWordTemplate.LoadData(MSWordTemplateType.Document);
-            m_seStartingNumber.EditValue = MSWordTemplate.InstanceOf().AutoNumber;
+            m_seStartingNumber.EditValue = Config.MSWordTemplate.InstanceOf().AutoNumber;
         }
 
         protected override bool SaveChanges()
@@ -51,7 +51,7 @@ namespace PELDEBEX.Client.Main.Preference
                     // Convert.ToInt64 rounds a decimal to the nearest integer (2.5 becomes 2, 3.5
                     // becomes 4) and turns a null EditValue into 0. An out-of-range value throws
                     // OverflowException, which the catch below turns into false.
-                    MSWordTemplate.InstanceOf().AutoNumber = Convert.ToInt64(m_seStartingNumber.EditValue);
+                    Config.MSWordTemplate.InstanceOf().AutoNumber = Convert.ToInt64(m_seStartingNumber.EditValue);
                 }
                 // Template data is saved even when the number was not touched. Its result decides
                 // the return value.

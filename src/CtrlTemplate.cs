@@ -76,7 +76,7 @@ public partial class CtrlTemplate : UserControl
     /// </summary>
     private readonly List<MSWordTemplateLong> _listNew = new List<MSWordTemplateLong>();
     private Microsoft.Office.Interop.Word.Application? _word;
-    private Document? _document;
+    private Microsoft.Office.Interop.Word.Document? _document;
     /// <summary>
     /// Non-null while a mapping or edit session is open; Edit and Mappings refuse to start a second
     /// session while it is set.

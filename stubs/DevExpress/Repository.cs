@@ -86,6 +86,8 @@ namespace DevExpress.XtraEditors.Repository
 		}
 
 		public MaskProperties Mask { get; } = new MaskProperties();
+
+		public bool HideSelection { get; set; } = true;
 	}
 
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -200,6 +202,13 @@ namespace DevExpress.XtraEditors.Controls
 	public class ComboBoxItemCollection : Collection<object>
 	{
 		public event EventHandler Changed;
+
+		/// <summary>Adds an item and gives its place.</summary>
+		public new int Add(object item)
+		{
+			base.Add(item);
+			return Count - 1;
+		}
 
 		public void AddRange(ICollection items)
 		{

@@ -14,55 +14,9 @@ using Xunit;
 
 namespace Preference.Tests
 {
-	/// <summary>The document pages; message boxes are answered Yes and recorded.</summary>
-	public class DocumentPageTests : PageTest
+	/// <summary>The document pages.</summary>
+	public class DocumentPageTests : DocumentTest
 	{
-		private readonly List<string> m_messages = new List<string>();
-
-		public DocumentPageTests()
-		{
-			PELDEBEXMessageBox.Answer = (text, caption, buttons) => { m_messages.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
-		}
-
-		/// <summary>Clicks Add and types a name in the new row's editor.</summary>
-		private static void AddRow(object page, string button, TreeList list, string name)
-		{
-			Field<SimpleButton>(page, button).PerformClick();
-			list.ActiveEditor.EditValue = name;
-		}
-
-		/// <summary>Runs an action that opens a dialog, and answers the dialog once it shows.</summary>
-		private static void WithDialog<T>(Action open, Action<T> answer) where T : Form
-		{
-			EventHandler idle = null;
-			idle = (s, e) =>
-			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-				if (dialog != null && dialog.Visible)
-				{
-					Application.Idle -= idle;
-					answer(dialog);
-				}
-			};
-			Application.Idle += idle;
-			open();
-			Application.Idle -= idle;
-		}
-
-		/// <summary>Fills the folder dialog and clicks OK.</summary>
-		private static void Answer(FrmAddDocumentFolder dialog, string name)
-		{
-			Field<TextEdit>(dialog, "tbName").Text = name;
-			Field<SimpleButton>(dialog, "btnOk").PerformClick();
-		}
-
-		/// <summary>Types a new value in the focused cell.</summary>
-		private static void Retype(TreeList list, string name)
-		{
-			list.ShowEditor();
-			list.ActiveEditor.EditValue = name;
-		}
-
 		[Fact]
 		public void WordFieldsAreAddedAndBlankOrDuplicateNamesRefused()
 		{

@@ -31,6 +31,11 @@ namespace PELDEBEX.Client.Access.Proxy
 		{
 			get { return new PELDEBEX.ServerCluster.Document.DocumentCategoryService(m_host.Store); }
 		}
+
+		public PELDEBEX.ServerCluster.Common.IMSWordTemplateDB MSWordTemplateDB
+		{
+			get { return new PELDEBEX.ServerCluster.Common.MSWordTemplateService(m_host.Store); }
+		}
 		public TaskTypeService TaskTypeDB => new TaskTypeService(m_host.Store);
 		public TaskStatusService TaskStatusDB => new TaskStatusService(m_host.Store);
 		public TaskPriorityService TaskPriorityDB => new TaskPriorityService(m_host.Store);

@@ -15,6 +15,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		PELDEBEX.ServerCluster.Document.DocumentTypeService DocumentTypeDB { get; }
 
 		PELDEBEX.ServerCluster.Document.DocumentCategoryService DocumentCategoryDB { get; }
+
+		PELDEBEX.ServerCluster.Common.IMSWordTemplateDB MSWordTemplateDB { get; }
 		TaskTypeService TaskTypeDB { get; }
 		TaskStatusService TaskStatusDB { get; }
 		TaskPriorityService TaskPriorityDB { get; }

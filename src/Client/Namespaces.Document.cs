@@ -1,0 +1,4 @@
+// Namespaces that the document pages import and that hold nothing they use.
+namespace Library.FormLibrary { }
+namespace PELDEBEX.ServerCluster.Entity { }
+namespace PELDEBEX.Client.Entity { }
