@@ -4,13 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Config = PELDEBEX.Client.Config.LookAndFeel;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Utils.Common;
 using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Main.Preference
 {
+    using Config = PELDEBEX.Client.Config.LookAndFeel;
+
     public class CtrlLookAndFeel : UserControl, IPreferenceControl
     {
         public CtrlLookAndFeel()

@@ -7,3 +7,4 @@ namespace PELDEBEX.Client.Framework.Security { }
 namespace PELDEBEX.Client.Framework.Extensions { }
 namespace PELDEBEX.Client.Main.CreateEntity { }
 namespace PELDEBEX.Client.Framework.Preference { }
+namespace PELDEBEX.Client.Preference { }

@@ -29,15 +29,8 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	public class PanelControl : Panel, ISupportInitialize
+	public class PanelControl : XtraScrollableControl, ISupportInitialize
 	{
-		public PanelControl()
-		{
-			Appearance = new AppearanceObject(this);
-		}
-
-		public AppearanceObject Appearance { get; }
-
 		public new BorderStyles BorderStyle
 		{
 			get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; }

@@ -238,10 +238,15 @@ namespace DevExpress.XtraEditors
 	public class ComboBoxEdit : BaseEdit
 	{
 		private readonly ComboBox m_comboBox = new ComboBox();
-		private readonly RepositoryItemComboBox m_properties = new RepositoryItemComboBox();
+		private readonly RepositoryItemComboBox m_properties;
 
-		public ComboBoxEdit()
+		public ComboBoxEdit() : this(new RepositoryItemComboBox())
 		{
+		}
+
+		protected ComboBoxEdit(RepositoryItemComboBox properties)
+		{
+			m_properties = properties;
 			m_properties.Changed += (s, e) => ApplyProperties();
 			m_properties.Items.Changed += (s, e) => ShowItems();
 			m_comboBox.SelectedIndexChanged += (s, e) => { if (!Syncing) ChangeValue(m_comboBox.SelectedItem); };

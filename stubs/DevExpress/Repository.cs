@@ -69,6 +69,8 @@ namespace DevExpress.XtraEditors.Repository
 		}
 
 		public MaskProperties Mask { get; } = new MaskProperties();
+
+		public MaskSettings MaskSettings { get; } = new MaskSettings();
 	}
 
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -179,6 +181,13 @@ namespace DevExpress.XtraEditors.Controls
 	public class ComboBoxItemCollection : Collection<object>
 	{
 		public event EventHandler Changed;
+
+		/// <summary>Adds an item at the end and returns its index.</summary>
+		public new int Add(object item)
+		{
+			base.Add(item);
+			return Count - 1;
+		}
 
 		public void AddRange(ICollection items)
 		{

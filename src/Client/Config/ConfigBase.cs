@@ -41,18 +41,29 @@ namespace PELDEBEX.Client.Config
 		{
 			m_file = FilePath;
 			m_values.Clear();
-			if (!File.Exists(m_file))
+			if (File.Exists(m_file))
 			{
-				return;
+				foreach (XElement value in XElement.Load(m_file).Elements("value"))
+				{
+					m_values[(string)value.Attribute("name")] = value.Value;
+				}
 			}
-			foreach (XElement value in XElement.Load(m_file).Elements("value"))
-			{
-				m_values[(string)value.Attribute("name")] = value.Value;
-			}
+			OnLoaded();
+		}
+
+		/// <summary>Lets a settings class read values it keeps as objects, after each load.</summary>
+		protected virtual void OnLoaded()
+		{
+		}
+
+		/// <summary>Lets a settings class write values it keeps as objects, before each save.</summary>
+		protected virtual void OnSaving()
+		{
 		}
 
 		public void SaveConfig()
 		{
+			OnSaving();
 			var root = new XElement("settings");
 			foreach (KeyValuePair<string, string> pair in m_values)
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace PELDEBEX.Client.Language
 {
@@ -24,6 +25,57 @@ namespace PELDEBEX.Client.Language
 		public static string LanguageFolder
 		{
 			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages"); }
+		}
+
+		/// <summary>The names of the languages there are files for.</summary>
+		public static string[] Languages
+		{
+			get
+			{
+				if (!Directory.Exists(LanguageFolder))
+				{
+					return new string[0];
+				}
+				return Directory.GetFiles(LanguageFolder).Select(Path.GetFileName).OrderBy(name => name).ToArray();
+			}
+		}
+
+		/// <summary>Whether the current language has a file of texts.</summary>
+		public static bool Enabled
+		{
+			get { return File.Exists(Path.Combine(LanguageFolder, s_language)); }
+		}
+
+		/// <summary>
+		/// Shows the program in another language; an empty name means the default one. Raises
+		/// LanguageChanged when the language is another one.
+		/// </summary>
+		public static void ChangeUILanguage(string language)
+		{
+			if (string.IsNullOrEmpty(language))
+			{
+				language = DefaultLanguage;
+			}
+			if (language == s_language)
+			{
+				return;
+			}
+			s_language = language;
+			s_texts = ReadLanguage(language);
+			LanguageChanged?.Invoke(null, language);
+		}
+
+		/// <summary>Reads the current language's texts again and tells every open screen.</summary>
+		public static void RefreshLanguage()
+		{
+			s_texts = ReadLanguage(s_language);
+			LanguageChanged?.Invoke(null, s_language);
+		}
+
+		/// <summary>The text of a key with the arguments put in its {0}, {1} … places.</summary>
+		public static string GetString(string key, params object[] args)
+		{
+			return string.Format(GetString(key), args);
 		}
 
 		public static string GetString(string key)

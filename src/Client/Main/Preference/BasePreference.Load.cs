@@ -13,11 +13,11 @@ namespace PELDEBEX.Client.Main.Preference
 
 		/// <summary>
 		/// Fills the page with m_isLoading set, and from then on a change to any of its editors
-		/// (the hidden ones that pages set to say "changed" among them) marks the page modified.
+		/// (the hidden ones that pages set to say "changed" among them, and those the page adds
+		/// while loading) marks the page modified.
 		/// </summary>
 		private void BasePreference_Load(object sender, EventArgs e)
 		{
-			WatchEditors(this);
 			m_isLoading = true;
 			try
 			{
@@ -27,6 +27,7 @@ namespace PELDEBEX.Client.Main.Preference
 			{
 				m_isLoading = false;
 			}
+			WatchEditors(this);
 		}
 
 		private void WatchEditors(Control parent)
@@ -37,6 +38,17 @@ namespace PELDEBEX.Client.Main.Preference
 				if (edit != null)
 				{
 					edit.EditValueChanged += Control_Modified;
+					continue;
+				}
+				var check = control as CheckBox;
+				if (check != null)
+				{
+					check.CheckedChanged += Control_Modified;
+				}
+				var radio = control as RadioButton;
+				if (radio != null)
+				{
+					radio.CheckedChanged += Control_Modified;
 				}
 				WatchEditors(control);
 			}

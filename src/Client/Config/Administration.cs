@@ -1,0 +1,29 @@
+using System;
+
+namespace PELDEBEX.Client.Config
+{
+	/// <summary>
+	/// The administration settings: the linking rules that are allowed and the mandatory fields.
+	/// </summary>
+	public class Administration : ConfigBase<Administration>
+	{
+		/// <summary>The allowed linking rules; none until chosen.</summary>
+		public static AdministrationSettings<Linking> LinkingSettings
+		{
+			get
+			{
+				return new AdministrationSettings<Linking>(InstanceOf().Get(nameof(LinkingSettings), string.Empty),
+					text => (Linking)Enum.Parse(typeof(Linking), text), text => InstanceOf().Set(nameof(LinkingSettings), text));
+			}
+		}
+
+		public static AdministrationSettings<MandatoryField> MandatoryFields
+		{
+			get
+			{
+				return new AdministrationSettings<MandatoryField>(InstanceOf().Get(nameof(MandatoryFields), string.Empty),
+					MandatoryField.Parse, text => InstanceOf().Set(nameof(MandatoryFields), text));
+			}
+		}
+	}
+}

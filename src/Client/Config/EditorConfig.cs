@@ -1,0 +1,20 @@
+namespace PELDEBEX.Client.Config
+{
+	/// <summary>
+	/// Local settings of the text editor: its default font and size.
+	/// </summary>
+	public class EditorConfig : ConfigBase<EditorConfig>
+	{
+		public static string DefaultFont
+		{
+			get { return InstanceOf().Get(nameof(DefaultFont), "Tahoma"); }
+			set { InstanceOf().Set(nameof(DefaultFont), value); }
+		}
+
+		public static float DefaultFontSize
+		{
+			get { return InstanceOf().Get(nameof(DefaultFontSize), 10f); }
+			set { InstanceOf().Set(nameof(DefaultFontSize), value); }
+		}
+	}
+}

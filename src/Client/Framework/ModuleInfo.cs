@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace PELDEBEX.Client.Framework
+{
+	/// <summary>
+	/// One module of the program: creates its instances and keeps the ones created.
+	/// </summary>
+	public class ModuleInfo
+	{
+		private readonly Func<IModule> m_create;
+
+		private readonly List<IModule> m_instances = new List<IModule>();
+
+		internal ModuleInfo(string name, Func<IModule> create)
+		{
+			Name = name;
+			m_create = create;
+		}
+
+		public string Name { get; }
+
+		/// <summary>How many instances of the module there are.</summary>
+		public int NumItems
+		{
+			get { return m_instances.Count; }
+		}
+
+		internal IEnumerable<IModule> Instances
+		{
+			get { return m_instances.ToArray(); }
+		}
+
+		public IModule CreateModule()
+		{
+			if (m_create == null)
+			{
+				throw new InvalidOperationException("The program holds no module " + Name + ".");
+			}
+			IModule module = m_create();
+			m_instances.Add(module);
+			return module;
+		}
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using PELDEBEX.Client.Search;
+
+namespace PELDEBEX.Client.Framework
+{
+	/// <summary>
+	/// The program's modules by name; each one creates instances of its module and knows the open ones.
+	/// </summary>
+	public class ModuleInfoCollection
+	{
+		private static readonly ModuleInfoCollection s_instance = new ModuleInfoCollection();
+
+		private readonly Dictionary<string, ModuleInfo> m_modules = new Dictionary<string, ModuleInfo>();
+
+		private ModuleInfoCollection()
+		{
+			Register(SearchModule.ModuleName, () => new SearchModule());
+		}
+
+		public static ModuleInfoCollection InstanceOf()
+		{
+			return s_instance;
+		}
+
+		/// <summary>A module by name; a module this program does not hold has no instances and creates none.</summary>
+		public ModuleInfo this[string name]
+		{
+			get
+			{
+				ModuleInfo module;
+				if (!m_modules.TryGetValue(name, out module))
+				{
+					module = new ModuleInfo(name, null);
+					m_modules[name] = module;
+				}
+				return module;
+			}
+		}
+
+		internal IEnumerable<ModuleInfo> Modules
+		{
+			get { return m_modules.Values; }
+		}
+
+		private void Register(string name, Func<IModule> create)
+		{
+			m_modules[name] = new ModuleInfo(name, create);
+		}
+	}
+}

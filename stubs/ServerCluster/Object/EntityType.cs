@@ -1,0 +1,12 @@
+// Stand-in for the server's entity kinds (PELDEBEX.ServerCluster.Object.EntityType).
+namespace PELDEBEX.ServerCluster.Object
+{
+	public enum EntityType
+	{
+		Category,
+		Company,
+		Contact,
+		Project,
+		User,
+	}
+}
