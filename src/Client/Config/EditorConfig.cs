@@ -7,7 +7,7 @@ namespace PELDEBEX.Client.Config
 	{
 		public static string DefaultFont
 		{
-			get { return InstanceOf().Get(nameof(DefaultFont), "Tahoma"); }
+			get { return InstanceOf().Get(nameof(DefaultFont), System.Drawing.FontFamily.GenericSansSerif.Name); }
 			set { InstanceOf().Set(nameof(DefaultFont), value); }
 		}
 
