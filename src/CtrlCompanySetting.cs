@@ -61,7 +61,7 @@ namespace PELDEBEX.Client.Main.Preference
         protected override void LoadControls()
         {
             CompanySettingConfig.InstanceOf().LoadConfig();
-            Guid newCompanyID = CompanySettingConfig.InstanceOf().DefaultCategoryId;
+            newCompanyID = CompanySettingConfig.InstanceOf().DefaultCategoryId;
 
             if (newCompanyID != Guid.Empty)
             {
@@ -127,7 +127,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void BtnSelectCompany_Click(object sender, EventArgs e)
         {
-            IModule companyForm = ModuleInfoCollection.InstanceOf()[FrmCompanyQuickView.ObjectId].CreateModule(new PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs.LoadOptionsArgs(true, false, false, false, false), false);
+            IModule companyForm = ModuleInfoCollection.InstanceOf()[ModuleName.CATEGORY].CreateModule(new PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs.LoadOptionsArgs(true, false, false, false, false), false);
 
             PELDEBEX.Library.FormLibrary.Common.CenterFormStartPosition((Form)companyForm, Global.Global.FrmMain);
 
@@ -139,10 +139,10 @@ namespace PELDEBEX.Client.Main.Preference
                 return;
             }
 
-            // The selection is read back through the selected-account action after the dialog
+            // The selection is read back through the selected-entity action after the dialog
             // returns OK. Only the first selected item is used; an empty list leaves the current
             // choice unchanged.
-            var retEvent = (PELDEBEX.Client.Framework.Default.EventArgs.ParameterEventArgs<System.Collections.Generic.IList<IEntityItem>>)Actions.PerformAction(companyForm, AccountModuleConst.ACCOUNT_SELECTED_ACTION_NAME, this, null);
+            var retEvent = (PELDEBEX.Client.Framework.Default.EventArgs.ParameterEventArgs<System.Collections.Generic.IList<IEntityItem>>)Actions.PerformAction(companyForm, ActionName.GetSelectedEntity_List, this, null);
             ((IDisposable)companyForm).Dispose();
 
             if (retEvent.Value.Count > 0)

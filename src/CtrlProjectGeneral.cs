@@ -110,12 +110,11 @@ namespace PELDEBEX.Client.Main.Preference
             selectCategory.Dispose();
             if (actionResult.Value.Count <= 0) return;
             IEntityItem category = actionResult.Value[0];
-            categoryID = category.Id;
 
             Guid rootId = CategoryDB.GetRootCategoryId();
-            // The root category cannot be the default, so a warning is shown and the label and
-            // layout are not updated.
-            if (categoryID == rootId)
+            // The root category cannot be the default, so a warning is shown and the choice, label
+            // and layout are not updated.
+            if (category.Id == rootId)
             {
                 string strMessage = LanguageService.GetString(LanguageConstant_Category.STRING_SIMULTANEOUS_CATEGORY);
                 string strTitle = LanguageService.GetString(LanguageConstant_Category.STRING_WARNING_IN_APPLY_FILTER);
@@ -123,6 +122,7 @@ namespace PELDEBEX.Client.Main.Preference
                 return;
             }
 
+            categoryID = category.Id;
             CategoryItem categoryItem = CategoryDB.CategoryFromCategoryId(categoryID);
             lblCategory.Text = categoryItem.FullPathWithoutAllCategories;
 

@@ -7,3 +7,8 @@ namespace PELDEBEX.Client.Framework.Security { }
 namespace PELDEBEX.Client.Framework.Extensions { }
 namespace PELDEBEX.Client.Main.CreateEntity { }
 namespace PELDEBEX.Client.Framework.Preference { }
+namespace PELDEBEX.Client.Framework.ModuleFramework { }
+namespace PELDEBEX.Client.Framework.Services.Core { }
+namespace PELDEBEX.Client.Main.Account { }
+namespace PELDEBEX.Client.Main.Company { }
+namespace PELDEBEX.Library.FormLibrary.Components { }

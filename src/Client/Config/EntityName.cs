@@ -10,5 +10,23 @@ namespace PELDEBEX.Client.Config
 			get { return InstanceOf().Get(nameof(ProjectPlural), "Projects"); }
 			set { InstanceOf().Set(nameof(ProjectPlural), value); }
 		}
+
+		public static string Category
+		{
+			get { return InstanceOf().Get(nameof(Category), "Category"); }
+			set { InstanceOf().Set(nameof(Category), value); }
+		}
+
+		public static string Company
+		{
+			get { return InstanceOf().Get(nameof(Company), "Company"); }
+			set { InstanceOf().Set(nameof(Company), value); }
+		}
+
+		public static string Contact
+		{
+			get { return InstanceOf().Get(nameof(Contact), "Contact"); }
+			set { InstanceOf().Set(nameof(Contact), value); }
+		}
 	}
 }

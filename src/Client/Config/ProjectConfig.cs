@@ -1,3 +1,5 @@
+using System;
+
 namespace PELDEBEX.Client.Config
 {
 	/// <summary>
@@ -9,6 +11,13 @@ namespace PELDEBEX.Client.Config
 		{
 			get { return Get(nameof(ShowCompleted), true); }
 			set { Set(nameof(ShowCompleted), value); }
+		}
+
+		/// <summary>The category new projects get; empty for none.</summary>
+		public Guid DefaultCategoryId
+		{
+			get { return Get(nameof(DefaultCategoryId), Guid.Empty); }
+			set { Set(nameof(DefaultCategoryId), value); }
 		}
 	}
 }

@@ -11,6 +11,9 @@ namespace PELDEBEX.Client.Global
 		/// <summary>The id of the signed-in user.</summary>
 		public static Guid LoginUserId { get; set; }
 
+		/// <summary>The main window, which dialogs open over.</summary>
+		public static System.Windows.Forms.Form FrmMain { get; set; }
+
 		/// <summary>Whether the licence allows a feature; the licence server decides.</summary>
 		public static bool IsEnabled(ClientFeatureType feature)
 		{

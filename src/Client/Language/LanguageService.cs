@@ -40,6 +40,12 @@ namespace PELDEBEX.Client.Language
 			return s_texts.TryGetValue(key, out text) ? text : key;
 		}
 
+		/// <summary>The text of a key with its {n} places filled in.</summary>
+		public static string GetString(string key, params object[] args)
+		{
+			return string.Format(GetString(key), args);
+		}
+
 		private static Dictionary<string, string> ReadLanguage(string language)
 		{
 			var texts = new Dictionary<string, string>();

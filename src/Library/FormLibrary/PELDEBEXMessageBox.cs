@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace PELDEBEX.Library.FormLibrary
+{
+	/// <summary>
+	/// The program's message box.
+	/// </summary>
+	public static class PELDEBEXMessageBox
+	{
+		/// <summary>
+		/// When set, gives the answer (from text, caption and buttons) in place of showing the box, as a
+		/// test does.
+		/// </summary>
+		public static Func<string, string, MessageBoxButtons, DialogResult> Answer { get; set; }
+
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			return Answer != null ? Answer(text, caption, buttons) : MessageBox.Show(text, caption, buttons, icon);
+		}
+	}
+}
