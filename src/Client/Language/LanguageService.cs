@@ -40,6 +40,14 @@ namespace PELDEBEX.Client.Language
 			return s_texts.TryGetValue(key, out text) ? text : key;
 		}
 
+		/// <summary>Switches to a language (empty for the default one) and tells the open windows.</summary>
+		public static void ChangeUILanguage(string language)
+		{
+			s_language = string.IsNullOrEmpty(language) ? DefaultLanguage : language;
+			s_texts = null;
+			LanguageChanged?.Invoke(null, s_language);
+		}
+
 		/// <summary>The text of a key with its {n} places filled in.</summary>
 		public static string GetString(string key, params object[] args)
 		{
