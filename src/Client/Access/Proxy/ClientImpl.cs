@@ -13,5 +13,7 @@ namespace PELDEBEX.Client.Access.Proxy
 		{
 			m_host = host;
 		}
+
+		public ServerSettingDB ServerSettingDB => new ServerSettingDB(m_host.Store);
 	}
 }

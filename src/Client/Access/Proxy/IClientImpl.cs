@@ -1,3 +1,5 @@
+using PELDEBEX.ServerCluster.Server;
+
 namespace PELDEBEX.Client.Access.Proxy
 {
 	/// <summary>
@@ -5,5 +7,6 @@ namespace PELDEBEX.Client.Access.Proxy
 	/// </summary>
 	public interface IClientImpl
 	{
+		ServerSettingDB ServerSettingDB { get; }
 	}
 }
