@@ -12,3 +12,5 @@ namespace PELDEBEX.Client.Framework.Services.Core { }
 namespace PELDEBEX.Client.Main.Account { }
 namespace PELDEBEX.Client.Main.Company { }
 namespace PELDEBEX.Library.FormLibrary.Components { }
+namespace PELDEBEX.Client.Main.Controls { }
+namespace PELDEBEX.Client.Icon { }

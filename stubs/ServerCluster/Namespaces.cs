@@ -3,3 +3,4 @@
 namespace PELDEBEX.ServerCluster.Security.Common { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Data { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Common { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Contact { internal static class NamespaceMarker { } }

@@ -1,0 +1,3 @@
+// Stand-in for DevExpress: namespaces that the client imports and that hold nothing it uses.
+// A namespace of another assembly exists only through a type in it, hence the empty markers.
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }
