@@ -48,10 +48,22 @@ namespace PELDEBEX.Client.Language
 			LanguageChanged?.Invoke(null, s_language);
 		}
 
-		/// <summary>The text of a key with its {n} places filled in.</summary>
+		/// <summary>The text of a key, formatted with the arguments.</summary>
 		public static string GetString(string key, params object[] args)
 		{
 			return string.Format(GetString(key), args);
+		}
+
+		/// <summary>The text of a key of a section.</summary>
+		public static string GetString(LanguageSection section, string key)
+		{
+			return GetString(section + "." + key);
+		}
+
+		/// <summary>The name of the product, as the language gives it.</summary>
+		public static string ProductName
+		{
+			get { return GetString(nameof(ProductName)); }
 		}
 
 		private static Dictionary<string, string> ReadLanguage(string language)

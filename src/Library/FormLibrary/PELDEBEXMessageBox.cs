@@ -14,9 +14,19 @@ namespace PELDEBEX.Library.FormLibrary
 		/// </summary>
 		public static Func<string, string, MessageBoxButtons, DialogResult> Answer { get; set; }
 
+		public static DialogResult Show(string text, string caption)
+		{
+			return Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
+		}
+
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			return Answer != null ? Answer(text, caption, buttons) : MessageBox.Show(text, caption, buttons, icon);
+			return Show(null, text, caption, buttons, icon);
+		}
+
+		public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			return Answer != null ? Answer(text, caption, buttons) : MessageBox.Show(owner, text, caption, buttons, icon);
 		}
 	}
 }
