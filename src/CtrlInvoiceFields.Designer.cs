@@ -19,7 +19,7 @@ using PELDEBEX.Utils.Common;
 
 namespace PELDEBEX.Client.Main.Preference
 {
-    public class CtrlInvoiceFields : BasePreference
+    public partial class CtrlInvoiceFields : BasePreference
     {
         private static readonly ILogger Logger =
             AppLogger.CreateLogger(MethodBase.GetCurrentMethod()?.DeclaringType);
@@ -200,6 +200,7 @@ namespace PELDEBEX.Client.Main.Preference
             try
             {
                 InvoiceFieldsConfig.InstanceOf().SaveConfig();
+                InvoiceItemFieldsConfig.InstanceOf().SaveConfig();
                 LanguageService.ChangeUILanguage(ClientRegistry.LanguageName);
                 
                 return true;
@@ -232,7 +233,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void m_gridViewInvoiceItem_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            DataRowView drv = m_gridViewInvoice.GetRow(m_gridViewInvoice.FocusedRowHandle) as DataRowView;
+            DataRowView drv = m_gridViewInvoiceItem.GetRow(m_gridViewInvoiceItem.FocusedRowHandle) as DataRowView;
             if (drv == null)
             {
                 return;

@@ -28,7 +28,7 @@ namespace PELDEBEX.Client.Main.Preference
     /// check box; edits go straight into the shared config objects and are written out by
     /// SaveChanges.
     /// </summary>
-    public class CtrlOpportunityFields : BasePreference
+    public partial class CtrlOpportunityFields : BasePreference
     {
         private static readonly ILogger _logger = AppLogger.CreateLogger(System.Reflection.MethodInfo.GetCurrentMethod()?.DeclaringType);
 

@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors.Repository
 			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
-		public void RaiseEditValueChanged(object editor)
+		public virtual void RaiseEditValueChanged(object editor)
 		{
 			EditValueChanged?.Invoke(editor, EventArgs.Empty);
 		}
@@ -86,6 +86,9 @@ namespace DevExpress.XtraEditors.Repository
 		}
 
 		public MaskProperties Mask { get; } = new MaskProperties();
+
+		/// <summary>The text a cell shows when it holds no value.</summary>
+		public string NullText { get; set; }
 	}
 
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -133,6 +136,15 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
 		private string m_caption = string.Empty;
+
+		/// <summary>Raised when an in-place editor made from this item is checked or unchecked.</summary>
+		public event EventHandler CheckedChanged;
+
+		public override void RaiseEditValueChanged(object editor)
+		{
+			base.RaiseEditValueChanged(editor);
+			CheckedChanged?.Invoke(editor, EventArgs.Empty);
+		}
 
 		public string Caption
 		{

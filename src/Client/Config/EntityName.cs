@@ -28,5 +28,17 @@ namespace PELDEBEX.Client.Config
 			get { return InstanceOf().Get(nameof(Contact), "Contact"); }
 			set { InstanceOf().Set(nameof(Contact), value); }
 		}
+
+		public static string CategoryPlural
+		{
+			get { return InstanceOf().Get(nameof(CategoryPlural), "Categories"); }
+			set { InstanceOf().Set(nameof(CategoryPlural), value); }
+		}
+
+		public static string Project
+		{
+			get { return InstanceOf().Get(nameof(Project), "Project"); }
+			set { InstanceOf().Set(nameof(Project), value); }
+		}
 	}
 }

@@ -298,7 +298,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return item.Description;
 			}
-			return value == null || value == DBNull.Value ? string.Empty : value.ToString();
+			return value == null || value == DBNull.Value ? (column.ColumnEdit as RepositoryItemTextEdit)?.NullText ?? string.Empty : value.ToString();
 		}
 
 		private static object ConvertTo(object value, Type type)
