@@ -4,3 +4,6 @@ namespace PELDEBEX.ServerCluster.Security.Common { internal static class Namespa
 namespace PELDEBEX.ServerCluster.Data { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Common { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Contact { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Entity { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Exceptions { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Interface { internal static class NamespaceMarker { } }

@@ -240,13 +240,18 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return;
 			}
+			PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
 			if (column.UnboundType != UnboundColumnType.Bound)
 			{
+				// An unbound column whose field the row also has writes that field too, when the value fits it.
+				if (property != null && !property.IsReadOnly && (value == null || property.PropertyType.IsInstanceOfType(value)))
+				{
+					property.SetValue(row, value);
+				}
 				CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, SourceList.IndexOf(row), row, value, false));
 			}
 			else
 			{
-				PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
 				if (property == null || property.IsReadOnly)
 				{
 					return;
@@ -283,13 +288,15 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return null;
 			}
+			object bound = TypeDescriptor.GetProperties(row).Find(column.FieldName, false)?.GetValue(row);
 			if (column.UnboundType != UnboundColumnType.Bound)
 			{
-				var args = new CustomColumnDataEventArgs(column, SourceList.IndexOf(row), row, null, true);
+				// CustomUnboundColumnData starts from the row's own field of that name, if it has one.
+				var args = new CustomColumnDataEventArgs(column, SourceList.IndexOf(row), row, bound, true);
 				CustomUnboundColumnData?.Invoke(this, args);
 				return args.Value;
 			}
-			return TypeDescriptor.GetProperties(row).Find(column.FieldName, false)?.GetValue(row);
+			return bound;
 		}
 
 		private static string DisplayText(GridColumn column, object value)

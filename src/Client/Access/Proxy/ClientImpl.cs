@@ -1,3 +1,4 @@
+using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Permission;
 using PELDEBEX.ServerCluster.Property;
@@ -18,6 +19,11 @@ namespace PELDEBEX.Client.Access.Proxy
 		}
 
 		public ServerSettingDB ServerSettingDB => new ServerSettingDB(m_host.Store);
+		public ListService<CompanyMeta> CompanyMetaDB => new ListService<CompanyMeta>(m_host.Store);
+		public ListService<ContactMeta> ContactMetaDB => new ListService<ContactMeta>(m_host.Store);
+		public ListService<OpportunityMeta> OpportunityMetaDB => new ListService<OpportunityMeta>(m_host.Store);
+		public ListService<ProjectMeta> ProjectMetaDB => new ListService<ProjectMeta>(m_host.Store);
+		public ListService<TaskMeta> TaskMetaDB => new ListService<TaskMeta>(m_host.Store);
 		public TaskTypeService TaskTypeDB => new TaskTypeService(m_host.Store);
 		public TaskStatusService TaskStatusDB => new TaskStatusService(m_host.Store);
 		public TaskPriorityService TaskPriorityDB => new TaskPriorityService(m_host.Store);

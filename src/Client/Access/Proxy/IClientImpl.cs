@@ -1,3 +1,4 @@
+using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Permission;
 using PELDEBEX.ServerCluster.Property;
@@ -11,6 +12,11 @@ namespace PELDEBEX.Client.Access.Proxy
 	public interface IClientImpl
 	{
 		ServerSettingDB ServerSettingDB { get; }
+		ListService<CompanyMeta> CompanyMetaDB { get; }
+		ListService<ContactMeta> ContactMetaDB { get; }
+		ListService<OpportunityMeta> OpportunityMetaDB { get; }
+		ListService<ProjectMeta> ProjectMetaDB { get; }
+		ListService<TaskMeta> TaskMetaDB { get; }
 		TaskTypeService TaskTypeDB { get; }
 		TaskStatusService TaskStatusDB { get; }
 		TaskPriorityService TaskPriorityDB { get; }

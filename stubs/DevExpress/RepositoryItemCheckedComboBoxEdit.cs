@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress checked combo box settings
+// (DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit): the items it offers. In a
+// grid cell it edits the chosen items as text, separated by commas.
+namespace DevExpress.XtraEditors.Repository
+{
+	public class RepositoryItemCheckedComboBoxEdit : RepositoryItemButtonEdit
+	{
+		/// <summary>The items offered.</summary>
+		public object DataSource { get; set; }
+	}
+}
