@@ -7,6 +7,7 @@ using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Business;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
+using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Main.Category
 {
@@ -27,10 +28,10 @@ namespace PELDEBEX.Client.Main.Category
 			m_lstCategories.Dock = DockStyle.Fill;
 			m_lstCategories.Items.AddRange(new List<CategoryItem>(CategoryDB.ReadAll()).ToArray());
 			m_lstCategories.DoubleClick += (s, e) => m_btnOK.PerformClick();
-			m_btnOK.Text = "OK";
+			m_btnOK.Text = LanguageService.GetString("OK");
 			m_btnOK.DialogResult = DialogResult.OK;
 			m_btnOK.Dock = DockStyle.Bottom;
-			m_btnCancel.Text = "Cancel";
+			m_btnCancel.Text = LanguageService.GetString("Cancel");
 			m_btnCancel.DialogResult = DialogResult.Cancel;
 			m_btnCancel.Dock = DockStyle.Bottom;
 			Controls.Add(m_lstCategories);

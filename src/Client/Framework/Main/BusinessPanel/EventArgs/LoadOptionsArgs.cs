@@ -1,7 +1,8 @@
 namespace PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs
 {
 	/// <summary>
-	/// How a module opens; the first flag opens it as a picker.
+	/// How a module opens; the first flag opens it as a picker. The callers' other options name
+	/// nothing the modules here use, so they are taken and left unread.
 	/// </summary>
 	public class LoadOptionsArgs : System.EventArgs
 	{
