@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors.Repository
 			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
-		public void RaiseEditValueChanged(object editor)
+		public virtual void RaiseEditValueChanged(object editor)
 		{
 			EditValueChanged?.Invoke(editor, EventArgs.Empty);
 		}
@@ -88,6 +88,8 @@ namespace DevExpress.XtraEditors.Repository
 		public MaskProperties Mask { get; } = new MaskProperties();
 
 		public MaskSettings MaskSettings { get; } = new MaskSettings();
+		/// <summary>The text a cell shows when it holds no value.</summary>
+		public string NullText { get; set; }
 	}
 
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -135,6 +137,15 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
 		private string m_caption = string.Empty;
+
+		/// <summary>Raised when an in-place editor made from this item is checked or unchecked.</summary>
+		public event EventHandler CheckedChanged;
+
+		public override void RaiseEditValueChanged(object editor)
+		{
+			base.RaiseEditValueChanged(editor);
+			CheckedChanged?.Invoke(editor, EventArgs.Empty);
+		}
 
 		public string Caption
 		{

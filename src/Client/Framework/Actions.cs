@@ -7,6 +7,12 @@ namespace PELDEBEX.Client.Framework
 	/// </summary>
 	public static class Actions
 	{
+		/// <summary>Hands an action to one module and returns its answer.</summary>
+		public static object PerformAction(IModule module, string actionName, object sender, object args)
+		{
+			return module.PerformAction(actionName, sender, args);
+		}
+
 		/// <summary>Sends an action to every open instance of the named module.</summary>
 		public static void PerformAction(string moduleName, Constants action, Control sender, object args)
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
 
 namespace PELDEBEX.Client.Framework
 {
@@ -8,11 +9,11 @@ namespace PELDEBEX.Client.Framework
 	/// </summary>
 	public class ModuleInfo
 	{
-		private readonly Func<IModule> m_create;
+		private readonly Func<LoadOptionsArgs, IModule> m_create;
 
 		private readonly List<IModule> m_instances = new List<IModule>();
 
-		internal ModuleInfo(string name, Func<IModule> create)
+		internal ModuleInfo(string name, Func<LoadOptionsArgs, IModule> create)
 		{
 			Name = name;
 			m_create = create;
@@ -33,12 +34,22 @@ namespace PELDEBEX.Client.Framework
 
 		public IModule CreateModule()
 		{
+			return CreateModule(null, false);
+		}
+
+		/// <summary>Creates the module with its load options, and shows it when asked.</summary>
+		public IModule CreateModule(LoadOptionsArgs options, bool show)
+		{
 			if (m_create == null)
 			{
 				throw new InvalidOperationException("The program holds no module " + Name + ".");
 			}
-			IModule module = m_create();
+			IModule module = m_create(options);
 			m_instances.Add(module);
+			if (show)
+			{
+				module.ShowUI(false, null, false);
+			}
 			return module;
 		}
 	}
