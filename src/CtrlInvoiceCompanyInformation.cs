@@ -270,9 +270,8 @@ namespace PELDEBEX.Client.Main.Preference
         {
             var tempGuid = new Guid();
 
-            // When the logo was not touched, this returns new Guid(), which equals Guid.Empty, and
-            // SaveChanges stores that as LogoId.
-            if (!_isModifyPicture) return tempGuid;
+            // When the logo was not touched, the stored logo's id is kept.
+            if (!_isModifyPicture) return _invoiceShipperData.LogoId;
             // A modified logo is cropped to its visible area, encoded as JPEG and uploaded. The
             // returned id becomes the new LogoId both here and in the shared InvoiceGlobal copy.
             if (picLogo.Image != null)

@@ -11,6 +11,12 @@ namespace PELDEBEX.Client.Global
 		/// <summary>The id of the signed-in user.</summary>
 		public static Guid LoginUserId { get; set; }
 
+		/// <summary>The folder for the client's temporary files.</summary>
+		public static string TempPath
+		{
+			get { return System.IO.Path.GetTempPath(); }
+		}
+
 		/// <summary>Whether the licence allows a feature; the licence server decides.</summary>
 		public static bool IsEnabled(ClientFeatureType feature)
 		{

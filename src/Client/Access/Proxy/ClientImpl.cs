@@ -13,5 +13,15 @@ namespace PELDEBEX.Client.Access.Proxy
 		{
 			m_host = host;
 		}
+
+		public NoteSettingsDB NoteSettingsDB => new NoteSettingsDB(m_host.Store);
+
+		public CalendarDB CalendarDB => new CalendarDB(m_host.Store);
+
+		public InvoiceNumberDB InvoiceNumberDB => new InvoiceNumberDB(m_host.Store);
+
+		public InvoiceCompanyDB InvoiceCompanyDB => new InvoiceCompanyDB(m_host.Store);
+
+		public BinaryFileTransferImpl BinaryFileTransferImpl => new BinaryFileTransferImpl(m_host.Store);
 	}
 }

@@ -1,3 +1,5 @@
+using PELDEBEX.ServerCluster.Server;
+
 namespace PELDEBEX.Client.Access.Proxy
 {
 	/// <summary>
@@ -5,5 +7,14 @@ namespace PELDEBEX.Client.Access.Proxy
 	/// </summary>
 	public interface IClientImpl
 	{
+		NoteSettingsDB NoteSettingsDB { get; }
+
+		CalendarDB CalendarDB { get; }
+
+		InvoiceNumberDB InvoiceNumberDB { get; }
+
+		InvoiceCompanyDB InvoiceCompanyDB { get; }
+
+		BinaryFileTransferImpl BinaryFileTransferImpl { get; }
 	}
 }

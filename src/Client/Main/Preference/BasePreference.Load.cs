@@ -13,7 +13,7 @@ namespace PELDEBEX.Client.Main.Preference
 
 		/// <summary>
 		/// Fills the page with m_isLoading set, and from then on a change to any of its editors
-		/// (the hidden ones that pages set to say "changed" among them) marks the page modified.
+		/// (the hidden ones that pages set to say "changed" among them) or to the check of a list item marks the page modified.
 		/// </summary>
 		private void BasePreference_Load(object sender, EventArgs e)
 		{
@@ -37,6 +37,11 @@ namespace PELDEBEX.Client.Main.Preference
 				if (edit != null)
 				{
 					edit.EditValueChanged += Control_Modified;
+				}
+				var list = control as CheckedListBoxControl;
+				if (list != null)
+				{
+					list.ItemCheck += Control_Modified;
 				}
 				WatchEditors(control);
 			}

@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Main.Preference;
+using PELDEBEX.ServerCluster.Module;
+using Xunit;
+
+namespace Preference.Tests
+{
+	public class CalendarNotePageTests : PageTest
+	{
+		[Fact]
+		public void NoteSettingsSavesTheChosenNotes()
+		{
+			CtrlNoteSettings page = Open(new CtrlNoteSettings());
+			Field<CheckEdit>(page, "checkBox_SMS").Checked = true;
+			Field<CheckEdit>(page, "checkBox_Email").Checked = true;
+			Assert.True(page.Apply());
+
+			ServerProvider.Connect();
+			NoteSettings settings = ServerProvider.Server.NoteSettingsDB.Get();
+			Assert.True(settings.SMSNote && settings.EmailNote);
+			Assert.False(settings.CallOutNote || settings.CallOnNote);
+			CtrlNoteSettings reloaded = Open(new CtrlNoteSettings());
+			Assert.True(Field<CheckEdit>(reloaded, "checkBox_SMS").Checked);
+		}
+
+		[Fact]
+		public void CalendarSharingSharesAndUnsharesWithOtherUsers()
+		{
+			CtrlCalendarSharing page = Open(new CtrlCalendarSharing());
+			var users = Field<CheckedListBoxControl>(page, "cblSharedUsers");
+			Assert.Equal(new[] { "user" }, users.Items.Select(i => i.Description));
+			users.Items[0].CheckState = System.Windows.Forms.CheckState.Checked;
+			Field<CheckEdit>(page, "cbPrivateByDefault").Checked = true;
+			Assert.True(page.Apply());
+
+			CalendarSharing.InstanceOf().LoadConfig();
+			Assert.True(CalendarSharing.InstanceOf().AppointmentsPrivateByDefault);
+			Assert.Single(ServerProvider.Server.CalendarDB.GetSubscriberIDs(PELDEBEX.Client.Global.Global.LoginUserId));
+
+			CtrlCalendarSharing reloaded = Open(new CtrlCalendarSharing());
+			users = Field<CheckedListBoxControl>(reloaded, "cblSharedUsers");
+			Assert.Equal(System.Windows.Forms.CheckState.Checked, users.Items[0].CheckState);
+			users.Items[0].CheckState = System.Windows.Forms.CheckState.Unchecked;
+			Assert.True(reloaded.Apply());
+			ServerProvider.Connect();
+			Assert.Empty(ServerProvider.Server.CalendarDB.GetSubscriberIDs(PELDEBEX.Client.Global.Global.LoginUserId));
+		}
+	}
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Main.Preference;
+using PELDEBEX.ServerCluster.Module;
+using Xunit;
+
+namespace Preference.Tests
+{
+	public class InvoicePageTests : PageTest
+	{
+		[Fact]
+		public void InvoiceSettingSavesOptionsAndKeepsTheNextNumbers()
+		{
+			CtrlInvoiceSetting page = Open(new CtrlInvoiceSetting());
+			Field<ImageComboBoxEdit>(page, "m_cboTaxOption").SelectedIndex = 1;
+			Field<TextEdit>(page, "m_txtInvoiceNumber").Text = "1001";
+			Field<TextEdit>(page, "m_txtCreditMemoNumber").Text = "7";
+			Field<CheckEdit>(page, "m_chkShowLogo").Checked = true;
+			Field<SpinEdit>(page, "m_spnQuantityDecimalDigits").Value = 3;
+			Field<CheckEdit>(page, "m_chkUseInfoFloPay").Checked = true;
+			Field<TextEdit>(page, "m_txtSubdomain").Text = "shop";
+			Assert.True(page.Apply());
+
+			InvoiceSettingConfig.InstanceOf().LoadConfig();
+			Assert.Equal(InvoiceTaxOption.INCLUSIVE, InvoiceSettingConfig.InvoiceSetting.InvoiceTaxOption);
+			Assert.True(InvoiceSettingConfig.InvoiceSetting.InvoiceTemplateSetting.ShowLogo);
+			Assert.Equal(3, InvoiceSettingConfig.InvoiceSetting.InvoiceTemplateSetting.QuantityDecimalDigits);
+			Assert.Equal("shop", InvoiceSettingConfig.InvoiceSetting.InfoFloPaySubdomain);
+			ServerProvider.Connect();
+			Assert.Equal(1001, ServerProvider.Server.InvoiceNumberDB.LoadAll().Single(n => n.Type == InvoiceType.INVOICE).Number);
+
+			CtrlInvoiceSetting reloaded = Open(new CtrlInvoiceSetting());
+			Assert.Equal("1001", Field<TextEdit>(reloaded, "m_txtInvoiceNumber").Text);
+			Assert.Equal("7", Field<TextEdit>(reloaded, "m_txtCreditMemoNumber").Text);
+			Field<TextEdit>(reloaded, "m_txtInvoiceNumber").Text = "x";
+			Assert.False(reloaded.Apply());
+			Assert.Equal(1001, ServerProvider.Server.InvoiceNumberDB.LoadAll().Single(n => n.Type == InvoiceType.INVOICE).Number);
+		}
+
+		[Fact]
+		public void CompanyInformationSavesTheFieldsAndTheZoomedLogo()
+		{
+			CtrlInvoiceCompanyInformation page = Open(new CtrlInvoiceCompanyInformation());
+			Field<TextEdit>(page, "txtCompanyNewName").Text = "Acme";
+			Field<PictureEdit>(page, "picLogo").Image = new Bitmap(40, 30);
+			Field<TrackBarControl>(page, "tkbResize").Value = 150;
+			Assert.True(page.Apply());
+
+			ServerProvider.Connect();
+			InvoiceCompany company = ServerProvider.Server.InvoiceCompanyDB.Get();
+			Assert.Equal("Acme", company.CompanyName);
+			using (var logo = Image.FromStream(new MemoryStream(ServerProvider.Server.BinaryFileTransferImpl.OpenStreamFile(company.LogoId))))
+			{
+				Assert.Equal(new Size(60, 45), logo.Size);
+			}
+
+			CtrlInvoiceCompanyInformation reloaded = Open(new CtrlInvoiceCompanyInformation());
+			Assert.Equal("Acme", Field<TextEdit>(reloaded, "txtCompanyNewName").Text);
+			Assert.NotNull(Field<PictureEdit>(reloaded, "picLogo").Image);
+			Field<TextEdit>(reloaded, "txtCompanyNewPhone").Text = "555";
+			Assert.True(reloaded.Apply());
+			Guid logoId = ServerProvider.Server.InvoiceCompanyDB.Get().LogoId;
+			Field<TextEdit>(reloaded, "txtCompanyNewFax").Text = "556";
+			Assert.True(reloaded.Apply());
+			Assert.Equal(logoId, ServerProvider.Server.InvoiceCompanyDB.Get().LogoId);
+			Assert.NotEqual(Guid.Empty, logoId);
+		}
+	}
+}
