@@ -2,7 +2,6 @@
 // drop-down list: each item shows its Description, and the editor's EditValue is the chosen item's
 // Value.
 using System;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -18,7 +17,7 @@ namespace DevExpress.XtraEditors
 		public ImageComboBoxEdit()
 		{
 			m_properties.Changed += (s, e) => m_comboBox.Enabled = !m_properties.ReadOnly;
-			m_properties.Items.Changed += (s, e) => ShowItems();
+			m_comboBox.DropDown += (s, e) => ShowValue();
 			m_comboBox.SelectedIndexChanged += (s, e) => { if (!Syncing) SelectedItem = m_comboBox.SelectedItem; };
 			Host(m_comboBox);
 		}
@@ -54,81 +53,17 @@ namespace DevExpress.XtraEditors
 			SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 		}
 
-		private void ShowItems()
-		{
-			m_comboBox.BeginUpdate();
-			m_comboBox.Items.Clear();
-			m_comboBox.Items.AddRange(m_properties.Items.ToArray<object>());
-			m_comboBox.EndUpdate();
-			ShowValue();
-		}
-
+		/// <summary>Shows the items as they are now, and the selected one.</summary>
 		protected override void ShowValue()
 		{
+			if (!m_comboBox.Items.Cast<object>().SequenceEqual(m_properties.Items))
+			{
+				m_comboBox.BeginUpdate();
+				m_comboBox.Items.Clear();
+				m_comboBox.Items.AddRange(m_properties.Items.ToArray<object>());
+				m_comboBox.EndUpdate();
+			}
 			m_comboBox.SelectedIndex = SelectedIndex;
-		}
-	}
-}
-
-namespace DevExpress.XtraEditors.Repository
-{
-	public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
-	{
-		public ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
-	}
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
-	public class ImageComboBoxItem
-	{
-		public ImageComboBoxItem()
-		{
-		}
-
-		public ImageComboBoxItem(string description, object value)
-		{
-			Description = description;
-			Value = value;
-		}
-
-		public string Description { get; set; }
-
-		public object Value { get; set; }
-
-		public override string ToString()
-		{
-			return Description;
-		}
-	}
-
-	/// <summary>The items of an image combo box; Changed tells the editor to show them again.</summary>
-	public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
-	{
-		public event EventHandler Changed;
-
-		protected override void InsertItem(int index, ImageComboBoxItem item)
-		{
-			base.InsertItem(index, item);
-			Changed?.Invoke(this, EventArgs.Empty);
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			base.RemoveItem(index);
-			Changed?.Invoke(this, EventArgs.Empty);
-		}
-
-		protected override void SetItem(int index, ImageComboBoxItem item)
-		{
-			base.SetItem(index, item);
-			Changed?.Invoke(this, EventArgs.Empty);
-		}
-
-		protected override void ClearItems()
-		{
-			base.ClearItems();
-			Changed?.Invoke(this, EventArgs.Empty);
 		}
 	}
 }

@@ -135,11 +135,6 @@ namespace DevExpress.XtraEditors.Controls
 	public enum CameraMenuItemVisibility { Auto, Always, Never }
 }
 
-namespace DevExpress.Utils
-{
-	public enum DefaultBoolean { True, False, Default }
-}
-
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
 	/// <summary>Marks the namespace, which the files import and use nothing of.</summary>

@@ -17,14 +17,14 @@ namespace PELDEBEX.ServerCluster.Server
 		/// <summary>The stored company, or a new empty one when none is stored yet.</summary>
 		public InvoiceCompany Get()
 		{
-			return Records.Copy(m_store.Table<InvoiceCompany>().FirstOrDefault()) ?? new InvoiceCompany { Id = Guid.NewGuid() };
+			return RecordCopies.Copy(m_store.Table<InvoiceCompany>().FirstOrDefault()) ?? new InvoiceCompany { Id = Guid.NewGuid() };
 		}
 
 		public void SaveOrUpdate(InvoiceCompany company)
 		{
 			var table = m_store.Table<InvoiceCompany>();
 			table.Clear();
-			table.Add(Records.Copy(company));
+			table.Add(RecordCopies.Copy(company));
 			m_store.Save();
 		}
 	}

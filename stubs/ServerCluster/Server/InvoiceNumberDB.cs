@@ -16,7 +16,7 @@ namespace PELDEBEX.ServerCluster.Server
 
 		public IList<InvoiceNumber> LoadAll()
 		{
-			return m_store.Table<InvoiceNumber>().Select(Records.Copy).ToList();
+			return m_store.Table<InvoiceNumber>().Select(RecordCopies.Copy).ToList();
 		}
 
 		/// <summary>Stores the record in place of the one with its id and hands back the stored state.</summary>
@@ -24,9 +24,9 @@ namespace PELDEBEX.ServerCluster.Server
 		{
 			var table = m_store.Table<InvoiceNumber>();
 			table.RemoveAll(n => n.Id == number.Id);
-			table.Add(Records.Copy(number));
+			table.Add(RecordCopies.Copy(number));
 			m_store.Save();
-			return Records.Copy(number);
+			return RecordCopies.Copy(number);
 		}
 	}
 }

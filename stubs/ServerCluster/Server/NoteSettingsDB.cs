@@ -17,14 +17,14 @@ namespace PELDEBEX.ServerCluster.Server
 		/// <summary>The stored settings, or new ones (all off) when none are stored yet.</summary>
 		public NoteSettings Get()
 		{
-			return Records.Copy(m_store.Table<NoteSettings>().FirstOrDefault()) ?? new NoteSettings { Id = Guid.NewGuid() };
+			return RecordCopies.Copy(m_store.Table<NoteSettings>().FirstOrDefault()) ?? new NoteSettings { Id = Guid.NewGuid() };
 		}
 
 		public void SaveOrUpdate(NoteSettings settings)
 		{
 			var table = m_store.Table<NoteSettings>();
 			table.Clear();
-			table.Add(Records.Copy(settings));
+			table.Add(RecordCopies.Copy(settings));
 			m_store.Save();
 		}
 	}

@@ -1,26 +1,53 @@
-// Stand-in for the server's wire: a record crosses to the client as a copy, as it would when sent
-// over the network, so a client's edits reach the store only through a service call.
-using System.IO;
-using System.Xml.Serialization;
+// Stand-in for the server's business records, reduced to the references they hold to list items:
+// a list item is in use while one of these refers to it.
+using System;
 
 namespace PELDEBEX.ServerCluster.Server
 {
-	public static class Records
+	public class TaskRecord
 	{
-		/// <summary>A deep copy of a record, through the same serializer the store uses.</summary>
-		public static T Copy<T>(T record)
-		{
-			if (record == null)
-			{
-				return record;
-			}
-			var serializer = new XmlSerializer(typeof(T));
-			using (var stream = new MemoryStream())
-			{
-				serializer.Serialize(stream, record);
-				stream.Position = 0;
-				return (T)serializer.Deserialize(stream);
-			}
-		}
+		public Guid Id { get; set; }
+		public Guid TypeId { get; set; }
+		public Guid StatusId { get; set; }
+		public Guid PriorityId { get; set; }
+	}
+
+	public class NoteRecord
+	{
+		public Guid Id { get; set; }
+		public Guid TypeId { get; set; }
+	}
+
+	public class OpportunityRecord
+	{
+		public Guid Id { get; set; }
+		public Guid TypeId { get; set; }
+		public Guid StageId { get; set; }
+	}
+
+	public class ProjectRecord
+	{
+		public Guid Id { get; set; }
+		public Guid TypeId { get; set; }
+	}
+
+	public class TicketRecord
+	{
+		public Guid Id { get; set; }
+		public Guid CategoryId { get; set; }
+		public Guid StatusId { get; set; }
+	}
+
+	public class InvoiceRecord
+	{
+		public Guid Id { get; set; }
+		public Guid TermId { get; set; }
+		public Guid PaymentMethodId { get; set; }
+	}
+
+	public class PhoneCallRecord
+	{
+		public Guid Id { get; set; }
+		public Guid StageId { get; set; }
 	}
 }
