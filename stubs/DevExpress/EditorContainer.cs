@@ -17,10 +17,21 @@ namespace DevExpress.XtraEditors.Container
 		protected static BaseEdit CreateEditor(RepositoryItem item)
 		{
 			BaseEdit editor;
+			var images = item as RepositoryItemImageComboBox;
 			var combo = item as RepositoryItemComboBox;
 			var spin = item as RepositoryItemSpinEdit;
 			var text = item as RepositoryItemTextEdit;
-			if (combo != null)
+			if (images != null)
+			{
+				var edit = new ComboBoxEdit();
+				edit.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+				foreach (ImageComboBoxItem image in images.Items)
+				{
+					edit.Properties.Items.Add(image.Value);
+				}
+				editor = edit;
+			}
+			else if (combo != null)
 			{
 				var edit = new ComboBoxEdit();
 				edit.Properties.TextEditStyle = combo.TextEditStyle;
@@ -52,12 +63,18 @@ namespace DevExpress.XtraEditors.Container
 			return editor;
 		}
 
-		/// <summary>Passes an in-place editor's value changes on to its item's EditValueChanged.</summary>
+		/// <summary>Passes an in-place editor's value changes on to its item's EditValueChanged (and an image
+		/// combo's SelectedValueChanged).</summary>
 		protected static void ForwardChanges(BaseEdit editor, RepositoryItem item)
 		{
 			if (item != null)
 			{
 				editor.EditValueChanged += (s, e) => item.RaiseEditValueChanged(s);
+				var images = item as RepositoryItemImageComboBox;
+				if (images != null)
+				{
+					((ComboBoxEdit)editor).SelectedValueChanged += (s, e) => images.RaiseSelectedValueChanged(s);
+				}
 			}
 		}
 	}

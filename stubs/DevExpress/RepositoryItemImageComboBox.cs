@@ -10,6 +10,14 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
 
+		/// <summary>Raised when an in-place editor made from this item takes another value.</summary>
+		public event System.EventHandler SelectedValueChanged;
+
+		public void RaiseSelectedValueChanged(object editor)
+		{
+			SelectedValueChanged?.Invoke(editor, System.EventArgs.Empty);
+		}
+
 		public object SmallImages { get; set; }
 
 		public object LargeImages { get; set; }

@@ -5,6 +5,12 @@ namespace PELDEBEX.Client.Config
 	/// </summary>
 	public class EntityName : ConfigBase<EntityName>
 	{
+		public static string Project
+		{
+			get { return InstanceOf().Get(nameof(Project), "Project"); }
+			set { InstanceOf().Set(nameof(Project), value); }
+		}
+
 		public static string ProjectPlural
 		{
 			get { return InstanceOf().Get(nameof(ProjectPlural), "Projects"); }

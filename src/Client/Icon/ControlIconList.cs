@@ -14,6 +14,10 @@ namespace PELDEBEX.Client.Icon
 		/// <summary>The number of project type icons (numbered from 1).</summary>
 		public const int ProjectTypeIconCount = 8;
 
+		/// <summary>The number of project status and project priority icons (numbered from 1).</summary>
+		public const int ProjectStatusIconCount = 6;
+		public const int ProjectPriorityIconCount = 5;
+
 		private const int NamedIconCount = 2;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
@@ -22,10 +26,10 @@ namespace PELDEBEX.Client.Icon
 		private static ImageList m_taskStatusIcons;
 		private static ImageList m_taskPriorityIcons;
 
-		/// <summary>The named icons, then the project type icons.</summary>
+		/// <summary>The named icons, then the project type, project status and project priority icons.</summary>
 		public static ImageList ImageList
 		{
-			get { return m_imageList ?? (m_imageList = Blank(NamedIconCount + ProjectTypeIconCount)); }
+			get { return m_imageList ?? (m_imageList = Blank(NamedIconCount + ProjectTypeIconCount + ProjectStatusIconCount + ProjectPriorityIconCount)); }
 		}
 
 		public static ImageList TaskStatusIcons
@@ -42,6 +46,18 @@ namespace PELDEBEX.Client.Icon
 		public static int GetProjectTypeIconIndex(int number, bool large)
 		{
 			return NamedIconCount + number - 1;
+		}
+
+		/// <summary>The place in ImageList of project status icon number (1-based).</summary>
+		public static int GetStatusIconIndex(int number)
+		{
+			return NamedIconCount + ProjectTypeIconCount + number - 1;
+		}
+
+		/// <summary>The place in ImageList of project priority icon number (1-based).</summary>
+		public static int GetPriorityIconIndex(int number)
+		{
+			return NamedIconCount + ProjectTypeIconCount + ProjectStatusIconCount + number - 1;
 		}
 
 		public static System.Drawing.Icon ToIcon(Image image)

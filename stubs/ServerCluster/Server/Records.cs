@@ -29,6 +29,8 @@ namespace PELDEBEX.ServerCluster.Server
 	{
 		public Guid Id { get; set; }
 		public Guid TypeId { get; set; }
+		public Guid StatusId { get; set; }
+		public Guid PriorityId { get; set; }
 	}
 
 	public class TicketRecord

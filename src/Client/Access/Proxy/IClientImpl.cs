@@ -19,6 +19,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		InvoiceCompanyDB InvoiceCompanyDB { get; }
 
 		BinaryFileTransferImpl BinaryFileTransferImpl { get; }
+
+		ProjectPropertyDB ProjectPropertyDB { get; }
 		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
 
 		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }
