@@ -1,7 +1,7 @@
 namespace PELDEBEX.Client.Language
 {
 	/// <summary>
-	/// String ids of the task type page and the SMS template dialog.
+	/// String ids of the task type page, the SMS template dialog and the invoice status page.
 	/// </summary>
 	public static class LanguageStrings
 	{
@@ -16,5 +16,14 @@ namespace PELDEBEX.Client.Language
 		public const string MSG_ENTERVALIDMSGTEXT = "MSG_ENTERVALIDMSGTEXT";
 		public const string MSG_ENTERVALIDNAME = "MSG_ENTERVALIDNAME";
 		public const string TEMPLATE_NAME = "TEMPLATE_NAME";
+		public const string ClientSetAddressCon_Name = "ClientSetAddressCon_Name";
+		public const string EstimateCon_Estimate = "EstimateCon_Estimate";
+		public const string EstimateCon_EstimateStatus = "EstimateCon_EstimateStatus";
+		public const string EstimateCon_InvoiceStatus = "EstimateCon_InvoiceStatus";
+		public const string InvoiceCon_Invoice = "InvoiceCon_Invoice";
+		public const string LiveChatCon_Others = "LiveChatCon_Others";
+		public const string StatusCon_Default = "StatusCon_Default";
+		public const string StatusCon_PreferenceSetting = "StatusCon_PreferenceSetting";
+		public const string StatusCon_Type = "StatusCon_Type";
 	}
 }

@@ -21,6 +21,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		BinaryFileTransferImpl BinaryFileTransferImpl { get; }
 
 		ProjectPropertyDB ProjectPropertyDB { get; }
+
+		InvoiceStatusDB InvoiceStatusDB { get; }
 		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
 
 		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }

@@ -11,6 +11,9 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		private static InvoiceCompany s_invoiceCompany;
 
+		/// <summary>The estimate and invoice statuses, as the status page last read them.</summary>
+		public static System.Collections.Generic.IList<InvoiceStatus> InvoiceStatuses { get; set; }
+
 		/// <summary>The company printed on invoices, read again after a new connection.</summary>
 		public static InvoiceCompany InvoiceCompany
 		{
