@@ -92,6 +92,14 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
+		/// <summary>Raised when a button of an editor made from this item is pressed.</summary>
+		public event ButtonPressedEventHandler ButtonClick;
+
+		public void RaiseButtonClick(object editor, ButtonPressedEventArgs e)
+		{
+			ButtonClick?.Invoke(editor, e);
+		}
+
 		public TextEditStyles TextEditStyle { get; set; }
 	}
 

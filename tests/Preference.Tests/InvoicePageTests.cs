@@ -2,7 +2,10 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Main.Preference;
@@ -69,6 +72,36 @@ namespace Preference.Tests
 			Assert.True(reloaded.Apply());
 			Assert.Equal(logoId, ServerProvider.Server.InvoiceCompanyDB.Get().LogoId);
 			Assert.NotEqual(Guid.Empty, logoId);
+		}
+
+		[Fact]
+		public void TemplateIsUploadedAndNeedsOneDefault()
+		{
+			string message = null;
+			PELDEBEXMessageBox.Answer = (text, caption, buttons) => { message = text; return DialogResult.OK; };
+			string file = Path.Combine(DataFolder, "invoice.html");
+			File.WriteAllText(file, "<html>invoice</html>");
+			CtrlInvoiceTemplate page = Open(new CtrlInvoiceTemplate());
+			var view = Field<GridView>(page, "m_gridView");
+			Field<SimpleButton>(page, "btnNew").PerformClick();
+			view.EditingValue = "Standard";
+			view.CloseEditor();
+			Assert.False(page.Apply());
+			Assert.Equal("MUSTBESELECTEDONIFALLBLANKS", message);
+
+			view.FocusedColumn = view.Columns["IsDefault"];
+			view.ShowEditor();
+			view.EditingValue = true;
+			view.CloseEditor();
+			Field<ButtonEdit>(page, "fileEdit").EditValue = file;
+			Field<SimpleButton>(page, "btnUpload").PerformClick();
+			Assert.True(page.Apply());
+
+			ServerProvider.Connect();
+			InvoiceTemplate template = ServerProvider.Server.InvoiceTemplateDB.LoadAll().Single();
+			Assert.True(template.Name == "Standard" && template.IsDefault);
+			Open(new CtrlInvoiceTemplate());
+			Assert.Equal("<html>invoice</html>", InvoiceGlobal.InvoicePreviewString);
 		}
 	}
 }

@@ -68,7 +68,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public event CancelEventHandler ShowingEditor;
 
-		public event EventHandler SelectionChanged;
+		public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
 
 		public GridColumnCollection Columns { get; }
 
@@ -374,14 +374,14 @@ namespace DevExpress.XtraGrid.Views.Base
 			object row = GetRow(rowHandle);
 			if (row != null && m_selected.Add(row))
 			{
-				SelectionChanged?.Invoke(this, EventArgs.Empty);
+				SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
 			}
 		}
 
 		public void ClearSelection()
 		{
 			m_selected.Clear();
-			SelectionChanged?.Invoke(this, EventArgs.Empty);
+			SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
 		}
 
 		private void ChangeFocus(int handle)
@@ -395,7 +395,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 			GridControl?.ShowFocus();
 			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
-			SelectionChanged?.Invoke(this, EventArgs.Empty);
+			SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
 		}
 
 		#endregion

@@ -30,6 +30,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		public ProjectPropertyDB ProjectPropertyDB => new ProjectPropertyDB(m_host.Store);
 
 		public InvoiceStatusDB InvoiceStatusDB => new InvoiceStatusDB(m_host.Store);
+
+		public InvoiceTemplateDB InvoiceTemplateDB => new InvoiceTemplateDB(m_host.Store);
 		public PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB
 		{
 			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldDB(m_host.Store); }

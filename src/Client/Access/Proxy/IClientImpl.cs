@@ -23,6 +23,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		ProjectPropertyDB ProjectPropertyDB { get; }
 
 		InvoiceStatusDB InvoiceStatusDB { get; }
+
+		InvoiceTemplateDB InvoiceTemplateDB { get; }
 		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
 
 		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }

@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using PELDEBEX.ServerCluster.Module;
 
 namespace PELDEBEX.Client.Access.Proxy
 {
 	/// <summary>
-	/// The invoice data the client's screens share, read from the server when first asked for.
+	/// The invoice data the client's screens share, read from the server when first asked for and
+	/// again after a new connection.
 	/// </summary>
 	public static class InvoiceGlobal
 	{
@@ -11,22 +13,45 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		private static InvoiceCompany s_invoiceCompany;
 
-		/// <summary>The estimate and invoice statuses, as the status page last read them.</summary>
-		public static System.Collections.Generic.IList<InvoiceStatus> InvoiceStatuses { get; set; }
+		private static IList<InvoiceTemplate> s_invoiceTemplates;
 
-		/// <summary>The company printed on invoices, read again after a new connection.</summary>
+		/// <summary>The estimate and invoice statuses, as the status page last read them.</summary>
+		public static IList<InvoiceStatus> InvoiceStatuses { get; set; }
+
+		/// <summary>The text of the default invoice template, for the preview.</summary>
+		public static string InvoicePreviewString { get; set; }
+
+		/// <summary>The company printed on invoices.</summary>
 		public static InvoiceCompany InvoiceCompany
 		{
 			get
 			{
-				if (s_invoiceCompany == null || s_server != ServerProvider.Server)
-				{
-					s_server = ServerProvider.Server;
-					s_invoiceCompany = s_server.InvoiceCompanyDB.Get();
-				}
-				return s_invoiceCompany;
+				Connect();
+				return s_invoiceCompany ?? (s_invoiceCompany = s_server.InvoiceCompanyDB.Get());
 			}
 			set { s_invoiceCompany = value; }
+		}
+
+		/// <summary>The invoice templates.</summary>
+		public static IList<InvoiceTemplate> InvoiceTemplates
+		{
+			get
+			{
+				Connect();
+				return s_invoiceTemplates ?? (s_invoiceTemplates = s_server.InvoiceTemplateDB.LoadAll());
+			}
+			set { s_invoiceTemplates = value; }
+		}
+
+		/// <summary>Drops what was read from another connection.</summary>
+		private static void Connect()
+		{
+			if (s_server != ServerProvider.Server)
+			{
+				s_server = ServerProvider.Server;
+				s_invoiceCompany = null;
+				s_invoiceTemplates = null;
+			}
 		}
 	}
 }
