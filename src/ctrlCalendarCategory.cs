@@ -193,13 +193,14 @@ namespace PELDEBEX.Client.Main.Preference
                 logger.LogError(ex, "FTtYMBgTVWLWesLlVPk");
                 return false;
             }
+            _dicItems.Clear();
             return base.SaveChanges();
         }
 
         private void RefreshGridApperance()
         {
             texbox10.Text = "";
-            texbox10.Text = "";
+            texbox10.Text = "changed";
         }
 
         protected override void Dispose(bool disposing)

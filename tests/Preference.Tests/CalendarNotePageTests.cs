@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Main.Preference;
@@ -48,6 +51,34 @@ namespace Preference.Tests
 			Assert.True(reloaded.Apply());
 			ServerProvider.Connect();
 			Assert.Empty(ServerProvider.Server.CalendarDB.GetSubscriberIDs(PELDEBEX.Client.Global.Global.LoginUserId));
+		}
+
+		[Fact]
+		public void CalendarCategoriesAreAddedRenamedAndRemoved()
+		{
+			PELDEBEXMessageBox.Answer = (text, caption, buttons) => DialogResult.Yes;
+			CtrlCalendarCategory page = Open(new CtrlCalendarCategory());
+			var view = Field<GridView>(page, "gridView");
+			Field<SimpleButton>(page, "btnAdd").PerformClick();
+			view.EditingValue = "";
+			view.CloseEditor();
+			Assert.True(view.IsEditing);
+			view.EditingValue = "Holiday";
+			view.CloseEditor();
+			Field<SimpleButton>(page, "btnAdd").PerformClick();
+			view.CloseEditor();
+			Assert.True(page.Apply());
+
+			ServerProvider.Connect();
+			Assert.Equal(new[] { "Holiday", "CalendarType_NewType" }, ServerProvider.Server.CalendarCategoryDB.ReadAll().Select(c => c.Name));
+			page = Open(new CtrlCalendarCategory());
+			view = Field<GridView>(page, "gridView");
+			view.FocusedRowHandle = 1;
+			view.ClearSelection();
+			view.SelectRow(1);
+			Field<SimpleButton>(page, "btnRemove").PerformClick();
+			Assert.True(page.Apply());
+			Assert.Equal(new[] { "Holiday" }, ServerProvider.Server.CalendarCategoryDB.ReadAll().Select(c => c.Name));
 		}
 	}
 }

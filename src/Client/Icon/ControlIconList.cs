@@ -21,15 +21,23 @@ namespace PELDEBEX.Client.Icon
 		private const int NamedIconCount = 2;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
+		private const int CalendarCategoryIconCount = 8;
 
 		private static ImageList m_imageList;
 		private static ImageList m_taskStatusIcons;
+		private static ImageList m_calendarCategoryIcons;
 		private static ImageList m_taskPriorityIcons;
 
 		/// <summary>The named icons, then the project type, project status and project priority icons.</summary>
 		public static ImageList ImageList
 		{
 			get { return m_imageList ?? (m_imageList = Blank(NamedIconCount + ProjectTypeIconCount + ProjectStatusIconCount + ProjectPriorityIconCount)); }
+		}
+
+		/// <summary>The calendar category icons.</summary>
+		public static ImageList CalendarCategoryIcons
+		{
+			get { return m_calendarCategoryIcons ?? (m_calendarCategoryIcons = Blank(CalendarCategoryIconCount)); }
 		}
 
 		public static ImageList TaskStatusIcons

@@ -32,6 +32,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		public InvoiceStatusDB InvoiceStatusDB => new InvoiceStatusDB(m_host.Store);
 
 		public InvoiceTemplateDB InvoiceTemplateDB => new InvoiceTemplateDB(m_host.Store);
+
+		public CalendarCategoryDB CalendarCategoryDB => new CalendarCategoryDB(m_host.Store);
 		public PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB
 		{
 			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldDB(m_host.Store); }

@@ -25,6 +25,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		InvoiceStatusDB InvoiceStatusDB { get; }
 
 		InvoiceTemplateDB InvoiceTemplateDB { get; }
+
+		CalendarCategoryDB CalendarCategoryDB { get; }
 		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
 
 		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }
