@@ -2,6 +2,7 @@
 // TrackBar; EditValue is the int position, kept within Minimum..Maximum.
 using System;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -57,6 +58,7 @@ namespace DevExpress.XtraEditors
 			m_trackBar.SmallChange = m_properties.SmallChange;
 			m_trackBar.LargeChange = m_properties.LargeChange;
 			m_trackBar.TickFrequency = m_properties.TickFrequency;
+			m_trackBar.TickStyle = m_properties.TickStyle;
 		}
 
 		protected override void ShowValue()
@@ -75,6 +77,7 @@ namespace DevExpress.XtraEditors.Repository
 		private int m_smallChange = 1;
 		private int m_largeChange = 5;
 		private int m_tickFrequency = 1;
+		private TickStyle m_tickStyle = TickStyle.BottomRight;
 
 		public bool AutoSize { get; set; }
 
@@ -107,5 +110,15 @@ namespace DevExpress.XtraEditors.Repository
 			get { return m_tickFrequency; }
 			set { m_tickFrequency = value; OnChanged(); }
 		}
+
+		public TickStyle TickStyle
+		{
+			get { return m_tickStyle; }
+			set { m_tickStyle = value; OnChanged(); }
+		}
+
+		public bool ShowValueToolTip { get; set; }
+
+		public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
 	}
 }

@@ -24,6 +24,32 @@ namespace PELDEBEX.Client.Access.Proxy
 		public ListService<OpportunityMeta> OpportunityMetaDB => new ListService<OpportunityMeta>(m_host.Store);
 		public ListService<ProjectMeta> ProjectMetaDB => new ListService<ProjectMeta>(m_host.Store);
 		public ListService<TaskMeta> TaskMetaDB => new ListService<TaskMeta>(m_host.Store);
+		public NoteSettingsDB NoteSettingsDB => new NoteSettingsDB(m_host.Store);
+
+		public CalendarDB CalendarDB => new CalendarDB(m_host.Store);
+
+		public InvoiceNumberDB InvoiceNumberDB => new InvoiceNumberDB(m_host.Store);
+
+		public InvoiceCompanyDB InvoiceCompanyDB => new InvoiceCompanyDB(m_host.Store);
+
+		public BinaryFileTransferImpl BinaryFileTransferImpl => new BinaryFileTransferImpl(m_host.Store);
+
+		public ProjectPropertyDB ProjectPropertyDB => new ProjectPropertyDB(m_host.Store);
+
+		public InvoiceStatusDB InvoiceStatusDB => new InvoiceStatusDB(m_host.Store);
+
+		public InvoiceTemplateDB InvoiceTemplateDB => new InvoiceTemplateDB(m_host.Store);
+
+		public CalendarCategoryDB CalendarCategoryDB => new CalendarCategoryDB(m_host.Store);
+		public PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB
+		{
+			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldDB(m_host.Store); }
+		}
+
+		public PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB
+		{
+			get { return new PELDEBEX.ServerCluster.Document.DocumentTypeDB(m_host.Store); }
+		}
 		public TaskTypeService TaskTypeDB => new TaskTypeService(m_host.Store);
 		public TaskStatusService TaskStatusDB => new TaskStatusService(m_host.Store);
 		public TaskPriorityService TaskPriorityDB => new TaskPriorityService(m_host.Store);

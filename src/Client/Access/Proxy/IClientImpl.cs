@@ -17,6 +17,26 @@ namespace PELDEBEX.Client.Access.Proxy
 		ListService<OpportunityMeta> OpportunityMetaDB { get; }
 		ListService<ProjectMeta> ProjectMetaDB { get; }
 		ListService<TaskMeta> TaskMetaDB { get; }
+		NoteSettingsDB NoteSettingsDB { get; }
+
+		CalendarDB CalendarDB { get; }
+
+		InvoiceNumberDB InvoiceNumberDB { get; }
+
+		InvoiceCompanyDB InvoiceCompanyDB { get; }
+
+		BinaryFileTransferImpl BinaryFileTransferImpl { get; }
+
+		ProjectPropertyDB ProjectPropertyDB { get; }
+
+		InvoiceStatusDB InvoiceStatusDB { get; }
+
+		InvoiceTemplateDB InvoiceTemplateDB { get; }
+
+		CalendarCategoryDB CalendarCategoryDB { get; }
+		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
+
+		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }
 		TaskTypeService TaskTypeDB { get; }
 		TaskStatusService TaskStatusDB { get; }
 		TaskPriorityService TaskPriorityDB { get; }

@@ -14,7 +14,7 @@ namespace PELDEBEX.Client.Main.Preference
 		/// <summary>
 		/// Fills the page with m_isLoading set, and from then on a change to any of its editors
 		/// (the hidden ones that pages set to say "changed" among them, and those the page adds
-		/// while loading) marks the page modified.
+		/// while loading) or to the check of a list item marks the page modified.
 		/// </summary>
 		private void BasePreference_Load(object sender, EventArgs e)
 		{
@@ -49,6 +49,11 @@ namespace PELDEBEX.Client.Main.Preference
 				if (radio != null)
 				{
 					radio.CheckedChanged += Control_Modified;
+				}
+				var list = control as CheckedListBoxControl;
+				if (list != null)
+				{
+					list.ItemCheck += Control_Modified;
 				}
 				WatchEditors(control);
 			}
