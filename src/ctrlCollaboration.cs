@@ -86,7 +86,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             try
             {
-                m_chkEnableSkype.Checked = Collaboration.instanceOf().getEnable(IMAccountType.IMAccount_Skype);
+                m_chkEnableSkype.Checked = Collaboration.InstanceOf().getEnable(IMAccountType.IMAccount_Skype);
             }
             finally
             {
@@ -99,8 +99,8 @@ namespace PELDEBEX.Client.Main.Preference
             // The checkbox value is written to the shared Collaboration instance first, then
             // persisted; the change takes effect only after the client restarts, as the page text
             // says.
-            Collaboration.instanceOf().setEnalbe(IMAccountType.IMAccount_Skype, m_chkEnableSkype.Checked);
-            Collaboration.instanceOf().SaveConfig(); 
+            Collaboration.InstanceOf().setEnalbe(IMAccountType.IMAccount_Skype, m_chkEnableSkype.Checked);
+            Collaboration.InstanceOf().SaveConfig(); 
 			return true;
 		}
 

@@ -101,12 +101,12 @@ namespace PELDEBEX.Client.Main.Preference
             EditorConfig.DefaultFont = this.m_edtFont.EditValue.ToString();
 
             // Saving Font size
-            EditorConfig.DefaultFontSize = this.m_cboFontSize.EditValue.ToString();
+            EditorConfig.DefaultFontSize = Convert.ToSingle(this.m_cboFontSize.EditValue);
 
             // Saving selected dictionary
             EditorConfig.DefaultSpellingLanguage = this.m_cboDictionary.EditValue.ToString();
 
-            EditorConfig.instanceOf().SaveConfig();
+            EditorConfig.InstanceOf().SaveConfig();
 
             return true;
         }

@@ -6,7 +6,7 @@ using PELDEBEX.Client.Framework.Preference.Types;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Framework;
-using PELDEBEX.Library.CommonLibrary;
+using PELDEBEX.Utils.Common;
 
 namespace PELDEBEX.Client.Main.Preference
 {
@@ -98,7 +98,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             foreach (LookAndFeel.MainStyles style in mainStyles)
             {
-                mainStylesDescription = Format.getDescription(style);
+                mainStylesDescription = Format.GetDescription(style);
                 item = new DropDownItem(mainStylesDescription, style);
 
 				i = m_cboMainStyle.Properties.Items.Add(item);
@@ -110,7 +110,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             foreach (LookAndFeel.SkinNames skinName in skinNames)
             {
-                mainStylesDescription = Format.getDescription(skinName);
+                mainStylesDescription = Format.GetDescription(skinName);
                 item = new DropDownItem(mainStylesDescription, skinName);
 
 				i = m_cboSkinName.Properties.Items.Add(item);
@@ -159,14 +159,14 @@ namespace PELDEBEX.Client.Main.Preference
         {
 			// The spin editor holds a decimal; Convert.ToInt32 rounds it to whole days.
 			Config.ActivityLog.DaysToKeep = Convert.ToInt32(m_spinEdit.EditValue);
-			ActivityLog.instanceOf().SaveConfig();
+			ActivityLog.InstanceOf().SaveConfig();
           
             // SelectedItem is cast straight to DropDownItem; this relies on LoadControls having
             // filled and selected both combos, otherwise the cast or the Obj access fails.
             LookAndFeel.MainStyle = (LookAndFeel.MainStyles)((DropDownItem)m_cboMainStyle.SelectedItem).Obj;
             LookAndFeel.SkinName = (LookAndFeel.SkinNames)((DropDownItem)m_cboSkinName.SelectedItem).Obj;
 
-            LookAndFeel.instanceOf().SaveConfig();
+            LookAndFeel.InstanceOf().SaveConfig();
 
             // The main shell is asked to reapply the look and feel only after the new values are
             // saved, so it reads the saved style and skin.
@@ -229,11 +229,11 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void m_cboMainStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The skin list is only meaningful when the main style is FROM_SKIN; for any other
+            // The skin list is only meaningful when the main style is SkinStyle; for any other
             // style it is disabled but its selection is still saved.
             LookAndFeel.MainStyles style = (LookAndFeel.MainStyles)((DropDownItem)m_cboMainStyle.SelectedItem).Obj;
             
-            if (style.Equals(LookAndFeel.MainStyles.FROM_SKIN)) m_cboSkinName.Enabled = true; else m_cboSkinName.Enabled = false;
+            if (style.Equals(LookAndFeel.MainStyles.SkinStyle)) m_cboSkinName.Enabled = true; else m_cboSkinName.Enabled = false;
         }
 
         private void m_chkOverwriteRegionalSettings_CheckedChanged(object sender, EventArgs e)

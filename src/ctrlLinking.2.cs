@@ -131,7 +131,7 @@ namespace PELDEBEX.Client.Main.Preference
             ls[Config.Linking.AllowShareCompanysContacts].IsAllowed = m_rdoCompany.SelectedIndex == 0;
             // The change reaches the shared admin configuration only here, so it affects every
             // user of that configuration, not just this session.
-            Config.Administration.instanceOf().SaveConfig();
+            Config.Administration.InstanceOf().SaveConfig();
 			
 			
 			return true;

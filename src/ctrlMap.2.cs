@@ -12,7 +12,7 @@ namespace PELDEBEX.Client.Main.Preference
 	/// Preference page for the map provider, address and route display, and the distance unit. The
 	/// Map config changes only in SaveChanges.
 	/// </summary>
-	public class ctrlMap : BasePreference
+	public partial class ctrlMap : BasePreference
 	{
 		/// <summary>
 		/// Its order matches the provider combo items. It must be filled before an index is
@@ -50,7 +50,7 @@ namespace PELDEBEX.Client.Main.Preference
 		{
 			int index = m_cboDistanceUnit.SelectedIndex;
 			// The unit is compared by its localized text, not by its enum value.
-			m_lblRestartWarning.Visible = LanguageService.GetString("Map.DistanceUnits." + Config.Map.DistanceUnit) != m_cboDistanceUnit.Properties.Items[index].ToString();
+			m_lblRestartWarning.Visible = LanguageService.GetString(Map.DistanceUnit == Map.DistanceUnits.miles ? @"Map.DistanceUnits.Miles" : @"Map.DistanceUnits.Kilometers") != m_cboDistanceUnit.Properties.Items[index].ToString();
 		}
 
 		void m_cboProvider_SelectedIndexChanged(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace PELDEBEX.Client.Main.Preference
 
 			for (int i = 0; i < m_names.Length; i++)
 			{
-				list.Add(PELDEBEX.Library.CommonLibrary.Format.getDescription(m_names[i]));
+				list.Add(PELDEBEX.Utils.Common.Format.GetDescription(m_names[i]));
 			}
 			m_cboProvider.Properties.Items.AddRange(list);
 
@@ -104,7 +104,7 @@ namespace PELDEBEX.Client.Main.Preference
             m_cboDistanceUnit.Properties.Items.AddRange(rst);
             // The Miles text selects the first item. Any other saved unit falls back to
             // Kilometers.
-            if (m_cboDistanceUnit.Properties.Items[0].ToString() == LanguageService.GetString(@"Map.DistanceUnits." + Map.DistanceUnit.ToString()))
+            if (m_cboDistanceUnit.Properties.Items[0].ToString() == LanguageService.GetString(Map.DistanceUnit == Map.DistanceUnits.miles ? @"Map.DistanceUnits.Miles" : @"Map.DistanceUnits.Kilometers"))
                 m_cboDistanceUnit.SelectedIndex = 0;
             else
                 m_cboDistanceUnit.SelectedIndex = 1;
@@ -127,7 +127,7 @@ namespace PELDEBEX.Client.Main.Preference
             if (LanguageService.GetString(@"Map.DistanceUnits.Miles") == m_cboDistanceUnit.Properties.Items[m_cboDistanceUnit.SelectedIndex].ToString())
                 du = PELDEBEX.Client.Config.Map.DistanceUnits.miles;
             else
-                du = PELDEBEX.Client.Config.Map.DistanceUnits.kilometers;
+                du = PELDEBEX.Client.Config.Map.DistanceUnits.kilpmeters;
 
             if (du != PELDEBEX.Client.Config.Map.DistanceUnit)
                 PELDEBEX.Client.Config.Map.DistanceUnit = du;

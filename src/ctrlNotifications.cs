@@ -44,9 +44,9 @@ namespace PELDEBEX.Client.Main.Preference
         /// </summary>
         protected override void LoadControls()
         {
-            // instanceOf is used both here and in SaveChanges, so loading and saving work against
+            // InstanceOf is used both here and in SaveChanges, so loading and saving work against
             // the same config accessor.
-            PELDEBEX.Client.Config.NotificationsConfig notificationsConfig = PELDEBEX.Client.Config.NotificationsConfig.instanceOf();
+            PELDEBEX.Client.Config.NotificationsConfig notificationsConfig = PELDEBEX.Client.Config.NotificationsConfig.InstanceOf();
             m_chkEmailNotification.Checked = notificationsConfig.EmailNotificationOn;
             // EditValue is set directly from the config value; the 1 to 5 range of the spin editor
             // is not applied to this value here.
@@ -83,7 +83,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// </summary>
         protected override bool SaveChanges()
         {
-            PELDEBEX.Client.Config.NotificationsConfig notificationsConfig = PELDEBEX.Client.Config.NotificationsConfig.instanceOf();
+            PELDEBEX.Client.Config.NotificationsConfig notificationsConfig = PELDEBEX.Client.Config.NotificationsConfig.InstanceOf();
             try
             {
                 notificationsConfig.EmailNotificationOn = m_chkEmailNotification.Checked;

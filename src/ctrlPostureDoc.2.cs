@@ -47,38 +47,38 @@ namespace PELDEBEX.Client.Main.Preference
         {
             // Reloads the stored configuration first, so values changed in memory but never saved
             // are dropped when the page loads.
-            Config.PostureDocConfig.instanceOf().LoadConfig();
-            m_txtAddress.Text = Config.PostureDocConfig.instanceOf().Address;
-            m_txtClinicName.Text = Config.PostureDocConfig.instanceOf().ClinicName;
-            m_txtFooter.Text = Config.PostureDocConfig.instanceOf().Footer;
-            m_txtPhoneNumber.Text = Config.PostureDocConfig.instanceOf().PhoneNumber;
-            m_txtLogo.Text = Config.PostureDocConfig.instanceOf().Logo;
-            // The radio names do not match their meaning: rdoBlack stands for ENGLISH and rdoGreen
-            // for METRIC. Any stored value other than ENGLISH shows as metric.
-            if (Config.PostureDocConfig.instanceOf().Measurements == Config.MeasurementType.ENGLISH)
+            Config.PostureDocConfig.InstanceOf().LoadConfig();
+            m_txtAddress.Text = Config.PostureDocConfig.InstanceOf().Address;
+            m_txtClinicName.Text = Config.PostureDocConfig.InstanceOf().ClinicName;
+            m_txtFooter.Text = Config.PostureDocConfig.InstanceOf().Footer;
+            m_txtPhoneNumber.Text = Config.PostureDocConfig.InstanceOf().PhoneNumber;
+            m_txtLogo.Text = Config.PostureDocConfig.InstanceOf().Logo;
+            // The radio names do not match their meaning: rdoBlack stands for In (inches) and rdoGreen
+            // for Cm. Any stored value other than In shows as Cm.
+            if (Config.PostureDocConfig.InstanceOf().Measurements == Config.MeasurementType.In)
                 this.rdoBlack.Checked = true;
             else
                 this.rdoGreen.Checked = true;
-            m_chkShowDoctorsNotes.Checked = Config.PostureDocConfig.instanceOf().ShowDoctorsNotes;
-            m_chkShowAnalysisHelp.Checked = Config.PostureDocConfig.instanceOf().ShowAnalysisHelp;
+            m_chkShowDoctorsNotes.Checked = Config.PostureDocConfig.InstanceOf().ShowDoctorsNotes;
+            m_chkShowAnalysisHelp.Checked = Config.PostureDocConfig.InstanceOf().ShowAnalysisHelp;
         }
         protected override bool SaveChanges()
         {
             // Values are trimmed, so a field holding only spaces is saved as an empty string.
-            Config.PostureDocConfig.instanceOf().Address = m_txtAddress.Text.Trim();
-            Config.PostureDocConfig.instanceOf().ClinicName = m_txtClinicName.Text.Trim();
-            Config.PostureDocConfig.instanceOf().Footer = m_txtFooter.Text.Trim();
-            Config.PostureDocConfig.instanceOf().PhoneNumber = m_txtPhoneNumber.Text.Trim();
-            Config.PostureDocConfig.instanceOf().Logo = m_txtLogo.Text.Trim();
-            Config.PostureDocConfig.instanceOf().ShowDoctorsNotes = m_chkShowDoctorsNotes.Checked;
-            Config.PostureDocConfig.instanceOf().ShowAnalysisHelp = m_chkShowAnalysisHelp.Checked;
+            Config.PostureDocConfig.InstanceOf().Address = m_txtAddress.Text.Trim();
+            Config.PostureDocConfig.InstanceOf().ClinicName = m_txtClinicName.Text.Trim();
+            Config.PostureDocConfig.InstanceOf().Footer = m_txtFooter.Text.Trim();
+            Config.PostureDocConfig.InstanceOf().PhoneNumber = m_txtPhoneNumber.Text.Trim();
+            Config.PostureDocConfig.InstanceOf().Logo = m_txtLogo.Text.Trim();
+            Config.PostureDocConfig.InstanceOf().ShowDoctorsNotes = m_chkShowDoctorsNotes.Checked;
+            Config.PostureDocConfig.InstanceOf().ShowAnalysisHelp = m_chkShowAnalysisHelp.Checked;
             // If neither radio button is checked, Measurements keeps its earlier value. When one
             // is checked, exactly one of these two branches runs.
             if (rdoGreen.Checked)
-                Config.PostureDocConfig.instanceOf().Measurements = Config.MeasurementType.METRIC;
+                Config.PostureDocConfig.InstanceOf().Measurements = Config.MeasurementType.Cm;
             if (rdoBlack.Checked)
-                Config.PostureDocConfig.instanceOf().Measurements = Config.MeasurementType.ENGLISH;
-            Config.PostureDocConfig.instanceOf().SaveConfig();
+                Config.PostureDocConfig.InstanceOf().Measurements = Config.MeasurementType.In;
+            Config.PostureDocConfig.InstanceOf().SaveConfig();
             // Always reports success. Any failure inside SaveConfig shows up only as an exception.
             return true;
         }

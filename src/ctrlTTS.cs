@@ -315,9 +315,9 @@ namespace PELDEBEX.Client.Main.Preference
             }
             // Both arrays are written to the shared TTS config before SaveConfig, so a failure in
             // SaveConfig leaves the in-memory values already changed.
-            Client.Config.TTS.instanceOf().PlayKeys = (string[])list.ToArray(typeof(string));
-            Client.Config.TTS.instanceOf().StopKeys = (string[])list2.ToArray(typeof(string));
-            Client.Config.TTS.instanceOf().SaveConfig();
+            Client.Config.TTS.InstanceOf().PlayKeys = (string[])list.ToArray(typeof(string));
+            Client.Config.TTS.InstanceOf().StopKeys = (string[])list2.ToArray(typeof(string));
+            Client.Config.TTS.InstanceOf().SaveConfig();
             // Always reports success; nothing here rejects a combination with no modifier or no
             // key.
             return true;
@@ -341,10 +341,10 @@ namespace PELDEBEX.Client.Main.Preference
         {
             // Each load appends the KeyCodes again, so calling this more than once would list
             // every key twice.
-            this.m_cboPlay.Properties.Items.AddRange(Client.Config.TTS.instanceOf().KeyCodes);
-            this.m_cboStop.Properties.Items.AddRange(Client.Config.TTS.instanceOf().KeyCodes);
-            string[] strArray = Client.Config.TTS.instanceOf().PlayKeys;
-            string[] strArray2 = Client.Config.TTS.instanceOf().StopKeys;
+            this.m_cboPlay.Properties.Items.AddRange(Client.Config.TTS.InstanceOf().KeyCodes);
+            this.m_cboStop.Properties.Items.AddRange(Client.Config.TTS.InstanceOf().KeyCodes);
+            string[] strArray = Client.Config.TTS.InstanceOf().PlayKeys;
+            string[] strArray2 = Client.Config.TTS.InstanceOf().StopKeys;
             // A null or empty saved array leaves every box unticked and the combo at its designer
             // value.
             if ((strArray != null) && (strArray.Length > 0))

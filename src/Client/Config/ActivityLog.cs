@@ -22,5 +22,12 @@ namespace PELDEBEX.Client.Config
 			get { return InstanceOf().Get(nameof(ScanDaysToKeep), 0); }
 			set { InstanceOf().Set(nameof(ScanDaysToKeep), value); }
 		}
+
+		/// <summary>The days of activity log the older General page keeps, one value for every kind.</summary>
+		public static int DaysToKeep
+		{
+			get { return InstanceOf().Get(nameof(DaysToKeep), 0); }
+			set { InstanceOf().Set(nameof(DaysToKeep), value); }
+		}
 	}
 }

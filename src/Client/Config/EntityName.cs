@@ -52,5 +52,61 @@ namespace PELDEBEX.Client.Config
 			get { return InstanceOf().Get(nameof(ProjectPlural), "Projects"); }
 			set { InstanceOf().Set(nameof(ProjectPlural), value); }
 		}
+
+		/// <summary>The older pages' name of CategoryPlural.</summary>
+		public static string BusinessEntityCategoryName
+		{
+			get { return CategoryPlural; }
+			set { CategoryPlural = value; }
+		}
+
+		/// <summary>The older pages' name of Category.</summary>
+		public static string BusinessEntityCategoryNameSingle
+		{
+			get { return Category; }
+			set { Category = value; }
+		}
+
+		/// <summary>The older pages' name of CompanyPlural.</summary>
+		public static string BusinessEntityCompanyName
+		{
+			get { return CompanyPlural; }
+			set { CompanyPlural = value; }
+		}
+
+		/// <summary>The older pages' name of Company.</summary>
+		public static string BusinessEntityCompanyNameSingle
+		{
+			get { return Company; }
+			set { Company = value; }
+		}
+
+		/// <summary>The older pages' name of ContactPlural.</summary>
+		public static string BusinessEntityContactName
+		{
+			get { return ContactPlural; }
+			set { ContactPlural = value; }
+		}
+
+		/// <summary>The older pages' name of Contact.</summary>
+		public static string BusinessEntityContactNameSingle
+		{
+			get { return Contact; }
+			set { Contact = value; }
+		}
+
+		/// <summary>The older pages' name of ProjectPlural.</summary>
+		public static string BusinessEntityProjectName
+		{
+			get { return ProjectPlural; }
+			set { ProjectPlural = value; }
+		}
+
+		/// <summary>The older pages' name of Project.</summary>
+		public static string BusinessEntityProjectNameSingle
+		{
+			get { return Project; }
+			set { Project = value; }
+		}
 	}
 }

@@ -11,6 +11,34 @@ namespace PELDEBEX.Client.Config
 			kilpmeters,
 		}
 
+		/// <summary>The map providers the older map page offers.</summary>
+		public enum ProviderType
+		{
+			MapPoint,
+			GoogleMapFull,
+		}
+
+		/// <summary>The map provider (older map page).</summary>
+		public static ProviderType Provider
+		{
+			get { return InstanceOf().Get(nameof(Provider), ProviderType.MapPoint); }
+			set { InstanceOf().Set(nameof(Provider), value); }
+		}
+
+		/// <summary>The older pages' name of ShowMyAddress.</summary>
+		public static bool IfShowMyAddress
+		{
+			get { return ShowMyAddress; }
+			set { ShowMyAddress = value; }
+		}
+
+		/// <summary>The older pages' name of ShowRoute.</summary>
+		public static bool IfShowRoute
+		{
+			get { return ShowRoute; }
+			set { ShowRoute = value; }
+		}
+
 		public static bool ShowTraffic
 		{
 			get { return InstanceOf().Get(nameof(ShowTraffic), false); }

@@ -65,5 +65,19 @@ namespace PELDEBEX.Client.Config
 			get { return Get(nameof(SMSMaxNumber), 3); }
 			set { Set(nameof(SMSMaxNumber), value); }
 		}
+
+		/// <summary>Whether calendar events pop up (older notifications page).</summary>
+		public bool EventNotificationOn
+		{
+			get { return Get(nameof(EventNotificationOn), true); }
+			set { Set(nameof(EventNotificationOn), value); }
+		}
+
+		/// <summary>How many event pop-ups show at most (older notifications page).</summary>
+		public int EventMaxNumber
+		{
+			get { return Get(nameof(EventMaxNumber), 3); }
+			set { Set(nameof(EventMaxNumber), value); }
+		}
 	}
 }

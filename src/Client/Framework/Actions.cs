@@ -16,6 +16,15 @@ namespace PELDEBEX.Client.Framework
 			}
 		}
 
+		/// <summary>Sends an action named by its text to every open instance of the named module.</summary>
+		public static void PerformAction(string moduleName, string action, Control sender, object args)
+		{
+			foreach (IModule module in ModuleInfoCollection.InstanceOf()[moduleName].Instances)
+			{
+				module.PerformAction(action, sender, args);
+			}
+		}
+
 		/// <summary>
 		/// Announces an action to every open module. The priority orders the listeners of one
 		/// action; the modules here all listen at the same one.

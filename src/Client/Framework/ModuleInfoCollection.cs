@@ -18,6 +18,9 @@ namespace PELDEBEX.Client.Framework
 			Register(SearchModule.ModuleName, () => new SearchModule());
 		}
 
+		/// <summary>The default module, which raises the program's events to the open modules.</summary>
+		public static DefaultModuleEvents DefaultModule { get; } = new DefaultModuleEvents();
+
 		public static ModuleInfoCollection InstanceOf()
 		{
 			return s_instance;

@@ -21,6 +21,13 @@ namespace PELDEBEX.Client.Language
 
 		public static event LanguageChangedDlg LanguageChanged;
 
+		/// <summary>The older pages' name of LanguageChanged.</summary>
+		public static event LanguageChangedDlg OnLanguageChanged
+		{
+			add { LanguageChanged += value; }
+			remove { LanguageChanged -= value; }
+		}
+
 		/// <summary>The folder that holds the language files.</summary>
 		public static string LanguageFolder
 		{

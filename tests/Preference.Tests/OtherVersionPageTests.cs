@@ -1,0 +1,32 @@
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Main.Preference;
+using Xunit;
+
+namespace Preference.Tests
+{
+	/// <summary>Rules that only the other-version pages carry (they have no node in the dialog).</summary>
+	public class OtherVersionPageTests : PageTest
+	{
+		[Fact]
+		public void OldMapSavesTheProviderAndShowsTheUnitOnlyForGoogleMapFull()
+		{
+			ctrlMap page = Open(new ctrlMap());
+			var provider = Field<ComboBoxEdit>(page, "m_cboProvider");
+			var unit = Field<ComboBoxEdit>(page, "m_cboDistanceUnit");
+			Assert.Equal(0, provider.SelectedIndex);
+			Assert.Equal(0, unit.SelectedIndex);
+			Assert.False(unit.Visible);
+			provider.SelectedIndex = 1;
+			Assert.True(unit.Visible);
+			Assert.True(Field<LabelControl>(page, "m_lblRestartWarning").Visible);
+			unit.SelectedIndex = 1;
+			Assert.True(page.Apply());
+
+			Map.InstanceOf().LoadConfig();
+			Assert.Equal(Map.ProviderType.GoogleMapFull, Map.Provider);
+			Assert.Equal(Map.DistanceUnits.kilpmeters, Map.DistanceUnit);
+			Assert.Equal(1, Field<ComboBoxEdit>(Open(new ctrlMap()), "m_cboDistanceUnit").SelectedIndex);
+		}
+	}
+}
