@@ -83,22 +83,22 @@ namespace PELDEBEX.Client.Main.Preference
         {
             // Reload the shared configuration before reading it, so the page shows the values that
             // are stored and not what the static collections held from before.
-            Administration.instanceOf().LoadConfig();
+            Administration.InstanceOf().LoadConfig();
             AdministrationSettings<MandatoryField> mandatoryFields = Administration.MandatoryFields;
             foreach (MandatoryField currentField in mandatoryFields.Values) {
                 // Only mandatory fields for the Contact entity type drive these boxes. Entries for
                 // other entity types are skipped, as are contact fields other than these four.
-                if (currentField.EntityType == PELDEBEX.ServerCluster.Common.EntityType.Contact) {
-                    if (currentField.FieldName == MandatoryField.Fields.FirstName) {
+                if (currentField.EntityType == PELDEBEX.ServerCluster.Object.EntityType.Contact) {
+                    if (currentField.FieldName == MandatoryField.Fields.ContactFirstName) {
                         m_chkFirstName.Checked = true;
                     }
-                    else if (currentField.FieldName == MandatoryField.Fields.LastName) {
+                    else if (currentField.FieldName == MandatoryField.Fields.ContactLastName) {
                         m_chkLastName.Checked = true;
                     }
-                    else if (currentField.FieldName == MandatoryField.Fields.Company) {
+                    else if (currentField.FieldName == MandatoryField.Fields.ContactCompany) {
                         m_chkCompany.Checked = true;
                     }
-                    else if (currentField.FieldName == MandatoryField.Fields.Category) {
+                    else if (currentField.FieldName == MandatoryField.Fields.ContactCategory) {
                         m_chkCategory.Checked = true;
                     }
                 }
@@ -163,7 +163,7 @@ namespace PELDEBEX.Client.Main.Preference
                 // Save only after all three collections are updated. If an exception is thrown
                 // earlier, the in-memory collections may already be partly changed, but nothing is
                 // written.
-                Administration.instanceOf().SaveConfig();
+                Administration.InstanceOf().SaveConfig();
 
                 return true;
             } catch (Exception ex) {

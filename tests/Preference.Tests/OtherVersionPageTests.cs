@@ -28,5 +28,21 @@ namespace Preference.Tests
 			Assert.Equal(Map.DistanceUnits.kilpmeters, Map.DistanceUnit);
 			Assert.Equal(1, Field<ComboBoxEdit>(Open(new ctrlMap()), "m_cboDistanceUnit").SelectedIndex);
 		}
+
+		[Fact]
+		public void OldAdministrationKeepsContactFieldsWithTheMainPageAndSavesRightsAndConnector()
+		{
+			ctrlAdministration page = Open(new ctrlAdministration());
+			Field<CheckEdit>(page, "m_chkLastName").Checked = true;
+			Field<CheckEdit>(page, "m_chkAllowSharing").Checked = true;
+			Field<TextEdit>(page, "m_txtConnectorURL").Text = "https://connector.example/a=b;c";
+			Assert.True(page.Apply());
+
+			Administration.InstanceOf().LoadConfig();
+			Assert.Equal(MandatoryField.ContactLastNameField, Assert.Single(Administration.MandatoryFields.Values));
+			Assert.Equal(Permission.AllowShareCategory, Assert.Single(Administration.Permissions.Values));
+			Assert.Equal("https://connector.example/a=b;c", Administration.Connector[Connector.URL].Value);
+			Assert.True(Field<CheckEdit>(Open(new CtrlContactMandatoryField()), "m_chkLastDate").Checked);
+		}
 	}
 }

@@ -25,5 +25,25 @@ namespace PELDEBEX.Client.Config
 					MandatoryField.Parse, text => InstanceOf().Set(nameof(MandatoryFields), text));
 			}
 		}
+
+		/// <summary>The rights the older administration page grants; none until granted.</summary>
+		public static AdministrationSettings<Permission> Permissions
+		{
+			get
+			{
+				return new AdministrationSettings<Permission>(InstanceOf().Get(nameof(Permissions), string.Empty),
+					text => (Permission)Enum.Parse(typeof(Permission), text), text => InstanceOf().Set(nameof(Permissions), text));
+			}
+		}
+
+		/// <summary>The connector's settings (older administration page), each a text value.</summary>
+		public static AdministrationSettings<Connector> Connector
+		{
+			get
+			{
+				return new AdministrationSettings<Connector>(key => InstanceOf().Get(nameof(Connector) + "." + key, string.Empty),
+					(key, value) => InstanceOf().Set(nameof(Connector) + "." + key, value));
+			}
+		}
 	}
 }

@@ -13,6 +13,10 @@ namespace PELDEBEX.Client.Config
 	{
 		private readonly Action<string> m_store;
 
+		private readonly Func<T, string> m_getValue;
+
+		private readonly Action<T, string> m_setValue;
+
 		internal AdministrationSettings(string text, Func<string, T> parse, Action<string> store)
 		{
 			foreach (string item in text.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
@@ -21,6 +25,14 @@ namespace PELDEBEX.Client.Config
 			}
 			m_store = store;
 			Values.CollectionChanged += OnValuesChanged;
+		}
+
+		/// <summary>Settings whose items each hold a text value.</summary>
+		internal AdministrationSettings(Func<T, string> getValue, Action<T, string> setValue)
+			: this(string.Empty, null, text => { })
+		{
+			m_getValue = getValue;
+			m_setValue = setValue;
 		}
 
 		public ObservableCollection<T> Values { get; } = new ObservableCollection<T>();
@@ -74,6 +86,13 @@ namespace PELDEBEX.Client.Config
 						m_settings.Remove(m_item);
 					}
 				}
+			}
+
+			/// <summary>The item's text value.</summary>
+			public string Value
+			{
+				get { return m_settings.m_getValue(m_item); }
+				set { m_settings.m_setValue(m_item, value); }
 			}
 		}
 	}

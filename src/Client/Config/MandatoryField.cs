@@ -49,6 +49,12 @@ namespace PELDEBEX.Client.Config
 		public static readonly MandatoryField ContactAddressField = new MandatoryField(EntityType.Contact, Fields.ContactAddress);
 		public static readonly MandatoryField ContactBusinessCardField = new MandatoryField(EntityType.Contact, Fields.ContactBusinessCard);
 
+		/// <summary>The older administration page's names of the contact fields.</summary>
+		public static readonly MandatoryField FirstNameField = ContactFirstNameField;
+		public static readonly MandatoryField LastNameField = ContactLastNameField;
+		public static readonly MandatoryField CompanyField = ContactCompanyField;
+		public static readonly MandatoryField CategoryField = ContactCategoryField;
+
 		public MandatoryField(EntityType entityType, Fields fieldName)
 		{
 			EntityType = entityType;
