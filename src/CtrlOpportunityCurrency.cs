@@ -20,7 +20,7 @@ using PELDEBEX.Client.Framework.Preference.Types;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Library.FormLibrary;
-using PELDEBEX.ServerCluster.Opportunity;
+using PELDEBEX.ServerCluster.Property;
 
 namespace PELDEBEX.Client.Main.Preference
 {
@@ -211,7 +211,7 @@ namespace PELDEBEX.Client.Main.Preference
 
                 // The server is asked on every delete, and a currency still in use stays in the
                 // grid with only a message shown, so its id never reaches deleteList.
-                if (_server.CurrencyDB.IsInUse(current.Id))
+                if (_server.CurrencyDB.IsUsed(current.Id))
                 {
                     title = LanguageService.GetString(PELDEBEX.Main.Preferences.LC.INUSEMESSAGETITLE);
                     message = string.Format(LanguageService.GetString(PELDEBEX.Main.Preferences.LC.INUSEMESSAGE), current.Name);
@@ -242,7 +242,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void LoadPreferences()
         {
             // Request all currencies from db.
-            currencyList = _server.CurrencyDB.LoadAll();
+            currencyList = _server.CurrencyDB.LoadAll().ToDictionary(currency => currency.Id);
             dt = new DataTable();
             dt.Columns.Add("Id", typeof(Guid));
             dt.Columns.Add("Name", typeof(String));
@@ -372,7 +372,7 @@ namespace PELDEBEX.Client.Main.Preference
             gvCurrency.CloseEditor();
             //Add new currencies
             foreach (Guid id in newList.Keys)
-                _server.CurrencyDB.Insert(currencyList[id]);
+                _server.CurrencyDB.Save(currencyList[id]);
             //Update existing currencies
             foreach (Guid id in dirtyList.Keys)
                 _server.CurrencyDB.Update(currencyList[id]);

@@ -136,6 +136,14 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		private string m_caption = string.Empty;
 
+		public RepositoryItemCheckEdit()
+		{
+			EditValueChanged += (editor, e) => CheckedChanged?.Invoke(editor, e);
+		}
+
+		/// <summary>Raised when an in-place check editor made from this item is checked or unchecked.</summary>
+		public event EventHandler CheckedChanged;
+
 		public string Caption
 		{
 			get { return m_caption; }

@@ -19,6 +19,11 @@ namespace PELDEBEX.Library.FormLibrary
 			return Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
 		}
 
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+		{
+			return Show(null, text, caption, buttons, MessageBoxIcon.None);
+		}
+
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
 			return Show(null, text, caption, buttons, icon);
