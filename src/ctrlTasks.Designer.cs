@@ -15,13 +15,13 @@ namespace PELDEBEX.Client.Main.Preference
         {
             this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
             this.tabStatus = new DevExpress.XtraTab.XtraTabPage();
-            this.tskStatus = new PELDEBEX.Client.Main.ctrlTaskProperties();
+            this.tskStatus = new PELDEBEX.Client.Main.Preference.ctrlTaskProperties();
             this.lblStatusInfo = new System.Windows.Forms.Label();
             this.tabType = new DevExpress.XtraTab.XtraTabPage();
-            this.tskType = new PELDEBEX.Client.Main.ctrlTaskProperties();
+            this.tskType = new PELDEBEX.Client.Main.Preference.ctrlTaskProperties();
             this.lblTypeInfo = new System.Windows.Forms.Label();
             this.tabPriority = new DevExpress.XtraTab.XtraTabPage();
-            this.tskPriority = new PELDEBEX.Client.Main.ctrlTaskProperties();
+            this.tskPriority = new PELDEBEX.Client.Main.Preference.ctrlTaskProperties();
             this.lblPriorityInfo = new System.Windows.Forms.Label();
             this.m_txtForApply = new DevExpress.XtraEditors.TextEdit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();

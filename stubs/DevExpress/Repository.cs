@@ -42,6 +42,14 @@ namespace DevExpress.XtraEditors.Repository
 			EditValueChanged?.Invoke(editor, EventArgs.Empty);
 		}
 
+		/// <summary>Raised before the value of an in-place editor made from this item changes; may cancel it.</summary>
+		public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+
+		public void RaiseEditValueChanging(object editor, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+		{
+			EditValueChanging?.Invoke(editor, e);
+		}
+
 		public void BeginInit()
 		{
 		}

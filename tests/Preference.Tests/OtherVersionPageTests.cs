@@ -1,6 +1,9 @@
 using DevExpress.XtraEditors;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Main.Preference;
+using DevExpress.XtraGrid.Views.Grid;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.ServerCluster.Task;
 using Xunit;
 
 namespace Preference.Tests
@@ -43,6 +46,20 @@ namespace Preference.Tests
 			Assert.Equal(Permission.AllowShareCategory, Assert.Single(Administration.Permissions.Values));
 			Assert.Equal("https://connector.example/a=b;c", Administration.Connector[Connector.URL].Value);
 			Assert.True(Field<CheckEdit>(Open(new CtrlContactMandatoryField()), "m_chkLastDate").Checked);
+		}
+
+		[Fact]
+		public void OldTaskStatusesAllowOnlyOneCompleted()
+		{
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Closed", PropertyType = TaskPropertyType.Status, OrderIndex = 1 });
+			ctrlTasks page = Open(new ctrlTasks());
+			GridView view = Field<GridView>(Field<ctrlTaskProperties>(page, "tskStatus"), "gridView1");
+			view.FocusedRowHandle = 1;
+			view.FocusedColumn = view.Columns["IsCompleted"];
+			view.ShowEditor();
+			view.ActiveEditor.EditValue = true;
+			Assert.Equal(false, view.ActiveEditor.EditValue);
 		}
 	}
 }

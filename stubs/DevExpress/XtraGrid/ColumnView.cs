@@ -443,6 +443,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			BaseEdit editor = InPlaceEditor.Create(column.ColumnEdit);
 			editor.EditValue = GetRowCellValue(m_focusedRowHandle, column);
 			int handle = m_focusedRowHandle;
+			editor.EditValueChanging += (s, e) => column.ColumnEdit?.RaiseEditValueChanging(s, e);
 			editor.EditValueChanged += (s, e) => column.ColumnEdit?.RaiseEditValueChanged(s);
 			editor.EditValueChanged += (s, e) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(handle, column, editor.EditValue));
 			m_activeEditor = editor;

@@ -35,5 +35,6 @@ namespace PELDEBEX.Client.Access.Proxy
 		public ListService<Tax> TaxDB => new ListService<Tax>(m_host.Store);
 		public ListService<MessageTemplate> SMSTemplateDB => new ListService<MessageTemplate>(m_host.Store);
 		public ListService<UserGroup> UserGroupDB => new ListService<UserGroup>(m_host.Store);
+		public TaskPropertyService TaskPropertyDB => new TaskPropertyService(m_host.Store);
 	}
 }

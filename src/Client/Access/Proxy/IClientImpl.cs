@@ -28,5 +28,6 @@ namespace PELDEBEX.Client.Access.Proxy
 		ListService<Tax> TaxDB { get; }
 		ListService<MessageTemplate> SMSTemplateDB { get; }
 		ListService<UserGroup> UserGroupDB { get; }
+		TaskPropertyService TaskPropertyDB { get; }
 	}
 }
