@@ -21,6 +21,9 @@ namespace PELDEBEX.Client.Framework
 			Register(ModuleName.CATEGORY, options => new FrmSelectCategory(options));
 		}
 
+		/// <summary>The default module, which raises the program's events to the open modules.</summary>
+		public static DefaultModuleEvents DefaultModule { get; } = new DefaultModuleEvents();
+
 		public static ModuleInfoCollection InstanceOf()
 		{
 			return s_instance;

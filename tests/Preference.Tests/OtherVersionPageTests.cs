@@ -1,0 +1,65 @@
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Main.Preference;
+using DevExpress.XtraGrid.Views.Grid;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.ServerCluster.Task;
+using Xunit;
+
+namespace Preference.Tests
+{
+	/// <summary>Rules that only the other-version pages carry (they have no node in the dialog).</summary>
+	public class OtherVersionPageTests : PageTest
+	{
+		[Fact]
+		public void OldMapSavesTheProviderAndShowsTheUnitOnlyForGoogleMapFull()
+		{
+			ctrlMap page = Open(new ctrlMap());
+			var provider = Field<ComboBoxEdit>(page, "m_cboProvider");
+			var unit = Field<ComboBoxEdit>(page, "m_cboDistanceUnit");
+			Assert.Equal(0, provider.SelectedIndex);
+			Assert.Equal(0, unit.SelectedIndex);
+			Assert.False(unit.Visible);
+			provider.SelectedIndex = 1;
+			Assert.True(unit.Visible);
+			Assert.True(Field<LabelControl>(page, "m_lblRestartWarning").Visible);
+			unit.SelectedIndex = 1;
+			Assert.True(page.Apply());
+
+			Map.InstanceOf().LoadConfig();
+			Assert.Equal(Map.ProviderType.GoogleMapFull, Map.Provider);
+			Assert.Equal(Map.DistanceUnits.kilpmeters, Map.DistanceUnit);
+			Assert.Equal(1, Field<ComboBoxEdit>(Open(new ctrlMap()), "m_cboDistanceUnit").SelectedIndex);
+		}
+
+		[Fact]
+		public void OldAdministrationKeepsContactFieldsWithTheMainPageAndSavesRightsAndConnector()
+		{
+			ctrlAdministration page = Open(new ctrlAdministration());
+			Field<CheckEdit>(page, "m_chkLastName").Checked = true;
+			Field<CheckEdit>(page, "m_chkAllowSharing").Checked = true;
+			Field<TextEdit>(page, "m_txtConnectorURL").Text = "https://connector.example/a=b;c";
+			Assert.True(page.Apply());
+
+			Administration.InstanceOf().LoadConfig();
+			Assert.Equal(MandatoryField.ContactLastNameField, Assert.Single(Administration.MandatoryFields.Values));
+			Assert.Equal(Permission.AllowShareCategory, Assert.Single(Administration.Permissions.Values));
+			Assert.Equal("https://connector.example/a=b;c", Administration.Connector[Connector.URL].Value);
+			Assert.True(Field<CheckEdit>(Open(new CtrlContactMandatoryField()), "m_chkLastDate").Checked);
+		}
+
+		[Fact]
+		public void OldTaskStatusesAllowOnlyOneCompleted()
+		{
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Closed", PropertyType = TaskPropertyType.Status, OrderIndex = 1 });
+			ctrlTasks page = Open(new ctrlTasks());
+			GridView view = Field<GridView>(Field<ctrlTaskProperties>(page, "tskStatus"), "gridView1");
+			view.FocusedRowHandle = 1;
+			view.FocusedColumn = view.Columns["IsCompleted"];
+			view.ShowEditor();
+			view.ActiveEditor.EditValue = true;
+			Assert.Equal(false, view.ActiveEditor.EditValue);
+		}
+	}
+}
