@@ -117,13 +117,24 @@ namespace DevExpress.XtraEditors.Controls
 			CheckState = checkState;
 		}
 
+		public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, checkState)
+		{
+			Description = description;
+			Enabled = enabled;
+		}
+
 		public object Value { get; }
+
+		/// <summary>The text shown; the value's when none is given.</summary>
+		public string Description { get; set; }
+
+		public bool Enabled { get; set; } = true;
 
 		public CheckState CheckState { get; set; }
 
 		public override string ToString()
 		{
-			return Value?.ToString() ?? string.Empty;
+			return Description ?? Value?.ToString() ?? string.Empty;
 		}
 	}
 
@@ -135,6 +146,12 @@ namespace DevExpress.XtraEditors.Controls
 		public void Add(object value, bool isChecked)
 		{
 			Add(new CheckedListBoxItem(value, isChecked ? CheckState.Checked : CheckState.Unchecked));
+		}
+
+		public int Add(object value, string description, CheckState checkState, bool enabled)
+		{
+			Add(new CheckedListBoxItem(value, description, checkState, enabled));
+			return Count - 1;
 		}
 
 		protected override void InsertItem(int index, CheckedListBoxItem item)

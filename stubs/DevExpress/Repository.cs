@@ -37,9 +37,17 @@ namespace DevExpress.XtraEditors.Repository
 			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
-		public void RaiseEditValueChanged(object editor)
+		public virtual void RaiseEditValueChanged(object editor)
 		{
 			EditValueChanged?.Invoke(editor, EventArgs.Empty);
+		}
+
+		/// <summary>Raised before the value of an in-place editor made from this item changes; may cancel it.</summary>
+		public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+
+		public void RaiseEditValueChanging(object editor, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+		{
+			EditValueChanging?.Invoke(editor, e);
 		}
 
 		public void BeginInit()
@@ -88,11 +96,21 @@ namespace DevExpress.XtraEditors.Repository
 		public MaskProperties Mask { get; } = new MaskProperties();
 
 		public MaskSettings MaskSettings { get; } = new MaskSettings();
+		/// <summary>The text a cell shows when it holds no value.</summary>
+		public string NullText { get; set; }
 	}
 
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
 	{
 		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+		/// <summary>Raised when a button of an editor made from this item is pressed.</summary>
+		public event ButtonPressedEventHandler ButtonClick;
+
+		public void RaiseButtonClick(object editor, ButtonPressedEventArgs e)
+		{
+			ButtonClick?.Invoke(editor, e);
+		}
 
 		public TextEditStyles TextEditStyle { get; set; }
 	}
@@ -135,6 +153,15 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
 		private string m_caption = string.Empty;
+
+		/// <summary>Raised when an in-place editor made from this item is checked or unchecked.</summary>
+		public event EventHandler CheckedChanged;
+
+		public override void RaiseEditValueChanged(object editor)
+		{
+			base.RaiseEditValueChanged(editor);
+			CheckedChanged?.Invoke(editor, EventArgs.Empty);
+		}
 
 		public string Caption
 		{

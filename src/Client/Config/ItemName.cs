@@ -53,6 +53,11 @@ namespace PELDEBEX.Client.Config
 			set { InstanceOf().Set(nameof(EstimatePlural), value); }
 		}
 
+		public static string Ticket
+		{
+			get { return InstanceOf().Get(nameof(Ticket), "Ticket"); }
+		}
+
 		public static string SMS
 		{
 			get { return InstanceOf().Get(nameof(SMS), "SMS"); }

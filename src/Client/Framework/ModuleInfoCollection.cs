@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
+using PELDEBEX.Client.Main.Category;
 using PELDEBEX.Client.Search;
 
 namespace PELDEBEX.Client.Framework
@@ -15,8 +17,12 @@ namespace PELDEBEX.Client.Framework
 
 		private ModuleInfoCollection()
 		{
-			Register(SearchModule.ModuleName, () => new SearchModule());
+			Register(SearchModule.ModuleName, options => new SearchModule());
+			Register(ModuleName.CATEGORY, options => new FrmSelectCategory(options));
 		}
+
+		/// <summary>The default module, which raises the program's events to the open modules.</summary>
+		public static DefaultModuleEvents DefaultModule { get; } = new DefaultModuleEvents();
 
 		public static ModuleInfoCollection InstanceOf()
 		{
@@ -43,7 +49,7 @@ namespace PELDEBEX.Client.Framework
 			get { return m_modules.Values; }
 		}
 
-		private void Register(string name, Func<IModule> create)
+		private void Register(string name, Func<LoadOptionsArgs, IModule> create)
 		{
 			m_modules[name] = new ModuleInfo(name, create);
 		}

@@ -35,6 +35,11 @@ namespace PELDEBEX.Client.Search
 
 		private bool m_modified;
 
+		/// <summary>Holds nothing to free: its editors belong to the container it was shown in.</summary>
+		public void Dispose()
+		{
+		}
+
 		public object PerformAction(string action, object sender, object args)
 		{
 			switch (action)
@@ -52,7 +57,7 @@ namespace PELDEBEX.Client.Search
 		}
 
 		/// <summary>Shows one check box for each entity kind searched and one width box for each result column.</summary>
-		public void ShowUI(bool bShowStatusBar, Control parent, bool fill)
+		public DialogResult ShowUI(bool bShowStatusBar, Control parent, bool fill)
 		{
 			var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, Dock = fill ? DockStyle.Fill : DockStyle.None, AutoScroll = true };
 			m_optionEdits.Clear();
@@ -77,6 +82,7 @@ namespace PELDEBEX.Client.Search
 			}
 			parent.Controls.Add(layout);
 			ShowOptions();
+			return DialogResult.None;
 		}
 
 		private void ShowOptions()

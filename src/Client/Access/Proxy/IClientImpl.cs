@@ -1,3 +1,4 @@
+using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Permission;
 using PELDEBEX.ServerCluster.Property;
@@ -10,6 +11,32 @@ namespace PELDEBEX.Client.Access.Proxy
 	/// </summary>
 	public interface IClientImpl
 	{
+		ServerSettingDB ServerSettingDB { get; }
+		ListService<CompanyMeta> CompanyMetaDB { get; }
+		ListService<ContactMeta> ContactMetaDB { get; }
+		ListService<OpportunityMeta> OpportunityMetaDB { get; }
+		ListService<ProjectMeta> ProjectMetaDB { get; }
+		ListService<TaskMeta> TaskMetaDB { get; }
+		NoteSettingsDB NoteSettingsDB { get; }
+
+		CalendarDB CalendarDB { get; }
+
+		InvoiceNumberDB InvoiceNumberDB { get; }
+
+		InvoiceCompanyDB InvoiceCompanyDB { get; }
+
+		BinaryFileTransferImpl BinaryFileTransferImpl { get; }
+
+		ProjectPropertyDB ProjectPropertyDB { get; }
+
+		InvoiceStatusDB InvoiceStatusDB { get; }
+
+		InvoiceTemplateDB InvoiceTemplateDB { get; }
+
+		CalendarCategoryDB CalendarCategoryDB { get; }
+		PELDEBEX.ServerCluster.Common.MSWordFieldDB MSWordFieldDB { get; }
+
+		PELDEBEX.ServerCluster.Document.DocumentTypeDB DocumentTypeDB { get; }
 		TaskTypeService TaskTypeDB { get; }
 		TaskStatusService TaskStatusDB { get; }
 		TaskPriorityService TaskPriorityDB { get; }
@@ -28,5 +55,6 @@ namespace PELDEBEX.Client.Access.Proxy
 		ListService<Tax> TaxDB { get; }
 		ListService<MessageTemplate> SMSTemplateDB { get; }
 		ListService<UserGroup> UserGroupDB { get; }
+		TaskPropertyService TaskPropertyDB { get; }
 	}
 }
