@@ -253,6 +253,7 @@ namespace DevExpress.XtraEditors
 			m_comboBox.TextChanged += (s, e) => { if (!Syncing && m_comboBox.DropDownStyle == ComboBoxStyle.DropDown) ChangeValue(m_comboBox.Text); };
 			Host(m_comboBox);
 			ApplyProperties();
+			ShowItems();
 		}
 
 		public event EventHandler SelectedIndexChanged;
