@@ -77,13 +77,13 @@ namespace DevExpress.XtraTreeList.Nodes
 			set { m_stateImageIndex = value; TreeList.RefreshNode(this); }
 		}
 
-		/// <summary>Expanding asks BeforeExpand first, which may refuse it.</summary>
+		/// <summary>Expanding asks BeforeExpand first, which may refuse it; a node without children does not expand.</summary>
 		public bool Expanded
 		{
 			get { return m_expanded; }
 			set
 			{
-				if (value == m_expanded)
+				if (value == m_expanded || value && !HasChildren)
 				{
 					return;
 				}
