@@ -1260,7 +1260,7 @@ namespace PELDEBEX.Client.Main.Preference
 			m_lblDescription.TabIndex = 1;
 			m_lblDescription.Text = "Set preference including general, email, notification, calendar, filter, window size and more.";
 			m_pctIcon.ErrorImage = null;
-			m_pctIcon.Image = Resources.preferences;
+			m_pctIcon.Image = Properties.Resources.preferences;
 			m_pctIcon.InitialImage = null;
 			m_pctIcon.Location = new Point(14, 4);
 			m_pctIcon.Name = "m_pctIcon";

@@ -58,7 +58,7 @@ namespace Preference.Tests
 			throw new MissingFieldException(owner.GetType().Name, name);
 		}
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
 			m_host?.Dispose();
 			Environment.SetEnvironmentVariable("PELDEBEX_DATA", null);

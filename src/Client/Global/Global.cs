@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using PELDEBEX.ServerCluster.License;
 
 namespace PELDEBEX.Client.Global
@@ -9,9 +8,6 @@ namespace PELDEBEX.Client.Global
 	/// </summary>
 	public static class Global
 	{
-		/// <summary>The program's main window.</summary>
-		public static Form FrmMain { get; set; }
-
 		/// <summary>The id of the signed-in user.</summary>
 		public static Guid LoginUserId { get; set; }
 

@@ -1,4 +1,5 @@
 using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Security;
 
 namespace PELDEBEX.Client.Access.Cache.Shared
@@ -12,6 +13,12 @@ namespace PELDEBEX.Client.Access.Cache.Shared
 		{
 			User user = ServerProvider.Host.FindUser(Global.Global.LoginUserId);
 			return user != null && user.AllowSystemConfig;
+		}
+
+		/// <summary>Whether the signed-in user has a right on a calendar: every user has full right on their own.</summary>
+		public static bool IsAuthorized(Calendar calendar, AccessRight right)
+		{
+			return calendar.OwnerId == Global.Global.LoginUserId;
 		}
 	}
 }

@@ -7,6 +7,12 @@ namespace PELDEBEX.Client.Main.Preference.Properties
 	/// </summary>
 	internal static class Resources
 	{
+		/// <summary>The dialog's 48x48 picture.</summary>
+		internal static Bitmap preferences
+		{
+			get { return new Bitmap(48, 48); }
+		}
+
 		internal static Bitmap add_16x16
 		{
 			get { return new Bitmap(16, 16); }
