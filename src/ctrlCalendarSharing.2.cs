@@ -138,7 +138,7 @@ namespace PELDEBEX.Client.Main.Preference
             if (Global.Global.IsEnabled(ServerCluster.License.ClientFeatureType.CalendarSharing))
             {
                 //load general properties
-                CalendarSharing sharing = CalendarSharing.instanceOf();
+                CalendarSharing sharing = CalendarSharing.InstanceOf();
                 sharing.LoadConfig();
                 m_chkPrivate.Checked = sharing.AppointmentsPrivateByDefault;
                 m_chkAlwaysSendResponses.Checked = sharing.AlwaysSendMeetingResponsesToUser;
@@ -233,7 +233,7 @@ namespace PELDEBEX.Client.Main.Preference
             if (Global.Global.IsEnabled(ServerCluster.License.ClientFeatureType.CalendarSharing))
             {
                 //save general properties
-                CalendarSharing sharing = CalendarSharing.instanceOf();
+                CalendarSharing sharing = CalendarSharing.InstanceOf();
                 sharing.AppointmentsPrivateByDefault = m_chkPrivate.Checked;
                 sharing.AlwaysSendMeetingResponsesToUser = m_chkAlwaysSendResponses.Checked;
                 sharing.SaveConfig();
@@ -258,9 +258,8 @@ namespace PELDEBEX.Client.Main.Preference
             try
             {
                 // Changes are applied in dictionary order, so a failure partway stops the loop,
-                // leaves the earlier calls done, and returns false. CategoryChanges is never
-                // cleared after a successful save, so the same entries are sent again on the next
-                // save.
+                // leaves the earlier calls done, and returns false. After a successful save the
+                // sent entries are cleared.
                 foreach (CalendarCategory category in CategoryChanges.Keys)
                 {
                     switch (CategoryChanges[category])
@@ -284,6 +283,7 @@ namespace PELDEBEX.Client.Main.Preference
                 m_logger.Error(ex);
                 return false;
             }
+            CategoryChanges.Clear();
 
             return base.SaveChanges();
         }

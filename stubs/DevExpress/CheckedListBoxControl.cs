@@ -39,6 +39,13 @@ namespace DevExpress.XtraEditors
 			set { m_list.MultiColumn = value; }
 		}
 
+		/// <summary>The list's border: none or a single line.</summary>
+		public BorderStyles BorderStyle
+		{
+			get { return m_list.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; }
+			set { m_list.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+		}
+
 		/// <summary>Kept as set; the items stay in the order they were added.</summary>
 		public SortOrder SortOrder { get; set; }
 

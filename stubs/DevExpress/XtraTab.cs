@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.XtraTab (XtraTabControl, XtraTabPage), on the WinForms TabControl and TabPage.
+using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
@@ -12,6 +14,21 @@ namespace DevExpress.XtraTab
 		{
 			get { return SelectedTab as XtraTabPage; }
 			set { SelectedTab = value; }
+		}
+
+		/// <summary>
+		/// When the page shown leaves, the page selected in its place is shown (Mono's TabControl keeps
+		/// the index and leaves that page hidden).
+		/// </summary>
+		protected override void OnControlRemoved(ControlEventArgs e)
+		{
+			base.OnControlRemoved(e);
+			int index = SelectedIndex;
+			if (IsHandleCreated && SelectedTab != null && !SelectedTab.Visible)
+			{
+				SelectedIndex = -1;
+				SelectedIndex = index;
+			}
 		}
 
 		public void BeginInit()
@@ -29,6 +46,40 @@ namespace DevExpress.XtraTab
 		private TabControl m_owner;
 
 		private bool m_pageVisible = true;
+
+		private Image m_image;
+
+		/// <summary>The image shown on the page's tab, through its tab control's image list.</summary>
+		public Image Image
+		{
+			get { return m_image; }
+			set
+			{
+				m_image = value;
+				ShowImage();
+			}
+		}
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			ShowImage();
+		}
+
+		private void ShowImage()
+		{
+			var owner = Parent as TabControl;
+			if (owner == null || m_image == null)
+			{
+				return;
+			}
+			if (owner.ImageList == null)
+			{
+				owner.ImageList = new ImageList();
+			}
+			owner.ImageList.Images.Add(m_image);
+			ImageIndex = owner.ImageList.Images.Count - 1;
+		}
 
 		/// <summary>Whether the page's tab shows; a hidden page comes back at the end of the tabs.</summary>
 		public bool PageVisible

@@ -10,6 +10,10 @@ namespace PELDEBEX.Client.Icon
 	{
 		public const int Edit = 0;
 		public const int SMS = 1;
+		public const int CalendarShare = 2;
+		public const int Contact = 3;
+		public const int Company = 4;
+		public const int Project = 5;
 
 		/// <summary>The number of project type icons (numbered from 1).</summary>
 		public const int ProjectTypeIconCount = 8;
@@ -18,7 +22,7 @@ namespace PELDEBEX.Client.Icon
 		public const int ProjectStatusIconCount = 6;
 		public const int ProjectPriorityIconCount = 5;
 
-		private const int NamedIconCount = 2;
+		private const int NamedIconCount = 6;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
 		private const int CalendarCategoryIconCount = 8;
