@@ -493,7 +493,7 @@ namespace PELDEBEX.Client.Main.Preference
                 // The units were changed in place through the dictionaries, and those units came
                 // from SummaryConfig. Saving the singleton therefore persists every edit made on
                 // this page.
-                SummaryConfig.instanceOf().SaveConfig();
+                ContactSummaryConfig.InstanceOf().SaveConfig();
                 return true;
             }
             catch (Exception ex)
@@ -768,7 +768,7 @@ namespace PELDEBEX.Client.Main.Preference
             m_itemsData.Columns.Add("ItemsMaxNumber", typeof(int));
 
             // parse units
-            IEnumerable<GeneralUnit> units = SummaryConfig.instanceOf().GetGeneralUnitsList();
+            IEnumerable<GeneralUnit> units = ContactSummaryConfig.InstanceOf().GetGeneralUnitsList();
 
             foreach (GeneralUnit unit in units)
             {
@@ -797,7 +797,7 @@ namespace PELDEBEX.Client.Main.Preference
                 m_generalData.Rows.Add(row);
             }
 
-            IEnumerable<ItemUnit> itemunits = SummaryConfig.instanceOf().GetItemUnitsList();
+            IEnumerable<ItemUnit> itemunits = ContactSummaryConfig.InstanceOf().GetItemUnitsList();
 
             foreach (ItemUnit itemunit in itemunits)
             {

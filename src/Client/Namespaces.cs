@@ -15,3 +15,4 @@ namespace PELDEBEX.Client.Main.Company { }
 namespace PELDEBEX.Library.FormLibrary.Components { }
 namespace PELDEBEX.Client.Main.Controls { }
 namespace PELDEBEX.Client.Icon { }
+namespace PELDEBEX.Client.Config.Configuration { }

@@ -26,5 +26,15 @@ namespace PELDEBEX.Client.Main.Preference.Properties
 		{
 			get { return new Bitmap(16, 16); }
 		}
+
+		internal static Bitmap up
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap down
+		{
+			get { return new Bitmap(16, 16); }
+		}
 	}
 }
