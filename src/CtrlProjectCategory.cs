@@ -321,12 +321,12 @@ namespace PELDEBEX.Client.Main.Preference
 		{
 			item = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
 			item.SmallImages = ControlIconList.ImageList;
-			int count = ControlIconList.ProjectCategoryIconCount;
+			int count = ControlIconList.ProjectTypeIconCount;
 			// Combo values run from 1 to count and are stored as IconIndex. The image shown for
 			// each value comes from the shared icon list.
 			for (int i = 1; i <= count; i++)
 			{
-				int icon_index = ControlIconList.GetProjectCategoryIconIndex(i, false);
+				int icon_index = ControlIconList.GetProjectTypeIconIndex(i, false);
 				ImageComboBoxItem item_combo = new ImageComboBoxItem(null, i, icon_index);
 				item.Items.Add(item_combo);
 			}
@@ -360,7 +360,7 @@ namespace PELDEBEX.Client.Main.Preference
 			LoadCategories();
 			LoadProperties();
 
-			m_chkShowCompleted.Checked = ProjectConfig.instanceOf().ShowCompleted;
+			m_chkShowCompleted.Checked = ProjectConfig.InstanceOf().ShowCompleted;
 
 			ChangeUILanguage();
 		}
@@ -628,8 +628,8 @@ namespace PELDEBEX.Client.Main.Preference
 
 				// The show-completed flag is stored in local config only after both lists have
 				// saved.
-				ProjectConfig.instanceOf().ShowCompleted = m_chkShowCompleted.Checked;
-				ProjectConfig.instanceOf().SaveConfig();
+				ProjectConfig.InstanceOf().ShowCompleted = m_chkShowCompleted.Checked;
+				ProjectConfig.InstanceOf().SaveConfig();
 
 				return result;
 			}

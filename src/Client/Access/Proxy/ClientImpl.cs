@@ -36,6 +36,8 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		public ProjectPropertyDB ProjectPropertyDB => new ProjectPropertyDB(m_host.Store);
 
+		public ProjectCategoryDB ProjectCategoryDB => new ProjectCategoryDB(m_host.Store);
+
 		public InvoiceStatusDB InvoiceStatusDB => new InvoiceStatusDB(m_host.Store);
 
 		public InvoiceTemplateDB InvoiceTemplateDB => new InvoiceTemplateDB(m_host.Store);

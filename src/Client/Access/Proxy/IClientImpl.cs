@@ -29,6 +29,8 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		ProjectPropertyDB ProjectPropertyDB { get; }
 
+		ProjectCategoryDB ProjectCategoryDB { get; }
+
 		InvoiceStatusDB InvoiceStatusDB { get; }
 
 		InvoiceTemplateDB InvoiceTemplateDB { get; }
