@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using log4net;
 using System.Reflection;
@@ -10,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using PELDEBEX.Client.Framework.Preference.Types;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Language;
-using PELDEBEX.ServerCluster.Opportunity;
+using PELDEBEX.ServerCluster.Property;
 
 
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -215,7 +216,7 @@ namespace PELDEBEX.Client.Main.Preference
                 Currency c = m_currencies[id];
                 // Deletion is refused for a currency the server reports as in use. The user is
                 // told and the row stays.
-                if (m_server.CurrencyDB.IsInUse(c.Id))
+                if (m_server.CurrencyDB.IsUsed(c.Id))
                 {           
                     //Notify to users
                     strCaption = LanguageService.GetString("Form.Main.Preference.ctrlOpportunity.Message.DeleteNotAllowed2.Caption");
@@ -531,7 +532,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void LoadCurrency()
         {
-            m_currencies = m_server.CurrencyDB.LoadAll();
+            m_currencies = m_server.CurrencyDB.LoadAll().ToDictionary(currency => currency.Id);
 
             //Create Dataholder
             m_currencyData = new DataTable();
@@ -800,7 +801,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             foreach (Currency c in m_currencyAdded.Keys)
             {
-                c.Id = m_server.CurrencyDB.Insert(c);
+                m_server.CurrencyDB.Save(c);
             }
 
             foreach (Currency c in m_currencyChanged.Keys)

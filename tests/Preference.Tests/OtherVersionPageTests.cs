@@ -4,6 +4,8 @@ using PELDEBEX.Client.Main.Preference;
 using DevExpress.XtraGrid.Views.Grid;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.ServerCluster.Task;
+using PELDEBEX.ServerCluster.Module;
+using System.Linq;
 using Xunit;
 
 namespace Preference.Tests
@@ -60,6 +62,34 @@ namespace Preference.Tests
 			view.ShowEditor();
 			view.ActiveEditor.EditValue = true;
 			Assert.Equal(false, view.ActiveEditor.EditValue);
+		}
+
+		[Fact]
+		public void OldOpportunityPageNeedsOneWonStageAndSavesTypesAndStages()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.OK;
+			ServerProvider.Server.OpportunityTypeDB.Save(new OpportunityType { Name = "New", IsDefault = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Won", IsDefault = true, IsCompletedWon = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Lost", IsCompletedLost = true, OrderIndex = 1 });
+			ServerProvider.Server.CurrencyDB.Save(new PELDEBEX.ServerCluster.Property.Currency { Name = "EUR", IsDefault = true });
+			ctrlOppotunityProperties page = Open(new ctrlOppotunityProperties());
+			page.FindForm().Size = new System.Drawing.Size(900, 900);
+			Field<DevExpress.XtraTab.XtraTabControl>(page, "m_tbcProjectProperties").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "m_tbpStageList");
+			Field<SimpleButton>(page, "m_cmdAddStage").PerformClick();
+			GridView stages = Field<GridView>(page, "m_gvwStages");
+			stages.ActiveEditor.EditValue = "Closed";
+			stages.CloseEditor();
+			stages.FocusedColumn = stages.Columns["IsCompletedWon"];
+			stages.ShowEditor();
+			stages.ActiveEditor.EditValue = true;
+			stages.CloseEditor();
+			Assert.False(page.Apply());
+
+			stages.ShowEditor();
+			stages.ActiveEditor.EditValue = false;
+			stages.CloseEditor();
+			Assert.True(page.Apply());
+			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
 		}
 	}
 }

@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid
 			m_table.CellValueNeeded += OnCellValueNeeded;
 			m_table.CellFormatting += OnCellFormatting;
 			m_table.CellMouseDown += OnCellMouseDown;
+			m_table.CellMouseClick += OnCellMouseClick;
 			m_table.CellDoubleClick += (s, e) => OpenEditor(e.RowIndex, e.ColumnIndex);
 			m_table.CellContentClick += OnCellContentClick;
 			m_table.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -326,6 +327,14 @@ namespace DevExpress.XtraGrid
 		private void OnCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			Focus(e.RowIndex, e.ColumnIndex);
+		}
+
+		private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			if (e.RowIndex >= 0 && View is GridView grid)
+			{
+				grid.RaiseRowClick(e.RowIndex, e);
+			}
 		}
 
 		private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -110,4 +110,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public AppearanceObject Appearance { get; }
 	}
+
+	public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+	/// <summary>A click on a row: the mouse and the row's handle.</summary>
+	public class RowClickEventArgs : System.Windows.Forms.MouseEventArgs
+	{
+		public RowClickEventArgs(System.Windows.Forms.MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+		{
+			RowHandle = rowHandle;
+		}
+
+		public int RowHandle { get; }
+	}
 }

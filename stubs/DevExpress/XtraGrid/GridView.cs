@@ -20,6 +20,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public event RowCellStyleEventHandler RowCellStyle;
 
+		/// <summary>Raised when the user clicks a row.</summary>
+		public event RowClickEventHandler RowClick;
+
 		public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
 
 		public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
@@ -54,6 +57,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 			var appearance = new AppearanceObject();
 			RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, appearance));
 			return appearance;
+		}
+
+		internal void RaiseRowClick(int rowHandle, System.Windows.Forms.MouseEventArgs e)
+		{
+			RowClick?.Invoke(this, new RowClickEventArgs(e, rowHandle));
 		}
 
 		internal bool CanSortBy(GridColumn column)

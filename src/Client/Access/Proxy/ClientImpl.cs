@@ -38,6 +38,8 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		public ProjectCategoryDB ProjectCategoryDB => new ProjectCategoryDB(m_host.Store);
 
+		public OpportunityPropertyDB OpportunityPropertyDB => new OpportunityPropertyDB(m_host.Store);
+
 		public InvoiceStatusDB InvoiceStatusDB => new InvoiceStatusDB(m_host.Store);
 
 		public InvoiceTemplateDB InvoiceTemplateDB => new InvoiceTemplateDB(m_host.Store);

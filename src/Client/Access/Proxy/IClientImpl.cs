@@ -31,6 +31,8 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		ProjectCategoryDB ProjectCategoryDB { get; }
 
+		OpportunityPropertyDB OpportunityPropertyDB { get; }
+
 		InvoiceStatusDB InvoiceStatusDB { get; }
 
 		InvoiceTemplateDB InvoiceTemplateDB { get; }
