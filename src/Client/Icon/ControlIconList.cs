@@ -33,6 +33,7 @@ namespace PELDEBEX.Client.Icon
 		public const int Tax = 22;
 		public const int Ticket = 23;
 		public const int User = 24;
+		public const int CalendarShare = 25;
 
 		/// <summary>The number of project type icons (numbered from 1).</summary>
 		public const int ProjectTypeIconCount = 8;
@@ -41,7 +42,7 @@ namespace PELDEBEX.Client.Icon
 		public const int ProjectStatusIconCount = 6;
 		public const int ProjectPriorityIconCount = 5;
 
-		private const int NamedIconCount = 25;
+		private const int NamedIconCount = 26;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
 		private const int CalendarCategoryIconCount = 8;

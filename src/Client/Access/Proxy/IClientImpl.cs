@@ -29,6 +29,10 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		ProjectPropertyDB ProjectPropertyDB { get; }
 
+		ProjectCategoryDB ProjectCategoryDB { get; }
+
+		OpportunityPropertyDB OpportunityPropertyDB { get; }
+
 		InvoiceStatusDB InvoiceStatusDB { get; }
 
 		InvoiceTemplateDB InvoiceTemplateDB { get; }
