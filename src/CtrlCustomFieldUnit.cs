@@ -126,8 +126,8 @@ namespace PELDEBEX.Client.Main.Preference
                         dat.Id, 
                         dat.Description, 
                         ConvertToString(dat.DataType), 
-                        dat.ColumnLength, 
-                        dat.DataValues,
+                        dat.Length, 
+                        string.Join(";", dat.DataValues),
                         ConvertToString(dat.MetaTypes)
                     }, -1);
                 node.Tag = dat;
@@ -231,12 +231,12 @@ namespace PELDEBEX.Client.Main.Preference
                 case DataType.Time:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_TEXT");
                 case DataType.Date:
-                case DataType.Datetime:
+                case DataType.DateTime:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_DATETIME");
                 case DataType.Boolean:
-                case DataType.Bit:
+                case DataType.Check:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_BOOLEAN");
-                case DataType.Hyperlink:
+                case DataType.Link:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_LINK");
                 case DataType.SimpleBoolean:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_SIMPLEBOOLEAN");
@@ -245,7 +245,7 @@ namespace PELDEBEX.Client.Main.Preference
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_CHECKBOX");
                 case DataType.UserOrGroupList:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_PERSONORGROUPLIST");
-                case DataType.ComboBox:
+                case DataType.Combo:
                     return LanguageService.GetString("STR_CUSTOMFIELD_TYPE_CLICK");
             }
             // Any DataType without a case is shown as person-or-group.
@@ -263,11 +263,11 @@ namespace PELDEBEX.Client.Main.Preference
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_TEXT"))
                 return DataType.Text;
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_DATETIME"))
-                return DataType.Datetime;
+                return DataType.DateTime;
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_BOOLEAN"))
-                return DataType.Bit;
+                return DataType.Check;
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_LINK"))
-                return DataType.Hyperlink;
+                return DataType.Link;
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_SIMPLEBOOLEAN"))
                 return DataType.SimpleBoolean;
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_CHECKBOX"))
@@ -275,16 +275,16 @@ namespace PELDEBEX.Client.Main.Preference
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_PERSONORGROUPLIST"))
                 return DataType.UserOrGroupList;
             if(value == LanguageService.GetString("STR_CUSTOMFIELD_TYPE_CLICK"))
-                return DataType.ComboBox;
+                return DataType.Combo;
             return DataType.Individual;
         }
 
         private void m_TreeList_CustomNodeCellEdit(object sender, GetCustomNodeCellEditEventArgs e)
         {
-            // Column 0 holds the field Id, and Guid.Empty marks a field created here and not yet
+            // A field in m_Added was created here and is not yet
             // saved. For saved fields the read-only editor replaces type and length, so the stored
             // column shape cannot be changed.
-            if((Guid)e.Node[0] != Guid.Empty)
+            if(!m_Added.Contains((T)e.Node.Tag))
             {
                 if(e.Column == wydz_TypeColumn || e.Column == wydz_LengthColumn)
                     e.RepositoryItem = wydz_NameItem;
@@ -307,7 +307,7 @@ namespace PELDEBEX.Client.Main.Preference
         {
             // These colour rules must mirror m_TreeList_CustomNodeCellEdit, so that grey cells are
             // exactly the read-only ones.
-            if((Guid)e.Node[0] != Guid.Empty)
+            if(!m_Added.Contains((T)e.Node.Tag))
             {
                 if(e.Column == wydz_TypeColumn || e.Column == wydz_LengthColumn)
                     e.Appearance.BackColor = Color.LightGray;
@@ -372,8 +372,8 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 meta.Description = (string)e.Value;
                 // The Name and ColumnName of a new field follow its description. Once the field
-                // has an Id, only the description changes.
-                if(meta.Id == Guid.Empty)
+                // is saved, only the description changes.
+                if(m_Added.Contains(meta))
                 {
                     meta.Name = CustomField.GetName(meta.Description);
                     meta.ColumnName = CustomField.GetColumnName(meta.Description);
@@ -382,9 +382,9 @@ namespace PELDEBEX.Client.Main.Preference
             else if(e.Column == wydz_TypeColumn)
                 meta.DataType = ConvertToDataType((string)e.Value);
             else if(e.Column == wydz_LengthColumn)
-                meta.ColumnLength = (int)(decimal)e.Value;
+                meta.Length = (int)(decimal)e.Value;
             else if(e.Column == wydz_DefaultColumn)
-                meta.DataValues = (string)e.Value;
+                meta.DataValues = ((string)e.Value).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             else if(e.Column == m_MetaTypesColumn)
             {
                 // The checked combo yields Ids separated by commas and spaces. The field's list is
@@ -417,12 +417,12 @@ namespace PELDEBEX.Client.Main.Preference
         }
         private void m_MultiValueButton_Click(object sender, EventArgs e)
         {
-            using(FrmComboValue v = new FrmComboValue((string)m_TreeList.EditingValue))
+            using(FrmComboValue v = new FrmComboValue(((string)m_TreeList.EditingValue).Split(';')))
             {
                 // On Cancel, the cell and the tracked changes are left untouched.
                 if(v.ShowDialog(this) == DialogResult.Cancel)
                     return;
-                string value = v.GetDataValues();
+                string value = string.Join(";", v.GetDataValues());
                 m_TreeList.FocusedNode.SetValue(wydz_DefaultColumn, value);
                 // SetValue from code is followed here by a direct call to the change handler, so
                 // the meta and the change lists are updated.
@@ -451,15 +451,15 @@ namespace PELDEBEX.Client.Main.Preference
             }
             // A new field goes after the last row, with priority one above it. In an empty list it
             // gets 0.
-            int priority = m_TreeList.Nodes.Count > 0 ? ((T)m_TreeList.Nodes.LastNode.Tag).Priority + 1 : 0; //排列顺序
+            int priority = m_TreeList.Nodes.Count > 0 ? ((T)m_TreeList.Nodes.LastNode.Tag).OrderIndex + 1 : 0; //排列顺序
             T dat = new T
                 {
                     Name = name,
                     ColumnName = string.Format("DYN{0}", name),
                     Description = name,
                     DataType = DataType.Individual,
-                    ColumnLength = 256,
-                    Priority = priority
+                    Length = 256,
+                    OrderIndex = priority
                 };
             TreeListNode node = m_TreeList.AppendNode(
                 new object[]
@@ -467,8 +467,8 @@ namespace PELDEBEX.Client.Main.Preference
                     dat.Id, 
                     dat.Description, 
                     ConvertToString(dat.DataType), 
-                    dat.ColumnLength, 
-                    dat.DataValues
+                    dat.Length, 
+                    string.Join(";", dat.DataValues)
                 }, -1);
             node.Tag = dat;
             m_TreeList.Selection.Clear();
@@ -513,22 +513,22 @@ namespace PELDEBEX.Client.Main.Preference
             T data;
             int selPriority, preNodePriority;
             data = (T)selNode.Tag;
-            selPriority = data.Priority;
+            selPriority = data.OrderIndex;
             TreeListNode preNode = selNode.PrevNode;
             if(preNode == null)
                 return;
             data = (T)preNode.Tag;
-            preNodePriority = data.Priority;
+            preNodePriority = data.OrderIndex;
 
             // The node is moved first. The priorities read beforehand are then exchanged, so each
             // field takes the other's old value.
             m_TreeList.SetNodeIndex(selNode, m_TreeList.GetNodeIndex(preNode));
 
             data = (T)selNode.Tag;
-            data.Priority = preNodePriority;
+            data.OrderIndex = preNodePriority;
 
             data = (T)preNode.Tag;
-            data.Priority = selPriority;
+            data.OrderIndex = selPriority;
 
             //需要更新条目
             if(!m_Added.Contains((T)selNode.Tag) && !m_Modified.Contains((T)selNode.Tag))
@@ -554,20 +554,20 @@ namespace PELDEBEX.Client.Main.Preference
             T data;
             int curNodePriority, nextNodePriority;
             data = (T)selNode.Tag;
-            curNodePriority = data.Priority;
+            curNodePriority = data.OrderIndex;
             TreeListNode nextNode = selNode.NextNode;
             if(nextNode == null)
                 return;
             data = (T)nextNode.Tag;
-            nextNodePriority = data.Priority;
+            nextNodePriority = data.OrderIndex;
 
             m_TreeList.SetNodeIndex(selNode, m_TreeList.GetNodeIndex(nextNode));
 
             data = (T)selNode.Tag;
-            data.Priority = nextNodePriority;
+            data.OrderIndex = nextNodePriority;
 
             data = (T)nextNode.Tag;
-            data.Priority = curNodePriority;
+            data.OrderIndex = curNodePriority;
 
             //需要更新条目
             if(!m_Added.Contains((T)selNode.Tag) && !m_Modified.Contains((T)selNode.Tag))

@@ -8,6 +8,7 @@ using PELDEBEX.Client.Framework.Preference.Types;
 using PELDEBEX.Client.Icon;
 using PELDEBEX.Client.Language;
 using PELDEBEX.ServerCluster.Server;
+using PELDEBEX.ServerCluster.Object;
 
 namespace PELDEBEX.Client.Main.Preference {
     using System.Windows.Forms;
@@ -72,7 +73,7 @@ namespace PELDEBEX.Client.Main.Preference {
 
         protected override void LoadControls() {
             //Tab's name
-            ServerSetting serverSetting = m_server.ServerAppSettingDB.Get("CustomFieldTabName");
+            ServerSetting serverSetting = m_server.ServerSettingDB.Get("CustomFieldTabName");
             // A missing setting or an empty value both fall back to the localized default tab
             // name.
             if (serverSetting == null || string.IsNullOrEmpty(serverSetting.Value)) {
@@ -102,7 +103,7 @@ namespace PELDEBEX.Client.Main.Preference {
         /// </summary>
         protected override bool SaveChanges() {
             //Tab's name
-            m_server.ServerAppSettingDB.SaveOrUpdate(new ServerSetting { Key = "CustomFieldTabName", Value = m_txtTabName.Text});
+            m_server.ServerSettingDB.SaveOrUpdate(new ServerSetting { Key = "CustomFieldTabName", Value = m_txtTabName.Text});
 
             if (!SaveCompanyMeta())
                 return false;
@@ -146,7 +147,7 @@ namespace PELDEBEX.Client.Main.Preference {
 
             //Remove
             foreach (var meta in m_ctrlCompanyFields.Removed) {
-                m_server.CompanyMetaDB.Remove(meta);
+                m_server.CompanyMetaDB.Delete(meta.Id);
             }
 
             //Update
@@ -191,7 +192,7 @@ namespace PELDEBEX.Client.Main.Preference {
 
             //Remove
             foreach (var meta in m_ctrlContactFields.Removed) {
-                m_server.ContactMetaDB.Remove(meta);
+                m_server.ContactMetaDB.Delete(meta.Id);
             }
 
             //Update
@@ -235,7 +236,7 @@ namespace PELDEBEX.Client.Main.Preference {
 
             //Remove
             foreach (var meta in m_ctrlProjectFields.Removed) {
-                m_server.ProjectMetaDB.Remove(meta);
+                m_server.ProjectMetaDB.Delete(meta.Id);
             }
 
             //Update

@@ -125,8 +125,8 @@ namespace PELDEBEX.Client.Main.Preference
                         entity.Id,
                         entity.Description,
                         GetDataType(entity.DataType),
-                        entity.ColumnLength,
-                        entity.DataValues
+                        entity.Length,
+                        string.Join(";", entity.DataValues)
                     }, -1);
                 // Every node's Tag holds its entity, and all handlers cast it back to T.
                 node.Tag = entity;
@@ -137,7 +137,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         /// <summary>
         /// This maps many storage types onto one display label, so a round trip can change the
-        /// type. For example, NChar shows as Text and maps back to VarChar. Only new fields can
+        /// type. For example, NChar shows as "Text" and maps back to DataType.Text. Only new fields can
         /// change type, because saved fields lock this column.
         /// </summary>
         private string GetDataType(DataType type) 
@@ -146,21 +146,21 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 case DataType.Char:
                 case DataType.NChar:
-                case DataType.NVarChar:
-                case DataType.VarChar:
+                case DataType.String:
+                case DataType.Text:
                     return "Text";
 
-                case DataType.BigInt:
+                case DataType.Long:
                 case DataType.Byte:
                 case DataType.Int:
-                case DataType.SmallInt:    
+                case DataType.Short:    
                     return "Number";
 
                 case DataType.Decimal:
                 case DataType.Double:
                     return "Scientific";
 
-                case DataType.Bit:
+                case DataType.Check:
                 case DataType.Boolean:
                     return "Boolean";
 
@@ -177,7 +177,7 @@ namespace PELDEBEX.Client.Main.Preference
                 case DataType.Guid:
                     return "Guid";
 
-                case DataType.Custom:
+                case DataType.Combo:
                     return "Combo";
 
                 default:
@@ -185,14 +185,14 @@ namespace PELDEBEX.Client.Main.Preference
             }
         }
         /// <summary>
-        /// An unknown label falls back to VarChar, matching the default of the reverse mapping.
+        /// An unknown label falls back to Text, matching the default of the reverse mapping.
         /// </summary>
         private DataType GetDataType(string type)
         {
             switch (type)
             {
                 case "Text":
-                    return DataType.VarChar;
+                    return DataType.Text;
 
                 case "Number":
                     return DataType.Int;
@@ -216,20 +216,20 @@ namespace PELDEBEX.Client.Main.Preference
                     return DataType.Guid;
 
                 case "Combo":
-                    return DataType.Custom;
+                    return DataType.Combo;
 
                 default:
-                    return DataType.VarChar;
+                    return DataType.Text;
             }
         }
 
         private void m_lstCustomFields_CustomNodeCellEdit(object sender, GetCustomNodeCellEditEventArgs e)
         {
-            // A non-empty Id marks a field that is already saved. Its type and length are then
+            // A field outside the added list is already saved. Its type and length are then
             // locked by swapping in the read-only editor. The Data Values cell stays editable only
             // for Combo fields. New fields keep every column editable, except that length applies
             // only to Text and Combo.
-            if ((Guid)e.Node[0] != Guid.Empty)
+            if (!m_added.Contains((T)e.Node.Tag))
             {
 
                 if (e.Column == m_colDataType || e.Column == m_colDataLength)
@@ -250,7 +250,7 @@ namespace PELDEBEX.Client.Main.Preference
         }
         private void m_lstCustomFields_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
         {
-            if ((Guid)e.Node[0] != Guid.Empty)
+            if (!m_added.Contains((T)e.Node.Tag))
             {
                 // For saved fields, the type and length cells are grayed to show they are locked.
                 if (e.Column == m_colDataType || e.Column == m_colDataLength)
@@ -329,7 +329,7 @@ namespace PELDEBEX.Client.Main.Preference
                 // Name and ColumnName are derived from the description only while the field is
                 // unsaved. A saved field keeps its stored names when it is renamed, so only its
                 // Description changes.
-                if (entity.Id == Guid.Empty)
+                if (m_added.Contains(entity))
                 {
                     entity.Name = CustomField.GetName(entity.Description);
                     entity.ColumnName = CustomField.GetColumnName(entity.Description);
@@ -338,9 +338,9 @@ namespace PELDEBEX.Client.Main.Preference
             else if (e.Column == m_colDataType)
                 entity.DataType = GetDataType((string)e.Value);
             else if (e.Column == m_colDataLength)
-                entity.ColumnLength = (int)(decimal)e.Value;
+                entity.Length = (int)(decimal)e.Value;
             else if (e.Column == m_colDataValues)
-                entity.DataValues = (string)e.Value;
+                entity.DataValues = ((string)e.Value).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             // An entity added in this session stays only in m_added, even after later edits. This
             // keeps any entity from appearing in both lists, and the added copy already carries
@@ -388,21 +388,21 @@ namespace PELDEBEX.Client.Main.Preference
             }
             // The new field's priority is one past the last row's priority, or 0 for an empty
             // list. This relies on rows being in priority order.
-            int priority = m_lstCustomFields.Nodes.Count > 0 ? ((T)m_lstCustomFields.Nodes.LastNode.Tag).Priority + 1 : 0;
+            int priority = m_lstCustomFields.Nodes.Count > 0 ? ((T)m_lstCustomFields.Nodes.LastNode.Tag).OrderIndex + 1 : 0;
             T entity = default(T) != null ? default(T) : new T() ;
             entity.Name = name;
             entity.ColumnName = String.Format("CV{0}", name);
             entity.Description = name;
-            entity.DataType = DataType.VarChar;
-            entity.ColumnLength = 256;
-            entity.Priority = priority;
+            entity.DataType = DataType.Text;
+            entity.Length = 256;
+            entity.OrderIndex = priority;
             TreeListNode node = m_lstCustomFields.AppendNode(
                 new object[] { 
                     entity.Id, 
                     entity.Description, 
                     GetDataType(entity.DataType),
-                    entity.ColumnLength,
-                    entity.DataValues
+                    entity.Length,
+                    string.Join(";", entity.DataValues)
                 }, -1);
             node.Tag = entity;
             // The new row becomes the single selection because delete and move act on
@@ -448,17 +448,17 @@ namespace PELDEBEX.Client.Main.Preference
             if (m_lstCustomFields.Selection.Count == 0)
                 return;
             TreeListNode node = m_lstCustomFields.Selection[0];
-            int priority = ((T)node.Tag).Priority;
+            int priority = ((T)node.Tag).OrderIndex;
             TreeListNode prevNode = node.PrevNode;
             if (prevNode == null)
                 return;
-            int prevPriority = ((T)prevNode.Tag).Priority;
+            int prevPriority = ((T)prevNode.Tag).OrderIndex;
             // The row position and the Priority values are swapped together, so the display order
             // and the saved order stay in step. Both entities are marked updated unless they are
             // newly added.
             m_lstCustomFields.SetNodeIndex(node, m_lstCustomFields.GetNodeIndex(prevNode));
-            ((T)node.Tag).Priority = prevPriority;
-            ((T)prevNode.Tag).Priority = priority;
+            ((T)node.Tag).OrderIndex = prevPriority;
+            ((T)prevNode.Tag).OrderIndex = priority;
 
             if (!m_added.Contains((T)node.Tag) && !m_updated.Contains((T)node.Tag))
             {
@@ -477,15 +477,15 @@ namespace PELDEBEX.Client.Main.Preference
             if (m_lstCustomFields.Selection.Count == 0)
                 return;
             TreeListNode node = m_lstCustomFields.Selection[0];
-            int priority = ((T)node.Tag).Priority;
+            int priority = ((T)node.Tag).OrderIndex;
             TreeListNode nextNode = node.NextNode;
             if (nextNode == null)
                 return;
-            int nextPriority = ((T)nextNode.Tag).Priority;
+            int nextPriority = ((T)nextNode.Tag).OrderIndex;
             // This mirrors move up, with the next row.
             m_lstCustomFields.SetNodeIndex(node, m_lstCustomFields.GetNodeIndex(nextNode));
-            ((T)node.Tag).Priority = nextPriority;
-            ((T)nextNode.Tag).Priority = priority;
+            ((T)node.Tag).OrderIndex = nextPriority;
+            ((T)nextNode.Tag).OrderIndex = priority;
 
             if (!m_added.Contains((T)node.Tag) && !m_updated.Contains((T)node.Tag))
             {

@@ -7,5 +7,11 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		/// <summary>The items offered.</summary>
 		public object DataSource { get; set; }
+
+		/// <summary>The field of an item that is shown.</summary>
+		public string DisplayMember { get; set; }
+
+		/// <summary>The field of an item that is its value.</summary>
+		public string ValueMember { get; set; }
 	}
 }

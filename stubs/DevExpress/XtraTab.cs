@@ -16,6 +16,13 @@ namespace DevExpress.XtraTab
 			set { SelectedTab = value; }
 		}
 
+		/// <summary>The image list the pages' image indexes point into.</summary>
+		public object Images
+		{
+			get { return ImageList; }
+			set { ImageList = (ImageList)value; }
+		}
+
 		/// <summary>
 		/// When the page shown leaves, the page selected in its place is shown (Mono's TabControl keeps
 		/// the index and leaves that page hidden).

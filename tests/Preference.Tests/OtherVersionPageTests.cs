@@ -91,5 +91,28 @@ namespace Preference.Tests
 			Assert.True(page.Apply());
 			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
 		}
+		[Fact]
+		public void OldCustomFieldNameFollowsItsTextOnlyUntilSaved()
+		{
+			ctrlCustomFields page = Open(new ctrlCustomFields());
+			var unit = Field<ctrlCustomFieldsUnit<PELDEBEX.ServerCluster.MetaData.ContactMeta>>(page, "m_ctrlContactFields");
+			var tree = Field<DevExpress.XtraTreeList.TreeList>(unit, "m_lstCustomFields");
+			void Describe(string text)
+			{
+				tree.SetFocusedNode(tree.Nodes[0]);
+				tree.FocusedColumn = Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(unit, "m_colDescription");
+				tree.ShowEditor();
+				tree.ActiveEditor.EditValue = text;
+				tree.CloseEditor();
+			}
+			Field<SimpleButton>(unit, "m_cmdAdd").PerformClick();
+			Describe("Region code");
+			Assert.True(page.Apply());
+			Describe("Area");
+			Assert.True(page.Apply());
+
+			var stored = Assert.Single(ServerProvider.Server.ContactMetaDB.LoadAll());
+			Assert.Equal(("Area", "Regioncode", PELDEBEX.ServerCluster.MetaData.DataType.Text), (stored.Description, stored.Name, stored.DataType));
+		}
 	}
 }

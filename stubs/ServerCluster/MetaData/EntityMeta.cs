@@ -39,6 +39,10 @@ namespace PELDEBEX.ServerCluster.MetaData
 		}
 
 		public List<MetaType> MetaTypes { get; set; } = new List<MetaType>();
+
+		public string Description { get; set; }
+
+		public string ColumnName { get; set; }
 	}
 
 	public class CompanyMeta : EntityMeta

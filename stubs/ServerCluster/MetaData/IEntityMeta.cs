@@ -20,5 +20,11 @@ namespace PELDEBEX.ServerCluster.MetaData
 
 		/// <summary>The record types the field applies to.</summary>
 		List<MetaType> MetaTypes { get; set; }
+
+		/// <summary>The text the older pages show for the field; its name is derived from it.</summary>
+		string Description { get; set; }
+
+		/// <summary>The older pages' name of the field's storage column.</summary>
+		string ColumnName { get; set; }
 	}
 }

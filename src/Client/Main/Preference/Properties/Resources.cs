@@ -42,5 +42,35 @@ namespace PELDEBEX.Client.Main.Preference.Properties
 		{
 			get { return new Bitmap(16, 16); }
 		}
+
+		internal static Bitmap add
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap remove_black
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap Add
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap Delete
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap Up
+		{
+			get { return new Bitmap(16, 16); }
+		}
+
+		internal static Bitmap Down
+		{
+			get { return new Bitmap(16, 16); }
+		}
 	}
 }
