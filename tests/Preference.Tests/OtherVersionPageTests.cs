@@ -114,5 +114,26 @@ namespace Preference.Tests
 			var stored = Assert.Single(ServerProvider.Server.ContactMetaDB.LoadAll());
 			Assert.Equal(("Area", "Regioncode", PELDEBEX.ServerCluster.MetaData.DataType.Text), (stored.Description, stored.Name, stored.DataType));
 		}
+		[Fact]
+		public void AddEntityDialogHandsBackTheTickedEntitiesAndWantsOne()
+		{
+			var messages = new System.Collections.Generic.List<string>();
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => { messages.Add(text); return System.Windows.Forms.DialogResult.OK; };
+			using (var dialog = new FrmAddEntity())
+			{
+				dialog.Show();
+				var list = (System.Windows.Forms.CheckedListBox)Field<System.Windows.Forms.Panel>(dialog, "pnlSelectEntity").Controls[0];
+				var ok = Field<SimpleButton>(dialog, "btnOK");
+				ok.PerformClick();
+				Assert.Single(messages);
+				Assert.True(dialog.Visible);
+
+				int user = list.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == "user");
+				list.SetItemChecked(user, true);
+				ok.PerformClick();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+				Assert.Equal("user", Assert.Single(dialog.SelectedEntities).ToString());
+			}
+		}
 	}
 }

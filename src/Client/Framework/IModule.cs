@@ -16,5 +16,8 @@ namespace PELDEBEX.Client.Framework
 		/// as a dialog, whose result it returns.
 		/// </summary>
 		DialogResult ShowUI(bool bShowStatusBar, Control parent, bool fill);
+
+		/// <summary>Lets a handler listen to one of the module's events.</summary>
+		void AddSupportedEvent(ModuleEventKeys eventKey, EventModuleHandler handler, bool asynchronous);
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
 using PELDEBEX.Client.Main.Category;
+using PELDEBEX.Client.Main.Entities;
 using PELDEBEX.Client.Search;
 
 namespace PELDEBEX.Client.Framework
@@ -19,6 +20,7 @@ namespace PELDEBEX.Client.Framework
 		{
 			Register(SearchModule.ModuleName, options => new SearchModule());
 			Register(ModuleName.CATEGORY, options => new FrmSelectCategory(options));
+			Register(ModuleNames.Entity, options => new EntityModule(options));
 		}
 
 		/// <summary>The default module, which raises the program's events to the open modules.</summary>

@@ -40,6 +40,11 @@ namespace PELDEBEX.Client.Search
 		{
 		}
 
+		/// <summary>The module raises no events, so it keeps no listener.</summary>
+		public void AddSupportedEvent(ModuleEventKeys eventKey, EventModuleHandler handler, bool asynchronous)
+		{
+		}
+
 		public object PerformAction(string action, object sender, object args)
 		{
 			switch (action)

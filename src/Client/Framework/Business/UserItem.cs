@@ -5,7 +5,7 @@ namespace PELDEBEX.Client.Framework.Business
 	/// <summary>
 	/// A user as the client lists it.
 	/// </summary>
-	public class UserItem
+	public class UserItem : IEntityItem
 	{
 		public UserItem(Guid id, string name)
 		{

@@ -47,6 +47,11 @@ namespace PELDEBEX.Client.Main.Category
 			return ShowDialog(parent);
 		}
 
+		/// <summary>The module raises no events, so it keeps no listener.</summary>
+		public void AddSupportedEvent(ModuleEventKeys eventKey, EventModuleHandler handler, bool asynchronous)
+		{
+		}
+
 		public object PerformAction(string actionName, object sender, object args)
 		{
 			if (actionName != ActionName.GetSelectedEntity_List)
