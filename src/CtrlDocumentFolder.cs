@@ -12,7 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using PELDEBEX.Client.Framework.Business;
 using PELDEBEX.Client.Framework.DragDrop;
-using PELDEBEX.Client.Framework.ModuleInfoCollection;
+using static PELDEBEX.Client.Framework.ModuleInfoCollection;
 using PELDEBEX.Client.Framework.Preference;
 using PELDEBEX.Client.Framework.Preference.Types;
 using PELDEBEX.Client.Access.Cache.Shared;

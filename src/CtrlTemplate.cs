@@ -16,7 +16,6 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Office.Interop.Word;
 using DevExpress.XtraTreeList.Columns;
 using PELDEBEX.Client.Config;
-using PELDEBEX.Client.Entity;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Utils.Common;

@@ -1,6 +1,7 @@
-// Stand-in for the DevExpress image combo box (DevExpress.XtraEditors.ImageComboBoxEdit), on the
-// WinForms ComboBox: it lists its items (each a value, a text and an image index) and its EditValue is
-// the chosen item's value.
+// Stand-in for the DevExpress image combo box (DevExpress.XtraEditors.ImageComboBoxEdit), on a
+// drop-down list: each item shows its Description, and the editor's EditValue is the chosen item's
+// Value.
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -15,16 +16,13 @@ namespace DevExpress.XtraEditors
 
 		public ImageComboBoxEdit()
 		{
+			m_properties.Changed += (s, e) => m_comboBox.Enabled = !m_properties.ReadOnly;
 			m_comboBox.DropDown += (s, e) => ShowValue();
-			m_comboBox.SelectedIndexChanged += (s, e) =>
-			{
-				if (!Syncing && m_comboBox.SelectedIndex >= 0 && m_comboBox.SelectedIndex < m_properties.Items.Count)
-				{
-					ChangeValue(m_properties.Items[m_comboBox.SelectedIndex].Value);
-				}
-			};
+			m_comboBox.SelectedIndexChanged += (s, e) => { if (!Syncing) SelectedItem = m_comboBox.SelectedItem; };
 			Host(m_comboBox);
 		}
+
+		public event EventHandler SelectedIndexChanged;
 
 		public RepositoryItemImageComboBox Properties
 		{
@@ -36,24 +34,34 @@ namespace DevExpress.XtraEditors
 			get { return m_properties; }
 		}
 
-		/// <summary>The place of the item whose value is the EditValue, or -1.</summary>
-		public int SelectedIndex
+		/// <summary>The item whose Value is the EditValue, or null.</summary>
+		public object SelectedItem
 		{
-			get
-			{
-				ImageComboBoxItem item = m_properties.Items.FirstOrDefault(i => Equals(i.Value, EditValue));
-				return item == null ? -1 : m_properties.Items.IndexOf(item);
-			}
-			set { EditValue = value >= 0 && value < m_properties.Items.Count ? m_properties.Items[value].Value : null; }
+			get { return m_properties.Items.FirstOrDefault(i => Equals(i.Value, EditValue)); }
+			set { EditValue = (value as ImageComboBoxItem)?.Value; }
 		}
 
-		/// <summary>Lists the items again and shows the chosen one.</summary>
+		public int SelectedIndex
+		{
+			get { return m_properties.Items.IndexOf((ImageComboBoxItem)SelectedItem); }
+			set { SelectedItem = value >= 0 && value < m_properties.Items.Count ? m_properties.Items[value] : null; }
+		}
+
+		protected override void OnEditValueChanged()
+		{
+			base.OnEditValueChanged();
+			SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>Shows the items as they are now, and the selected one.</summary>
 		protected override void ShowValue()
 		{
-			m_comboBox.Items.Clear();
-			foreach (ImageComboBoxItem item in m_properties.Items)
+			if (!m_comboBox.Items.Cast<object>().SequenceEqual(m_properties.Items))
 			{
-				m_comboBox.Items.Add(item.Description ?? item.Value?.ToString() ?? string.Empty);
+				m_comboBox.BeginUpdate();
+				m_comboBox.Items.Clear();
+				m_comboBox.Items.AddRange(m_properties.Items.ToArray<object>());
+				m_comboBox.EndUpdate();
 			}
 			m_comboBox.SelectedIndex = SelectedIndex;
 		}

@@ -37,9 +37,17 @@ namespace DevExpress.XtraEditors.Repository
 			Changed?.Invoke(this, EventArgs.Empty);
 		}
 
-		public void RaiseEditValueChanged(object editor)
+		public virtual void RaiseEditValueChanged(object editor)
 		{
 			EditValueChanged?.Invoke(editor, EventArgs.Empty);
+		}
+
+		/// <summary>Raised before the value of an in-place editor made from this item changes; may cancel it.</summary>
+		public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+
+		public void RaiseEditValueChanging(object editor, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+		{
+			EditValueChanging?.Invoke(editor, e);
 		}
 
 		public void BeginInit()
@@ -88,11 +96,23 @@ namespace DevExpress.XtraEditors.Repository
 		public MaskProperties Mask { get; } = new MaskProperties();
 
 		public bool HideSelection { get; set; } = true;
+
+		public MaskSettings MaskSettings { get; } = new MaskSettings();
+		/// <summary>The text a cell shows when it holds no value.</summary>
+		public string NullText { get; set; }
 	}
 
 	public class RepositoryItemButtonEdit : RepositoryItemTextEdit
 	{
 		public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+		/// <summary>Raised when a button of an editor made from this item is pressed.</summary>
+		public event ButtonPressedEventHandler ButtonClick;
+
+		public void RaiseButtonClick(object editor, ButtonPressedEventArgs e)
+		{
+			ButtonClick?.Invoke(editor, e);
+		}
 
 		public TextEditStyles TextEditStyle { get; set; }
 	}
@@ -135,6 +155,15 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
 		private string m_caption = string.Empty;
+
+		/// <summary>Raised when an in-place editor made from this item is checked or unchecked.</summary>
+		public event EventHandler CheckedChanged;
+
+		public override void RaiseEditValueChanged(object editor)
+		{
+			base.RaiseEditValueChanged(editor);
+			CheckedChanged?.Invoke(editor, EventArgs.Empty);
+		}
 
 		public string Caption
 		{
@@ -203,7 +232,7 @@ namespace DevExpress.XtraEditors.Controls
 	{
 		public event EventHandler Changed;
 
-		/// <summary>Adds an item and gives its place.</summary>
+		/// <summary>Adds an item at the end and returns its index.</summary>
 		public new int Add(object item)
 		{
 			base.Add(item);

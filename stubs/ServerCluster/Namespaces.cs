@@ -3,3 +3,8 @@
 namespace PELDEBEX.ServerCluster.Security.Common { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Data { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Common { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Module { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Contact { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Entity { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Exceptions { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Interface { internal static class NamespaceMarker { } }

@@ -42,23 +42,29 @@ namespace Preference.Tests
 			idle = (s, e) =>
 			{
 				T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal);
-				if (dialog != null && dialog.Visible)
+				if (dialog != null && dialog.Visible && dialog.IsHandleCreated)
 				{
 					Application.Idle -= idle;
-					try
+					// Answered from the dialog's own message loop, once it runs.
+					dialog.BeginInvoke(new Action(() =>
 					{
-						answer(dialog);
-					}
-					catch (Exception exception)
-					{
-						failure = exception;
-						dialog.Close();
-					}
+						try
+						{
+							answer(dialog);
+						}
+						catch (Exception exception)
+						{
+							failure = exception;
+							dialog.Close();
+						}
+					}));
 				}
 			};
 			Application.Idle += idle;
 			open();
 			Application.Idle -= idle;
+			// Lets Mono finish destroying the closed dialog before another opens.
+			Application.DoEvents();
 			if (failure != null)
 			{
 				throw failure;

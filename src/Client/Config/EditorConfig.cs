@@ -7,7 +7,7 @@ namespace PELDEBEX.Client.Config
 	{
 		public static string DefaultFont
 		{
-			get { return InstanceOf().Get(nameof(DefaultFont), "Tahoma"); }
+			get { return InstanceOf().Get(nameof(DefaultFont), System.Drawing.FontFamily.GenericSansSerif.Name); }
 			set { InstanceOf().Set(nameof(DefaultFont), value); }
 		}
 
@@ -15,6 +15,19 @@ namespace PELDEBEX.Client.Config
 		{
 			get { return InstanceOf().Get(nameof(DefaultFontSize), 10f); }
 			set { InstanceOf().Set(nameof(DefaultFontSize), value); }
+		}
+
+		/// <summary>The description of the spelling dictionary in use (older editor page).</summary>
+		public static string DefaultSpellingLanguage
+		{
+			get { return InstanceOf().Get(nameof(DefaultSpellingLanguage), GetEnumDescription(DictionaryLanguage.English)); }
+			set { InstanceOf().Set(nameof(DefaultSpellingLanguage), value); }
+		}
+
+		/// <summary>The text a dictionary is listed under.</summary>
+		public static string GetEnumDescription(DictionaryLanguage language)
+		{
+			return PELDEBEX.Utils.Common.Format.GetDescription(language);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 namespace PELDEBEX.Client.Language
 {
 	/// <summary>
-	/// String ids of the document folder page.
+	/// String ids of the project custom-field and document folder pages.
 	/// </summary>
 	public static class LanguageString
 	{
@@ -11,8 +11,11 @@ namespace PELDEBEX.Client.Language
 		public const string DocumentFolderCategoryExists = "DocumentFolderCategoryExists";
 		public const string DocumentFolderEditCategory = "DocumentFolderEditCategory";
 		public const string DocumentFolderNewCategory = "DocumentFolderNewCategory";
+		public const string ErrMetaName = "ErrMetaName";
 		public const string MessageSyncMessageFailed = "MessageSyncMessageFailed";
 		public const string PhoneMenuDelete = "PhoneMenuDelete";
+		public const string Project = "Project";
+		public const string ProjectCustomFieldTabName = "ProjectCustomFieldTabName";
 		public const string TextDocumentRightClick = "TextDocumentRightClick";
 		public const string TextSubCategory = "TextSubCategory";
 		public const string TextSynchronizeCalendarItems = "TextSynchronizeCalendarItems";

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 using Crownwood.DotNetMagic.Controls;
 
 namespace PELDEBEX.Library.FormLibrary
@@ -8,6 +9,12 @@ namespace PELDEBEX.Library.FormLibrary
 	/// </summary>
 	public static class Common
 	{
+		/// <summary>Opens a window centred on its owner, or on the screen when there is none.</summary>
+		public static void CenterFormStartPosition(Form form, object owner)
+		{
+			form.StartPosition = owner is Form ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
+		}
+
 		/// <summary>The node of a tree at a point, in screen coordinates when screen is true.</summary>
 		public static Node FindTreeNode(TreeControl tree, int x, int y, bool screen)
 		{

@@ -68,7 +68,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public event CancelEventHandler ShowingEditor;
 
-		public event EventHandler SelectionChanged;
+		public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
 
 		public GridColumnCollection Columns { get; }
 
@@ -240,13 +240,18 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return;
 			}
+			PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
 			if (column.UnboundType != UnboundColumnType.Bound)
 			{
+				// An unbound column whose field the row also has writes that field too, when the value fits it.
+				if (property != null && !property.IsReadOnly && (value == null || property.PropertyType.IsInstanceOfType(value)))
+				{
+					property.SetValue(row, value);
+				}
 				CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, SourceList.IndexOf(row), row, value, false));
 			}
 			else
 			{
-				PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
 				if (property == null || property.IsReadOnly)
 				{
 					return;
@@ -283,13 +288,15 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return null;
 			}
+			object bound = TypeDescriptor.GetProperties(row).Find(column.FieldName, false)?.GetValue(row);
 			if (column.UnboundType != UnboundColumnType.Bound)
 			{
-				var args = new CustomColumnDataEventArgs(column, SourceList.IndexOf(row), row, null, true);
+				// CustomUnboundColumnData starts from the row's own field of that name, if it has one.
+				var args = new CustomColumnDataEventArgs(column, SourceList.IndexOf(row), row, bound, true);
 				CustomUnboundColumnData?.Invoke(this, args);
 				return args.Value;
 			}
-			return TypeDescriptor.GetProperties(row).Find(column.FieldName, false)?.GetValue(row);
+			return bound;
 		}
 
 		private static string DisplayText(GridColumn column, object value)
@@ -298,7 +305,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return item.Description;
 			}
-			return value == null || value == DBNull.Value ? string.Empty : value.ToString();
+			return value == null || value == DBNull.Value ? (column.ColumnEdit as RepositoryItemTextEdit)?.NullText ?? string.Empty : value.ToString();
 		}
 
 		private static object ConvertTo(object value, Type type)
@@ -374,14 +381,14 @@ namespace DevExpress.XtraGrid.Views.Base
 			object row = GetRow(rowHandle);
 			if (row != null && m_selected.Add(row))
 			{
-				SelectionChanged?.Invoke(this, EventArgs.Empty);
+				SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
 			}
 		}
 
 		public void ClearSelection()
 		{
 			m_selected.Clear();
-			SelectionChanged?.Invoke(this, EventArgs.Empty);
+			SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
 		}
 
 		private void ChangeFocus(int handle)
@@ -395,7 +402,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 			GridControl?.ShowFocus();
 			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
-			SelectionChanged?.Invoke(this, EventArgs.Empty);
+			SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
 		}
 
 		#endregion
@@ -443,6 +450,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			BaseEdit editor = InPlaceEditor.Create(column.ColumnEdit);
 			editor.EditValue = GetRowCellValue(m_focusedRowHandle, column);
 			int handle = m_focusedRowHandle;
+			editor.EditValueChanging += (s, e) => column.ColumnEdit?.RaiseEditValueChanging(s, e);
 			editor.EditValueChanged += (s, e) => column.ColumnEdit?.RaiseEditValueChanged(s);
 			editor.EditValueChanged += (s, e) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(handle, column, editor.EditValue));
 			m_activeEditor = editor;

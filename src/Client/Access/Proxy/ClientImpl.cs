@@ -1,3 +1,4 @@
+using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Permission;
 using PELDEBEX.ServerCluster.Property;
@@ -17,6 +18,33 @@ namespace PELDEBEX.Client.Access.Proxy
 			m_host = host;
 		}
 
+		public ServerSettingDB ServerSettingDB => new ServerSettingDB(m_host.Store);
+		public ListService<CompanyMeta> CompanyMetaDB => new ListService<CompanyMeta>(m_host.Store);
+		public ListService<ContactMeta> ContactMetaDB => new ListService<ContactMeta>(m_host.Store);
+		public ListService<OpportunityMeta> OpportunityMetaDB => new ListService<OpportunityMeta>(m_host.Store);
+		public ListService<ProjectMeta> ProjectMetaDB => new ListService<ProjectMeta>(m_host.Store);
+		public ListService<TaskMeta> TaskMetaDB => new ListService<TaskMeta>(m_host.Store);
+		public NoteSettingsDB NoteSettingsDB => new NoteSettingsDB(m_host.Store);
+
+		public CalendarDB CalendarDB => new CalendarDB(m_host.Store);
+
+		public InvoiceNumberDB InvoiceNumberDB => new InvoiceNumberDB(m_host.Store);
+
+		public InvoiceCompanyDB InvoiceCompanyDB => new InvoiceCompanyDB(m_host.Store);
+
+		public BinaryFileTransferImpl BinaryFileTransferImpl => new BinaryFileTransferImpl(m_host.Store);
+
+		public ProjectPropertyDB ProjectPropertyDB => new ProjectPropertyDB(m_host.Store);
+
+		public ProjectCategoryDB ProjectCategoryDB => new ProjectCategoryDB(m_host.Store);
+
+		public OpportunityPropertyDB OpportunityPropertyDB => new OpportunityPropertyDB(m_host.Store);
+
+		public InvoiceStatusDB InvoiceStatusDB => new InvoiceStatusDB(m_host.Store);
+
+		public InvoiceTemplateDB InvoiceTemplateDB => new InvoiceTemplateDB(m_host.Store);
+
+		public CalendarCategoryDB CalendarCategoryDB => new CalendarCategoryDB(m_host.Store);
 		public PELDEBEX.ServerCluster.Common.MSWordFieldService MSWordFieldDB
 		{
 			get { return new PELDEBEX.ServerCluster.Common.MSWordFieldService(m_host.Store); }
@@ -54,5 +82,6 @@ namespace PELDEBEX.Client.Access.Proxy
 		public ListService<Tax> TaxDB => new ListService<Tax>(m_host.Store);
 		public ListService<MessageTemplate> SMSTemplateDB => new ListService<MessageTemplate>(m_host.Store);
 		public ListService<UserGroup> UserGroupDB => new ListService<UserGroup>(m_host.Store);
+		public TaskPropertyService TaskPropertyDB => new TaskPropertyService(m_host.Store);
 	}
 }

@@ -1,3 +1,4 @@
+using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Permission;
 using PELDEBEX.ServerCluster.Property;
@@ -10,6 +11,33 @@ namespace PELDEBEX.Client.Access.Proxy
 	/// </summary>
 	public interface IClientImpl
 	{
+		ServerSettingDB ServerSettingDB { get; }
+		ListService<CompanyMeta> CompanyMetaDB { get; }
+		ListService<ContactMeta> ContactMetaDB { get; }
+		ListService<OpportunityMeta> OpportunityMetaDB { get; }
+		ListService<ProjectMeta> ProjectMetaDB { get; }
+		ListService<TaskMeta> TaskMetaDB { get; }
+		NoteSettingsDB NoteSettingsDB { get; }
+
+		CalendarDB CalendarDB { get; }
+
+		InvoiceNumberDB InvoiceNumberDB { get; }
+
+		InvoiceCompanyDB InvoiceCompanyDB { get; }
+
+		BinaryFileTransferImpl BinaryFileTransferImpl { get; }
+
+		ProjectPropertyDB ProjectPropertyDB { get; }
+
+		ProjectCategoryDB ProjectCategoryDB { get; }
+
+		OpportunityPropertyDB OpportunityPropertyDB { get; }
+
+		InvoiceStatusDB InvoiceStatusDB { get; }
+
+		InvoiceTemplateDB InvoiceTemplateDB { get; }
+
+		CalendarCategoryDB CalendarCategoryDB { get; }
 		PELDEBEX.ServerCluster.Common.MSWordFieldService MSWordFieldDB { get; }
 
 		PELDEBEX.ServerCluster.Document.DocumentTypeService DocumentTypeDB { get; }
@@ -35,5 +63,6 @@ namespace PELDEBEX.Client.Access.Proxy
 		ListService<Tax> TaxDB { get; }
 		ListService<MessageTemplate> SMSTemplateDB { get; }
 		ListService<UserGroup> UserGroupDB { get; }
+		TaskPropertyService TaskPropertyDB { get; }
 	}
 }

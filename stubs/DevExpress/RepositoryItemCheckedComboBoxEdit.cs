@@ -1,0 +1,17 @@
+// Stand-in for the DevExpress checked combo box settings
+// (DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit): the items it offers. In a
+// grid cell it edits the chosen items as text, separated by commas.
+namespace DevExpress.XtraEditors.Repository
+{
+	public class RepositoryItemCheckedComboBoxEdit : RepositoryItemButtonEdit
+	{
+		/// <summary>The items offered.</summary>
+		public object DataSource { get; set; }
+
+		/// <summary>The field of an item that is shown.</summary>
+		public string DisplayMember { get; set; }
+
+		/// <summary>The field of an item that is its value.</summary>
+		public string ValueMember { get; set; }
+	}
+}

@@ -1,0 +1,139 @@
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Main.Preference;
+using DevExpress.XtraGrid.Views.Grid;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.ServerCluster.Task;
+using PELDEBEX.ServerCluster.Module;
+using System.Linq;
+using Xunit;
+
+namespace Preference.Tests
+{
+	/// <summary>Rules that only the other-version pages carry (they have no node in the dialog).</summary>
+	public class OtherVersionPageTests : PageTest
+	{
+		[Fact]
+		public void OldMapSavesTheProviderAndShowsTheUnitOnlyForGoogleMapFull()
+		{
+			ctrlMap page = Open(new ctrlMap());
+			var provider = Field<ComboBoxEdit>(page, "m_cboProvider");
+			var unit = Field<ComboBoxEdit>(page, "m_cboDistanceUnit");
+			Assert.Equal(0, provider.SelectedIndex);
+			Assert.Equal(0, unit.SelectedIndex);
+			Assert.False(unit.Visible);
+			provider.SelectedIndex = 1;
+			Assert.True(unit.Visible);
+			Assert.True(Field<LabelControl>(page, "m_lblRestartWarning").Visible);
+			unit.SelectedIndex = 1;
+			Assert.True(page.Apply());
+
+			Map.InstanceOf().LoadConfig();
+			Assert.Equal(Map.ProviderType.GoogleMapFull, Map.Provider);
+			Assert.Equal(Map.DistanceUnits.kilpmeters, Map.DistanceUnit);
+			Assert.Equal(1, Field<ComboBoxEdit>(Open(new ctrlMap()), "m_cboDistanceUnit").SelectedIndex);
+		}
+
+		[Fact]
+		public void OldAdministrationKeepsContactFieldsWithTheMainPageAndSavesRightsAndConnector()
+		{
+			ctrlAdministration page = Open(new ctrlAdministration());
+			Field<CheckEdit>(page, "m_chkLastName").Checked = true;
+			Field<CheckEdit>(page, "m_chkAllowSharing").Checked = true;
+			Field<TextEdit>(page, "m_txtConnectorURL").Text = "https://connector.example/a=b;c";
+			Assert.True(page.Apply());
+
+			Administration.InstanceOf().LoadConfig();
+			Assert.Equal(MandatoryField.ContactLastNameField, Assert.Single(Administration.MandatoryFields.Values));
+			Assert.Equal(Permission.AllowShareCategory, Assert.Single(Administration.Permissions.Values));
+			Assert.Equal("https://connector.example/a=b;c", Administration.Connector[Connector.URL].Value);
+			Assert.True(Field<CheckEdit>(Open(new CtrlContactMandatoryField()), "m_chkLastDate").Checked);
+		}
+
+		[Fact]
+		public void OldTaskStatusesAllowOnlyOneCompleted()
+		{
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Closed", PropertyType = TaskPropertyType.Status, OrderIndex = 1 });
+			ctrlTasks page = Open(new ctrlTasks());
+			GridView view = Field<GridView>(Field<ctrlTaskProperties>(page, "tskStatus"), "gridView1");
+			view.FocusedRowHandle = 1;
+			view.FocusedColumn = view.Columns["IsCompleted"];
+			view.ShowEditor();
+			view.ActiveEditor.EditValue = true;
+			Assert.Equal(false, view.ActiveEditor.EditValue);
+		}
+
+		[Fact]
+		public void OldOpportunityPageNeedsOneWonStageAndSavesTypesAndStages()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.OK;
+			ServerProvider.Server.OpportunityTypeDB.Save(new OpportunityType { Name = "New", IsDefault = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Won", IsDefault = true, IsCompletedWon = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Lost", IsCompletedLost = true, OrderIndex = 1 });
+			ServerProvider.Server.CurrencyDB.Save(new PELDEBEX.ServerCluster.Property.Currency { Name = "EUR", IsDefault = true });
+			ctrlOppotunityProperties page = Open(new ctrlOppotunityProperties());
+			page.FindForm().Size = new System.Drawing.Size(900, 900);
+			Field<DevExpress.XtraTab.XtraTabControl>(page, "m_tbcProjectProperties").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "m_tbpStageList");
+			Field<SimpleButton>(page, "m_cmdAddStage").PerformClick();
+			GridView stages = Field<GridView>(page, "m_gvwStages");
+			stages.ActiveEditor.EditValue = "Closed";
+			stages.CloseEditor();
+			stages.FocusedColumn = stages.Columns["IsCompletedWon"];
+			stages.ShowEditor();
+			stages.ActiveEditor.EditValue = true;
+			stages.CloseEditor();
+			Assert.False(page.Apply());
+
+			stages.ShowEditor();
+			stages.ActiveEditor.EditValue = false;
+			stages.CloseEditor();
+			Assert.True(page.Apply());
+			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
+		}
+		[Fact]
+		public void OldCustomFieldNameFollowsItsTextOnlyUntilSaved()
+		{
+			ctrlCustomFields page = Open(new ctrlCustomFields());
+			var unit = Field<ctrlCustomFieldsUnit<PELDEBEX.ServerCluster.MetaData.ContactMeta>>(page, "m_ctrlContactFields");
+			var tree = Field<DevExpress.XtraTreeList.TreeList>(unit, "m_lstCustomFields");
+			void Describe(string text)
+			{
+				tree.SetFocusedNode(tree.Nodes[0]);
+				tree.FocusedColumn = Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(unit, "m_colDescription");
+				tree.ShowEditor();
+				tree.ActiveEditor.EditValue = text;
+				tree.CloseEditor();
+			}
+			Field<SimpleButton>(unit, "m_cmdAdd").PerformClick();
+			Describe("Region code");
+			Assert.True(page.Apply());
+			Describe("Area");
+			Assert.True(page.Apply());
+
+			var stored = Assert.Single(ServerProvider.Server.ContactMetaDB.LoadAll());
+			Assert.Equal(("Area", "Regioncode", PELDEBEX.ServerCluster.MetaData.DataType.Text), (stored.Description, stored.Name, stored.DataType));
+		}
+		[Fact]
+		public void AddEntityDialogHandsBackTheTickedEntitiesAndWantsOne()
+		{
+			var messages = new System.Collections.Generic.List<string>();
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => { messages.Add(text); return System.Windows.Forms.DialogResult.OK; };
+			using (var dialog = new FrmAddEntity())
+			{
+				dialog.Show();
+				var list = (System.Windows.Forms.CheckedListBox)Field<System.Windows.Forms.Panel>(dialog, "pnlSelectEntity").Controls[0];
+				var ok = Field<SimpleButton>(dialog, "btnOK");
+				ok.PerformClick();
+				Assert.Single(messages);
+				Assert.True(dialog.Visible);
+
+				int user = list.Items.Cast<object>().ToList().FindIndex(item => item.ToString() == "user");
+				list.SetItemChecked(user, true);
+				ok.PerformClick();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+				Assert.Equal("user", Assert.Single(dialog.SelectedEntities).ToString());
+			}
+		}
+	}
+}
