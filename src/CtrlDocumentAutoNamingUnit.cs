@@ -287,14 +287,14 @@ namespace PELDEBEX.Client.Main.Preference
 				return true;
 			}
 
-			Regex regEx = new Regex(@"[(.*?)((\$|\#)\x2D([-0-9a-zA-Z_]+)|(\$|\#)([-0-9a-zA-Z_]+)(\((.+?)\)){0,1})(.*?)]");
+			Regex regEx = new Regex(@"(.*?)((\$|\#)\x2D([-0-9a-zA-Z_]+)|(\$|\#)([-0-9a-zA-Z_]+)(\((.+?)\)){0,1})(.*?)");
 			if (regEx.IsMatch(m_txtFormat.Text) == false)
 				return false;
 
 			Regex regValue = new Regex(@"[\$|\#]([-0-9a-zA-Z_]+)");
 			foreach (Match match in regValue.Matches(m_txtFormat.Text))
 			{
-				string name = match.Groups[3].ToString();
+				string name = match.Groups[0].ToString();
 				if (name.StartsWith("$")
 					&& m_lstDocumentFields.All(f => string.CompareOrdinal(f.Name, name.TrimStart('$')) != 0))
 				{

@@ -1,15 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Crownwood.DotNetMagic.Controls;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Main.Preference;
 using PELDEBEX.Client.Main.Preference.Document;
 using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.ServerCluster.MetaData;
+using PELDEBEX.ServerCluster.Object;
 using Xunit;
 
 namespace Preference.Tests
@@ -86,6 +90,35 @@ namespace Preference.Tests
 			Assert.Equal("Contracts", root.Nodes[0].Text);
 			Assert.Equal("Mail", root.Nodes[0].Nodes[0].Text);
 			Assert.Equal(2, root.Nodes[0].Nodes[0].ImageIndex);
+		}
+	
+
+		/// <summary>Clicks the row of a field in a naming tab's field list.</summary>
+		private static void ClickField(TreeList list, string name)
+		{
+			list.FocusedNode = list.Nodes.Single(n => (string)n["Name"] == name);
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void NamingPatternIsSavedAndUnknownFieldsRefused()
+		{
+			ServerProvider.Server.ContactMetaDB.Save(new ContactMeta { Id = Guid.NewGuid(), Name = "Shoe", DataType = DataType.Text });
+			CtrlDocumentAutoNaming page = Open(new CtrlDocumentAutoNaming());
+			var units = Field<IList<CtrlDocumentAutoNamingUnit>>(page, "m_Setters");
+			CtrlDocumentAutoNamingUnit contact = units[0];
+			Field<CheckEdit>(contact, "m_ckRequired").Checked = true;
+			ClickField(Field<TreeList>(contact, "m_lvwDocumentFields"), "Date");
+			ClickField(Field<TreeList>(contact, "m_lvwEntityFields"), "Shoe");
+			Assert.True(page.Apply());
+
+			DocumentAutoNaming.InstanceOf().LoadConfig();
+			Assert.True(DocumentAutoNaming.Rules[EntityType.Contact].Enabled);
+			Assert.Equal(" $Date(yyyy-MM-dd)$  #Shoe# ", DocumentAutoNaming.Rules[EntityType.Contact].FormatString);
+
+			Field<MemoEdit>(units[1], "m_txtFormat").Text = "#Shoe#";
+			Assert.False(page.Apply());
+			Assert.Equal("IDS_INVALID_DOC_NAME_FORMAT", m_messages.Single());
 		}
 	}
 }

@@ -85,6 +85,12 @@ namespace PELDEBEX.Client.Language
 			return string.Format(GetString(key), args);
 		}
 
+		/// <summary>The text of a numbered string.</summary>
+		public static string GetString(int id)
+		{
+			return GetString(id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+		}
+
 		public static string GetString(string key)
 		{
 			if (key == null)

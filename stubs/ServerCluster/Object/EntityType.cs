@@ -8,5 +8,9 @@ namespace PELDEBEX.ServerCluster.Object
 		Contact,
 		Project,
 		User,
+		// The names the document naming page gives the same kinds.
+		CompanyEntityType = Company,
+		ContactEntityType = Contact,
+		ProjectEntityType = Project,
 	}
 }
