@@ -81,6 +81,14 @@ namespace Preference.Tests
 			MSWordMapping mapping = ServerProvider.Server.MSWordTemplateDB.ReadAll(MSWordTemplateType.Document).Single().Mappings.Single();
 			Assert.Equal("Client", mapping.MSWordFieldName);
 			Assert.Equal(client, mapping.FieldId);
+
+			// Edit opens the file in Word; closing it there marks the page changed.
+			Field<SimpleButton>(templates, "_cmdEdit").PerformClick();
+			Form word = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Offer.docx");
+			Assert.Contains("«Amount»", word.Controls[0].Text);
+			word.Close();
+			Assert.True(page.IfModified);
+			Assert.True(page.Apply());
 		}
 	
 
