@@ -17,6 +17,7 @@ using DevExpress.XtraTreeList.Columns;
 using PELDEBEX.Library.ClientLibrary;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Object;
+using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.Utils.Common;

@@ -47,13 +47,13 @@ namespace PELDEBEX.Client.Main.Preference
             bool result = false;
             if (type == ItemType.DynamicTemplate)
             {
-                using (frmProjectAutoItem_DynamicTemplate frm = new frmProjectAutoItem_DynamicTemplate())
+                using (FrmTaskTemplate frm = new FrmTaskTemplate())
                 {
                     frm.New(name);
                     result = frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
                     if (result)
                     {
-                        TaskTemplate data = frm.GetData();
+                        TaskTemplate data = frm.Template;
                         // The Id comes from the saved template returned by the server, not from
                         // the dialog data.
                         TaskTemplate savedData = ServerProvider.Server.TaskTemplateDB.Save(data);
@@ -73,13 +73,13 @@ namespace PELDEBEX.Client.Main.Preference
             bool result = false;
             if (type == ItemType.DynamicTemplate)
             {
-                using (frmProjectAutoItem_DynamicTemplate frm = new frmProjectAutoItem_DynamicTemplate())
+                using (FrmTaskTemplate frm = new FrmTaskTemplate())
                 {
                     frm.Edit(id);
                     result = frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK; ;
                     if (result)
                     {
-                        TaskTemplate data = frm.GetData();
+                        TaskTemplate data = frm.Template;
                         ServerProvider.Server.TaskTemplateDB.Update(data); ;
                     }
                 }

@@ -23,7 +23,6 @@ using PELDEBEX.Client.Framework.Preference;
 using PELDEBEX.Client.Framework.Preference.Types;
 using PELDEBEX.Client.Icon;
 using PELDEBEX.Client.MetaData.Item;
-using PELDEBEX.Client.Permission.Client;
 using PELDEBEX.Client.Property.Item;
 using PELDEBEX.Client.Property.DialogForm.SysParam;
 using PELDEBEX.Client.Access.Proxy;

@@ -9,7 +9,6 @@ using PELDEBEX.Client.MetaData.Item;
 using PELDEBEX.Client.Property.Item;
 using PELDEBEX.Client.Property.DialogForm;
 using PELDEBEX.Client.Property.DialogForm.SysParam;
-using PELDEBEX.Client.Permission.Client;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.ServerCluster.Configuration;
 using PELDEBEX.ServerCluster.Module;

@@ -64,12 +64,17 @@ namespace DevExpress.XtraEditors.Container
 		}
 
 		/// <summary>Passes an in-place editor's value changes on to its item's EditValueChanged (and an image
-		/// combo's SelectedValueChanged).</summary>
+		/// combo's SelectedValueChanged), and a click on it to the item's Click.</summary>
 		protected static void ForwardChanges(BaseEdit editor, RepositoryItem item)
 		{
 			if (item != null)
 			{
 				editor.EditValueChanged += (s, e) => item.RaiseEditValueChanged(s);
+				editor.Click += (s, e) => item.RaiseClick();
+				foreach (Control inner in editor.Controls)
+				{
+					inner.Click += (s, e) => item.RaiseClick();
+				}
 				var images = item as RepositoryItemImageComboBox;
 				if (images != null)
 				{

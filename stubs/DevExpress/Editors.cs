@@ -45,6 +45,9 @@ namespace DevExpress.XtraEditors
 
 		public bool IsModified { get; set; }
 
+		/// <summary>The bar manager that gives the editor its menus.</summary>
+		public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+
 		/// <summary>Converts a value to the type this editor keeps.</summary>
 		protected virtual object Normalize(object value)
 		{

@@ -7,5 +7,11 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		/// <summary>The items offered.</summary>
 		public object DataSource { get; set; }
+
+		/// <summary>The property of an item that it shows.</summary>
+		public string DisplayMember { get; set; }
+
+		/// <summary>The property of an item that the cell holds.</summary>
+		public string ValueMember { get; set; }
 	}
 }

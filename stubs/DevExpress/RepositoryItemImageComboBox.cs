@@ -39,6 +39,10 @@ namespace DevExpress.XtraEditors.Controls
 			ImageIndex = imageIndex;
 		}
 
+		public ImageComboBoxItem(string description, object value) : this(description, value, -1)
+		{
+		}
+
 		public ImageComboBoxItem(object value, int imageIndex) : this(value?.ToString(), value, imageIndex)
 		{
 		}
@@ -57,7 +61,7 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
 	{
-		public void AddRange(ImageComboBoxItem[] items)
+		public void AddRange(System.Collections.Generic.IEnumerable<ImageComboBoxItem> items)
 		{
 			foreach (ImageComboBoxItem item in items)
 			{

@@ -10,6 +10,34 @@ namespace PELDEBEX.Client.Icon
 	{
 		public const int Edit = 0;
 		public const int SMS = 1;
+		public const int Calendar = 2;
+		public const int Company = 3;
+		public const int Contact = 4;
+		public const int Currency = 5;
+		public const int DesktopNotifications = 6;
+		public const int Document = 7;
+		public const int Dot = 8;
+		public const int Email = 9;
+		public const int Filter = 10;
+		public const int Invoice = 11;
+		public const int Link = 12;
+		public const int LookAndFeel = 13;
+		public const int Map = 14;
+		public const int Note = 15;
+		public const int Opportunity = 16;
+		public const int PhoneCall = 17;
+		public const int PostureDoc = 18;
+		public const int Project = 19;
+		public const int SearchConfig = 20;
+		public const int Task = 21;
+		public const int Tax = 22;
+		public const int Ticket = 23;
+		public const int User = 24;
+		public const int Save = 25;
+		public const int Delete = 26;
+		public const int Attachment = 27;
+		public const int RemoveBlack = 28;
+		public const int CategoryNode = 29;
 
 		/// <summary>The number of project type icons (numbered from 1).</summary>
 		public const int ProjectTypeIconCount = 8;
@@ -18,7 +46,7 @@ namespace PELDEBEX.Client.Icon
 		public const int ProjectStatusIconCount = 6;
 		public const int ProjectPriorityIconCount = 5;
 
-		private const int NamedIconCount = 2;
+		private const int NamedIconCount = 30;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
 		private const int CalendarCategoryIconCount = 8;

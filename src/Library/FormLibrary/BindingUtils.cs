@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace PELDEBEX.Library.FormLibrary
@@ -13,6 +14,24 @@ namespace PELDEBEX.Library.FormLibrary
 			if (e.Value is bool)
 			{
 				e.Value = !(bool)e.Value;
+			}
+		}
+
+		/// <summary>Shows a bound UTC time as local time.</summary>
+		public static void SwitchToLocalTime(object sender, ConvertEventArgs e)
+		{
+			if (e.Value is DateTime)
+			{
+				e.Value = DateTime.SpecifyKind((DateTime)e.Value, DateTimeKind.Utc).ToLocalTime();
+			}
+		}
+
+		/// <summary>Stores an edited local time as UTC.</summary>
+		public static void SwitchToUTCTime(object sender, ConvertEventArgs e)
+		{
+			if (e.Value is DateTime)
+			{
+				e.Value = ((DateTime)e.Value).ToUniversalTime();
 			}
 		}
 	}

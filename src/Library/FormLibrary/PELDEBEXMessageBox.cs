@@ -29,6 +29,11 @@ namespace PELDEBEX.Library.FormLibrary
 			return Show(null, text, caption, buttons, icon);
 		}
 
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+		{
+			return Answer != null ? Answer(text, caption, buttons) : MessageBox.Show(text, caption, buttons, icon, defaultButton);
+		}
+
 		public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
 			return Answer != null ? Answer(text, caption, buttons) : MessageBox.Show(owner, text, caption, buttons, icon);

@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.Extensions.Logging;
 using PELDEBEX.Client.Access.Cache;
+using Shared = PELDEBEX.Client.Access.Cache.Shared;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.DragDrop;
@@ -35,7 +36,7 @@ using PELDEBEX.ServerCluster.Object;
 using PELDEBEX.ServerCluster.Permission;
 using PELDEBEX.ServerCluster.Property;
 using PELDEBEX.Utils.Common;
-namespace Main.Preference
+namespace PELDEBEX.Client.Main.Preference
 {
     internal partial class FrmTaskTemplate : XtraForm
     {
@@ -380,9 +381,9 @@ namespace Main.Preference
             // The contact module is shown modally as a picker. It is disposed on both the cancel
             // path and the accept path.
             var module = ModuleInfoCollection.InstanceOf()["Contact"].CreateModule(new LoadOptionsArgs(false,
-                true, true, Global.IsEnabled(ClientFeatureType.PhoneCallOutLimit), false, null, null,
+                true, true, Global.Global.IsEnabled(ClientFeatureType.PhoneCallOutLimit), false, null, null,
                 null, null, null), false);
-            Common.CenterFormStartPosition((Form)module, Global.FrmMain);
+            Common.CenterFormStartPosition((Form)module, Global.Global.FrmMain);
             if (module.ShowUI(true, null, false) != DialogResult.OK)
             {
                 ((IDisposable)module).Dispose();
@@ -508,7 +509,7 @@ namespace Main.Preference
             }
             // Delete and Backspace both remove the selected attachments, but only when something
             // is selected.
-            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+            if (e.KeyCode == System.Windows.Forms.Keys.Delete || e.KeyCode == System.Windows.Forms.Keys.Back)
             {
                 RemoveSelectedAttachments();
             }

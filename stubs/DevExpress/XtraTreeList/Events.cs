@@ -37,6 +37,10 @@ namespace DevExpress.XtraTreeList
 			Value = value;
 		}
 
+		public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value, bool isChanging) : this(column, node, value)
+		{
+		}
+
 		public TreeListColumn Column { get; }
 
 		public object Value { get; }

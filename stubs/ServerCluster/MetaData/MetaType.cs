@@ -13,5 +13,16 @@ namespace PELDEBEX.ServerCluster.MetaData
 		{
 			return Name;
 		}
+
+		/// <summary>Two meta types are the same when their ids are.</summary>
+		public override bool Equals(object obj)
+		{
+			return obj is MetaType other && other.Id == Id;
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode();
+		}
 	}
 }

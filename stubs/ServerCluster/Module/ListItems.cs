@@ -14,6 +14,9 @@ namespace PELDEBEX.ServerCluster.Module
 	{
 		/// <summary>The number of the item's icon.</summary>
 		public int Icon { get; set; }
+
+		/// <summary>The same number, under the name the task template dialog reads.</summary>
+		public int IconIndex => Icon;
 		public bool IsCompleted { get; set; }
 	}
 
@@ -21,6 +24,9 @@ namespace PELDEBEX.ServerCluster.Module
 	{
 		/// <summary>The number of the item's icon.</summary>
 		public int Icon { get; set; }
+
+		/// <summary>The same number, under the name the task template dialog reads.</summary>
+		public int IconIndex => Icon;
 	}
 
 	public class NoteType : DefaultObjectBase

@@ -17,6 +17,12 @@ namespace PELDEBEX.ServerCluster.Object
 
 		public EntityType Type { get; set; }
 
+		/// <summary>The name of a kind of entity or item, given by its name (here: that name itself).</summary>
+		public static string GetEntityName(string name, bool singular, bool capitalized)
+		{
+			return name;
+		}
+
 		public Guid Id { get; set; }
 	}
 }

@@ -8,5 +8,10 @@ namespace PELDEBEX.ServerCluster.Object
 		Contact,
 		Project,
 		User,
+		CATEGORY = Category,
+		COMPANY = Company,
+		CONTACT = Contact,
+		PROJECT = Project,
+		USER = User,
 	}
 }

@@ -11,5 +11,8 @@ namespace PELDEBEX.ServerCluster.Security
 
 		/// <summary>The right to change the settings of the whole system.</summary>
 		public bool AllowSystemConfig { get; set; }
+
+		/// <summary>Whether the user may sign in; a disabled user is kept for the records that name it.</summary>
+		public bool IsEnabled { get; set; } = true;
 	}
 }

@@ -69,5 +69,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		public ListService<MessageTemplate> SMSTemplateDB => new ListService<MessageTemplate>(m_host.Store);
 		public ListService<UserGroup> UserGroupDB => new ListService<UserGroup>(m_host.Store);
 		public TaskPropertyService TaskPropertyDB => new TaskPropertyService(m_host.Store);
+		public TaskTemplateDB TaskTemplateDB => new TaskTemplateDB(m_host.Store);
+		public TaskTemplateListDB TaskTemplateListDB => new TaskTemplateListDB(m_host.Store);
+		public ProjectAutoItemDB ProjectAutoItemDB => new ProjectAutoItemDB(m_host.Store);
 	}
 }

@@ -56,5 +56,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		ListService<MessageTemplate> SMSTemplateDB { get; }
 		ListService<UserGroup> UserGroupDB { get; }
 		TaskPropertyService TaskPropertyDB { get; }
+		TaskTemplateDB TaskTemplateDB { get; }
+		TaskTemplateListDB TaskTemplateListDB { get; }
+		ProjectAutoItemDB ProjectAutoItemDB { get; }
 	}
 }

@@ -8,5 +8,9 @@ namespace PELDEBEX.Client.Framework.Business
 	public interface IEntityItem
 	{
 		Guid Id { get; }
+
+		string Name { get; }
+
+		PELDEBEX.ServerCluster.Object.EntityType EntityType { get; }
 	}
 }

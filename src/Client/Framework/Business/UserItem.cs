@@ -7,11 +7,14 @@ namespace PELDEBEX.Client.Framework.Business
 	/// </summary>
 	public class UserItem
 	{
-		public UserItem(Guid id, string name)
+		public UserItem(Guid id, string name, bool isEnabled = true)
 		{
 			Id = id;
 			Name = name;
+			IsEnabled = isEnabled;
 		}
+
+		public bool IsEnabled { get; }
 
 		public Guid Id { get; }
 

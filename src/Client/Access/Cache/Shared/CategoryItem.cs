@@ -16,6 +16,16 @@ namespace PELDEBEX.Client.Access.Cache.Shared
 
 		public Guid Id { get; }
 
+		public string Name
+		{
+			get { return FullPathWithoutAllCategories; }
+		}
+
+		public PELDEBEX.ServerCluster.Object.EntityType EntityType
+		{
+			get { return PELDEBEX.ServerCluster.Object.EntityType.Category; }
+		}
+
 		/// <summary>The names from below the root category down to this one, joined with a backslash.</summary>
 		public string FullPathWithoutAllCategories { get; }
 

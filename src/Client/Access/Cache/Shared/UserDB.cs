@@ -15,7 +15,7 @@ namespace PELDEBEX.Client.Access.Cache.Shared
 		/// <summary>A new list of every user, which the caller may change.</summary>
 		public static IList<UserItem> ReadAll()
 		{
-			return ServerProvider.Host.Store.Table<User>().Select(u => new UserItem(u.Id, u.Name)).ToList();
+			return ServerProvider.Host.Store.Table<User>().Select(u => new UserItem(u.Id, u.Name, u.IsEnabled)).ToList();
 		}
 
 		/// <summary>The user with this id, or null when the server has none.</summary>
