@@ -60,5 +60,8 @@ namespace PELDEBEX.Client.Access.Proxy
 		ListService<MessageTemplate> SMSTemplateDB { get; }
 		ListService<UserGroup> UserGroupDB { get; }
 		TaskPropertyService TaskPropertyDB { get; }
+		TaskTemplateDB TaskTemplateDB { get; }
+		TaskTemplateListDB TaskTemplateListDB { get; }
+		ProjectAutoItemDB ProjectAutoItemDB { get; }
 	}
 }

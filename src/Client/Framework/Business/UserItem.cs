@@ -7,15 +7,23 @@ namespace PELDEBEX.Client.Framework.Business
 	/// </summary>
 	public class UserItem : IEntityItem
 	{
-		public UserItem(Guid id, string name)
+		public UserItem(Guid id, string name, bool isEnabled = true)
 		{
 			Id = id;
 			Name = name;
+			IsEnabled = isEnabled;
 		}
+
+		public bool IsEnabled { get; }
 
 		public Guid Id { get; }
 
 		public string Name { get; }
+
+		public PELDEBEX.ServerCluster.Object.EntityType EntityType
+		{
+			get { return PELDEBEX.ServerCluster.Object.EntityType.User; }
+		}
 
 		public override string ToString()
 		{

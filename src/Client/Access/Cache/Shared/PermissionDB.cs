@@ -1,5 +1,4 @@
 using PELDEBEX.Client.Access.Proxy;
-using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Security;
 
 namespace PELDEBEX.Client.Access.Cache.Shared
@@ -16,7 +15,7 @@ namespace PELDEBEX.Client.Access.Cache.Shared
 		}
 
 		/// <summary>Whether the signed-in user has a right on a calendar: every user has full right on their own.</summary>
-		public static bool IsAuthorized(Calendar calendar, AccessRight right)
+		public static bool IsAuthorized(PELDEBEX.ServerCluster.Calendar.Calendar calendar, AccessRight right)
 		{
 			return calendar.OwnerId == Global.Global.LoginUserId;
 		}
