@@ -540,7 +540,7 @@ namespace PELDEBEX.Client.Main.Preference
 				var ctrlProgress = new FrmProgress(cts, true);
                 // The sync runs off the UI thread so the wait form keeps repainting; exceptions
                 // from it surface at the await and are logged.
-                await Task.Factory.StartNew(() =>
+                await System.Threading.Tasks.Task.Factory.StartNew(() =>
                     _server.DocumentCategoryDB.Sync(ctrlProgress, token), token);
 				
 			}

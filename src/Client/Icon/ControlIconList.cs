@@ -34,10 +34,15 @@ namespace PELDEBEX.Client.Icon
 		public const int Ticket = 23;
 		public const int User = 24;
 		public const int CalendarShare = 25;
-		public const int Remove = 26;
-		public const int FolderNew = 27;
-		public const int Copy = 28;
-		public const int Paste = 29;
+		public const int Save = 26;
+		public const int Delete = 27;
+		public const int Attachment = 28;
+		public const int RemoveBlack = 29;
+		public const int CategoryNode = 30;
+		public const int Remove = 31;
+		public const int FolderNew = 32;
+		public const int Copy = 33;
+		public const int Paste = 34;
 
 		/// <summary>The number of project type icons (numbered from 1).</summary>
 		public const int ProjectTypeIconCount = 8;
@@ -46,7 +51,7 @@ namespace PELDEBEX.Client.Icon
 		public const int ProjectStatusIconCount = 6;
 		public const int ProjectPriorityIconCount = 5;
 
-		private const int NamedIconCount = 30;
+		private const int NamedIconCount = 35;
 		private const int TaskStatusIconCount = 6;
 		private const int TaskPriorityIconCount = 5;
 		private const int CalendarCategoryIconCount = 8;

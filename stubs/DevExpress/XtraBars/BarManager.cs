@@ -1,15 +1,30 @@
 // Stand-in for the DevExpress bars (DevExpress.XtraBars): the bar manager, its items and the popup
 // menu, written on the WinForms ContextMenuStrip. SetPopupContextMenu gives a control a context menu
 // made of the popup's links; BeforePopup runs before it opens, then the items show with their
-// caption, image, Enabled and Visibility, and a click raises the item's ItemClick.
+// caption, image, Enabled and Visibility, and a click raises the item's ItemClick. A bar (toolbar)
+// shows its links as buttons of a ToolStrip in the form's dock control on the bar's side.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+namespace DevExpress.Utils.Menu
+{
+	/// <summary>What gives editors their menus.</summary>
+	public interface IDXMenuManager
+	{
+	}
+}
+
 namespace DevExpress.XtraBars
 {
 	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+
+	public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+
+	public enum BarLinkUserDefines { None, Caption, Glyph, PaintStyle }
+
+	public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
 
 	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -27,7 +42,17 @@ namespace DevExpress.XtraBars
 	{
 		public event ItemClickEventHandler ItemClick;
 
-		public string Caption { get; set; }
+		private string m_caption;
+		private bool m_enabled = true;
+
+		/// <summary>Raised when the caption or Enabled changes, so that shown buttons follow.</summary>
+		internal event EventHandler Changed;
+
+		public string Caption
+		{
+			get { return m_caption; }
+			set { m_caption = value; Changed?.Invoke(this, EventArgs.Empty); }
+		}
 
 		public string Name { get; set; }
 
@@ -35,7 +60,11 @@ namespace DevExpress.XtraBars
 
 		public int ImageIndex { get; set; } = -1;
 
-		public bool Enabled { get; set; } = true;
+		public bool Enabled
+		{
+			get { return m_enabled; }
+			set { m_enabled = value; Changed?.Invoke(this, EventArgs.Empty); }
+		}
 
 		public BarItemVisibility Visibility { get; set; }
 
@@ -67,6 +96,14 @@ namespace DevExpress.XtraBars
 			BeginGroup = beginGroup;
 		}
 
+		public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item, false)
+		{
+		}
+
+		public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, object glyph, BarItemPaintStyle paintStyle) : this(item, beginGroup)
+		{
+		}
+
 		public BarItem Item { get; }
 
 		public bool BeginGroup { get; }
@@ -94,12 +131,71 @@ namespace DevExpress.XtraBars
 		}
 	}
 
+	public class BarOptions
+	{
+		public bool AllowQuickCustomization { get; set; } = true;
+
+		public bool DrawDragBorder { get; set; } = true;
+
+		public bool UseWholeRow { get; set; }
+	}
+
+	/// <summary>A toolbar: its links are shown as buttons.</summary>
+	public class Bar
+	{
+		public string BarName { get; set; }
+
+		public int DockCol { get; set; }
+
+		public int DockRow { get; set; }
+
+		public BarDockStyle DockStyle { get; set; }
+
+		public string Text { get; set; }
+
+		public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+
+		public BarOptions OptionsBar { get; } = new BarOptions();
+
+		/// <summary>A tool strip with one button per link.</summary>
+		internal ToolStrip CreateStrip(ImageList images)
+		{
+			var strip = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageList = images };
+			foreach (LinkPersistInfo link in LinksPersistInfo)
+			{
+				BarItem item = link.Item;
+				if (link.BeginGroup && strip.Items.Count > 0)
+				{
+					strip.Items.Add(new ToolStripSeparator());
+				}
+				var button = new ToolStripButton { ImageIndex = item.ImageIndex, DisplayStyle = ToolStripItemDisplayStyle.ImageAndText };
+				EventHandler show = (s, e) => { button.Text = item.Caption; button.Enabled = item.Enabled; };
+				show(null, EventArgs.Empty);
+				item.Changed += show;
+				button.Click += (s, e) => item.PerformClick();
+				strip.Items.Add(button);
+			}
+			return strip;
+		}
+	}
+
+	public class Bars : Collection<Bar>
+	{
+		public void AddRange(Bar[] bars)
+		{
+			foreach (Bar bar in bars)
+			{
+				Add(bar);
+			}
+		}
+	}
+
 	public class BarDockControl : Control
 	{
 		public BarManager Manager { get; set; }
 	}
 
-	public class BarManager : Component, ISupportInitialize
+	public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
 	{
 		public BarManager()
 		{
@@ -109,6 +205,8 @@ namespace DevExpress.XtraBars
 		{
 			container?.Add(this);
 		}
+
+		public Bars Bars { get; } = new Bars();
 
 		public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
 
@@ -150,8 +248,20 @@ namespace DevExpress.XtraBars
 		{
 		}
 
+		/// <summary>Puts each bar in the dock control on its side.</summary>
 		public void EndInit()
 		{
+			foreach (Bar bar in Bars)
+			{
+				foreach (BarDockControl dock in DockControls)
+				{
+					if (dock.Dock.ToString() == bar.DockStyle.ToString())
+					{
+						dock.Controls.Add(bar.CreateStrip(Images));
+						break;
+					}
+				}
+			}
 		}
 	}
 

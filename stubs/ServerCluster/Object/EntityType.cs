@@ -8,6 +8,11 @@ namespace PELDEBEX.ServerCluster.Object
 		Contact,
 		Project,
 		User,
+		CATEGORY = Category,
+		COMPANY = Company,
+		CONTACT = Contact,
+		PROJECT = Project,
+		USER = User,
 		// The names the document naming page gives the same kinds.
 		CompanyEntityType = Company,
 		ContactEntityType = Contact,

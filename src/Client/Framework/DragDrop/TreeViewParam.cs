@@ -5,7 +5,7 @@ namespace PELDEBEX.Client.Framework.DragDrop
 	/// <summary>
 	/// Where in a tree a drag is: over a node, or over no node.
 	/// </summary>
-	public class TreeViewParam
+	public class TreeViewParam : IDragParam
 	{
 		public TreeViewParam()
 		{
