@@ -628,6 +628,12 @@ namespace DevExpress.XtraTreeList
 				return;
 			}
 			SetFocusedNode(node);
+			if (m_grid.IsHandleCreated)
+			{
+				// The focus change may have laid the rows out again under the click; the grid ends
+				// its click first, then the focused row is shown as selected.
+				m_grid.BeginInvoke(new Action(ShowSelection));
+			}
 		}
 
 		private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
