@@ -1,5 +1,8 @@
 using System;
 using System.Windows.Forms;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Framework.Preference.EventArgs;
+using PELDEBEX.Client.Framework.Preference.Types;
 
 namespace PELDEBEX.Client.Main.Preference
 {
@@ -9,13 +12,24 @@ namespace PELDEBEX.Client.Main.Preference
 	internal static class Program
 	{
 		/// <summary>
-		/// Opens the preferences dialog; until the dialog is in the build, it only readies WinForms.
+		/// Signs in as the user the first argument names (admin when none), connects to the server and
+		/// opens the preferences dialog, at the page the second argument names when there is one.
 		/// </summary>
 		[STAThread]
 		private static void Main(string[] args)
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			ServerProvider.Connect();
+			ServerProvider.SignIn(args.Length > 0 ? args[0] : "admin");
+			var form = new FrmPreference();
+			Global.Global.FrmMain = form;
+			if (args.Length > 1)
+			{
+				var page = (PreferenceType)Enum.Parse(typeof(PreferenceType), args[1], true);
+				form.PerformAction("Preference.Action.RequestAction", null, new PreferenceTypeEventArgs(page));
+			}
+			Application.Run(form);
 		}
 	}
 }
