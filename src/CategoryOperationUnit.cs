@@ -1,5 +1,4 @@
 using PELDEBEX.Client.Framework.Business;
-using PELDEBEX.Client.Main.Preference.Enum;
 
 namespace PELDEBEX.Client.Main.Preference {
     /// <summary>

@@ -9,7 +9,6 @@ using Crownwood.DotNetMagic.Controls;
 using PELDEBEX.Client.Framework.DragDrop;
 using PELDEBEX.Client.Framework.Business;
 using PELDEBEX.Client.Language;
-using PELDEBEX.Client.Main.Preference.Enum;
 using PELDEBEX.ServerCluster.Default;
 using PELDEBEX.ServerCluster.Document;
 namespace PELDEBEX.Client.Main.Preference
@@ -84,6 +83,7 @@ namespace PELDEBEX.Client.Main.Preference
 			//
 			LanguageService.OnLanguageChanged += new LanguageChangedDlg(LanguageService_OnLanguageChanged);
 			m_ppuMain.BeforePopup += new System.ComponentModel.CancelEventHandler(m_ppuMain_BeforePopup);
+			m_ctrlTreeView.OnModified += (sender, e) => SetModified();
 			m_mnuEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(itemButtons_ItemClick);
 			m_mnuDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(itemButtons_ItemClick);
 			m_mnuNew.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(itemButtons_ItemClick);
@@ -355,7 +355,7 @@ namespace PELDEBEX.Client.Main.Preference
 		/// <param name="e"></param>
 		private void m_ppuMain_BeforePopup( object sender, EventArgs e )
 		{
-			Node node = PELDEBEX.Library.FormLibrary.Common.findTreeNode(m_ctrlTreeView, System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y, true);
+			Node node = PELDEBEX.Library.FormLibrary.Common.FindTreeNode(m_ctrlTreeView, System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y, true);
             TreeViewParam param;
             if (node == null)
             {
@@ -597,9 +597,9 @@ namespace PELDEBEX.Client.Main.Preference
                 category.CategoryName = item.CategoryName;
                 category.ParentId = item1.CategoryId;
                 category.IconIndex = item.IconIndex;
-                // Pasted folders carry an empty id until save. syncInsertItem then replaces it
-                // with the id the server returns.
-                category.Id = Guid.Empty;
+                // Pasted folders get a temporary client-side id, as new ones do, so the tree and
+                // the queue tell them apart until syncInsertItem replaces it with the server's.
+                category.Id = Guid.NewGuid();
                 DocumentCategoryItem item2 = new DocumentCategoryItem(category);
 
                 this.m_ctrlTreeView.addItem(item2, item1);

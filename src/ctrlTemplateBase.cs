@@ -110,7 +110,7 @@ namespace PELDEBEX.Client.Main.Preference
             m_MSWordTemplateDB = ServerProvider.Server.MSWordTemplateDB;
             IList<MSWordTemplate> templates = m_MSWordTemplateDB.ReadAll(templateType);
             m_allFields = m_MSWordTemplateDB.ReadAllFields();
-            MSWordTemplateConfig settings = MSWordTemplateConfig.instanceOf();
+            MSWordTemplateConfig settings = MSWordTemplateConfig.InstanceOf();
 
             // A licence type is set but not enabled, so at most one template is shown. The one
             // whose Id matches the saved Word default is preferred. Otherwise the first template
@@ -255,7 +255,7 @@ namespace PELDEBEX.Client.Main.Preference
                     changedTemplate.Key.Timestamp = templateFromServer.Template.Timestamp;
                 }
 
-                MSWordTemplateConfig settings = MSWordTemplateConfig.instanceOf();
+                MSWordTemplateConfig settings = MSWordTemplateConfig.InstanceOf();
                 bool defaultSet = false;
                 // Only one node is expected to carry marker 0. If several do, the last one visited
                 // wins.
@@ -355,7 +355,7 @@ namespace PELDEBEX.Client.Main.Preference
                         PELDEBEXMessageBox.Show(LanguageService.GetString("Form.Main.Preference.ctrlMsWordTemplates.Message3"), LanguageService.GetString("Form.Main.Preference.ctrlMsWordTemplates.Message3.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    MSWordTemplateConfig settings = MSWordTemplateConfig.instanceOf();
+                    MSWordTemplateConfig settings = MSWordTemplateConfig.InstanceOf();
                     settings.MSWordTemplateId = Guid.Empty;
                     settings.SaveConfig();
                 }
@@ -718,7 +718,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// </summary>
         private void EditHTMLTemplate(string filename)
         {
-            using (Library.Editor.SimpleEditorForm simpleEditor = new Library.Editor.SimpleEditorForm())
+            using (PELDEBEX.Library.FormLibrary.SimpleEditorForm simpleEditor = new PELDEBEX.Library.FormLibrary.SimpleEditorForm())
             {
                 simpleEditor.Html = File.ReadAllText(filename);
                 if (simpleEditor.ShowDialog() == DialogResult.OK)

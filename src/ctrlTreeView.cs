@@ -99,7 +99,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void ctrlTreeView_DragOver(object sender, DragEventArgs e)
         {
             // mouse position to block position
-            Node node = PELDEBEX.Library.FormLibrary.Common.findTreeNode(this, Cursor.Position.X, Cursor.Position.Y, true);
+            Node node = PELDEBEX.Library.FormLibrary.Common.FindTreeNode(this, Cursor.Position.X, Cursor.Position.Y, true);
             
             // Restore the previous node only when the pointer moved to a different node, otherwise
             // the saved colors would be overwritten by the highlight colors.
@@ -121,7 +121,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             m_preNode = node;
             TreeViewParam param = node == null ? new TreeViewParam() : new TreeViewParam(node);
-            e.Effect = PELDEBEX.Client.DragDrop.Facade.getDropEffect(this, e, param);
+            e.Effect = PELDEBEX.Client.DragDrop.Facade.GetDropEffect(this, e, param);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void ctrlTreeView_DragDrop(object sender, DragEventArgs e)
         {
-            Node node = PELDEBEX.Library.FormLibrary.Common.findTreeNode(this, Cursor.Position.X, Cursor.Position.Y, true);
+            Node node = PELDEBEX.Library.FormLibrary.Common.FindTreeNode(this, Cursor.Position.X, Cursor.Position.Y, true);
 
             // Clear the highlight before handing the drop on, so the facade sees the node in its
             // normal colors.
@@ -151,7 +151,7 @@ namespace PELDEBEX.Client.Main.Preference
             }
 
             TreeViewParam param = node == null ? new TreeViewParam() : new TreeViewParam(node);
-            PELDEBEX.Client.DragDrop.Facade.doDropAction(this, e, param);
+            PELDEBEX.Client.DragDrop.Facade.DoDropAction(this, e, param);
         }
 
         #endregion

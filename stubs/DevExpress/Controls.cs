@@ -60,6 +60,17 @@ namespace DevExpress.XtraEditors
 
 		public bool ShowCaption { get; set; } = true;
 
+		/// <summary>NoBorder draws neither the frame nor the caption.</summary>
+		public BorderStyles BorderStyle { get; set; }
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if (BorderStyle != BorderStyles.NoBorder)
+			{
+				base.OnPaint(e);
+			}
+		}
+
 		public void BeginInit()
 		{
 		}

@@ -3,6 +3,7 @@
 namespace PELDEBEX.ServerCluster.Security.Common { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Data { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Common { internal static class NamespaceMarker { } }
+namespace PELDEBEX.ServerCluster.Default { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Module { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Contact { internal static class NamespaceMarker { } }
 namespace PELDEBEX.ServerCluster.Entity { internal static class NamespaceMarker { } }

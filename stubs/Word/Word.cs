@@ -100,6 +100,12 @@ namespace Microsoft.Office.Interop.Word
 			return Keep(new Document(this, File.ReadAllBytes((string)template), null));
 		}
 
+		/// <summary>As <see cref="Add(ref object)"/>; the other arguments are left at their defaults.</summary>
+		public Document Add(ref object template, ref object newTemplate, ref object documentType, ref object visible)
+		{
+			return Add(ref template);
+		}
+
 		public Document Open(ref object fileName)
 		{
 			string path = Path.GetFullPath((string)fileName);

@@ -10,7 +10,11 @@ using PELDEBEX.ServerCluster.Server;
 
 namespace PELDEBEX.ServerCluster.Common
 {
-	public enum MSWordTemplateType { Document, Email }
+	/// <summary>
+	/// The kinds of template. The other version's names stand for the same kinds: Word and
+	/// OfficeTemplate for Document, PreformedTemplate (HTML) for Email; UnknownTemplate is none yet.
+	/// </summary>
+	public enum MSWordTemplateType { Document, Email, Word = Document, OfficeTemplate = Document, PreformedTemplate = Email, UnknownTemplate = -1 }
 
 	/// <summary>Which program field fills a merge field of a template.</summary>
 	public class MSWordMapping
@@ -71,6 +75,9 @@ namespace PELDEBEX.ServerCluster.Common
 		void UpdateWithFile(MSWordTemplateLong template);
 
 		void Delete(Guid id);
+
+		/// <summary>The merge-field names a template's fields can be mapped to.</summary>
+		IList<MSWordField> ReadAllFields();
 	}
 
 	public class MSWordTemplateService : IMSWordTemplateDB
@@ -155,6 +162,11 @@ namespace PELDEBEX.ServerCluster.Common
 			Templates.RemoveAll(t => t.Id == id);
 			Files.RemoveAll(f => f.TemplateId == id);
 			m_store.Save();
+		}
+
+		public IList<MSWordField> ReadAllFields()
+		{
+			return new MSWordFieldService(m_store).LoadAll();
 		}
 	}
 }
