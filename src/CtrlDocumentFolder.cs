@@ -651,9 +651,9 @@ namespace PELDEBEX.Client.Main.Preference
 				newDocumentCategory.CategoryName = itemCopy.CategoryName;
 				newDocumentCategory.ParentId = parentItemItem.CategoryId;
 				newDocumentCategory.IconIndex = itemCopy.IconIndex;
-				// Pasted nodes all start with Guid.Empty as their local id; the real id comes from
+				// Pasted nodes get a temporary local id, as new ones do; the real id comes from
 				// the server when the queued Insert is flushed.
-				newDocumentCategory.Id = Guid.Empty;
+				newDocumentCategory.Id = Guid.NewGuid();
 
 				DocumentCategoryItem term2 = new DocumentCategoryItem(newDocumentCategory);
 				m_ctrlDocumentFolderTree.addItem(term2, parentItemItem);

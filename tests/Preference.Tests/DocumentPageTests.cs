@@ -12,6 +12,7 @@ using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Main.Preference;
 using PELDEBEX.Client.Main.Preference.Document;
 using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.ServerCluster.Document;
 using PELDEBEX.ServerCluster.MetaData;
 using PELDEBEX.ServerCluster.Object;
 using Xunit;
@@ -92,6 +93,27 @@ namespace Preference.Tests
 			Assert.Equal(2, root.Nodes[0].Nodes[0].ImageIndex);
 		}
 	
+
+		[Fact]
+		public void APastedFolderIsSavedWithItsSubFolder()
+		{
+			DocumentCategoryService folders = ServerProvider.Server.DocumentCategoryDB;
+			Guid root = folders.ReadAll().Single().Id;
+			Guid letters = folders.Insert(new DocumentCategory { ParentId = root, CategoryName = "Letters", IconIndex = 1 });
+			folders.Insert(new DocumentCategory { ParentId = letters, CategoryName = "Sent", IconIndex = 2 });
+			folders.Insert(new DocumentCategory { ParentId = root, CategoryName = "Archive", IconIndex = 1 });
+			CtrlDocumentFolder page = Open(new CtrlDocumentFolder());
+			var tree = Field<TreeControl>(page, "m_ctrlDocumentFolderTree");
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "Letters");
+			Field<BarButtonItem>(page, "m_btnCopy").PerformClick();
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "Archive");
+			Field<BarButtonItem>(page, "m_btnPaste").PerformClick();
+			Assert.True(page.Apply());
+
+			DocumentCategory copy = folders.ReadAll().Single(f => f.CategoryName == "Letters" && f.ParentId != root);
+			Assert.Equal("Archive", folders.ReadAll().Single(f => f.Id == copy.ParentId).CategoryName);
+			Assert.Equal(2, folders.ReadAll().Single(f => f.ParentId == copy.Id && f.CategoryName == "Sent").IconIndex);
+		}
 
 		/// <summary>Clicks the row of a field in a naming tab's field list.</summary>
 		private static void ClickField(TreeList list, string name)
