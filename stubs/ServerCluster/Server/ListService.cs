@@ -2,17 +2,13 @@
 // the DataStore, hands out copies of its records and stores the changes it is sent.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using PELDEBEX.ServerCluster.Object;
 
 namespace PELDEBEX.ServerCluster.Server
 {
 	public class ListService<T> where T : class, IObjectBase, IOrderIndex
 	{
-		private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(T));
-
 		public ListService(DataStore store)
 		{
 			Store = store;
@@ -28,7 +24,7 @@ namespace PELDEBEX.ServerCluster.Server
 		/// <summary>Copies of the stored records, in their order.</summary>
 		public List<T> LoadAll()
 		{
-			return Table.OrderBy(item => item.OrderIndex).Select(Copy).ToList();
+			return Table.OrderBy(item => item.OrderIndex).Select(RecordCopies.Copy).ToList();
 		}
 
 		/// <summary>Applies the bag's deletions, changes and additions; returns the new state.</summary>
@@ -83,21 +79,11 @@ namespace PELDEBEX.ServerCluster.Server
 			int index = Table.FindIndex(stored => stored.Id == item.Id);
 			if (index >= 0)
 			{
-				Table[index] = Copy(item);
+				Table[index] = RecordCopies.Copy(item);
 			}
 			else
 			{
-				Table.Add(Copy(item));
-			}
-		}
-
-		private static T Copy(T item)
-		{
-			using (var buffer = new MemoryStream())
-			{
-				Serializer.Serialize(buffer, item);
-				buffer.Position = 0;
-				return (T)Serializer.Deserialize(buffer);
+				Table.Add(RecordCopies.Copy(item));
 			}
 		}
 	}
