@@ -65,72 +65,51 @@ namespace Preference.Tests
 		{
 			string warning = null;
 			PELDEBEXMessageBox.Answer = (text, caption, buttons) => { warning = text; return DialogResult.OK; };
-			try
-			{
-				CtrlCompanySetting page = Open(new CtrlCompanySetting());
-				Pick(page, "btnSelectCompany", "Customers");
-				Assert.Equal("Customers", Field<LabelControl>(page, "txtCompanyName").Text);
-				Assert.True(page.IfModified);
-				Pick(page, "btnSelectCompany", "All categories");
-				Assert.NotNull(warning);
-				Assert.True(page.Apply());
-				CompanySettingConfig.InstanceOf().LoadConfig();
-				Assert.Equal(m_customers, CompanySettingConfig.InstanceOf().DefaultCategoryId);
+			CtrlCompanySetting page = Open(new CtrlCompanySetting());
+			Pick(page, "btnSelectCompany", "Customers");
+			Assert.Equal("Customers", Field<LabelControl>(page, "txtCompanyName").Text);
+			Assert.True(page.IfModified);
+			Pick(page, "btnSelectCompany", "All categories");
+			Assert.NotNull(warning);
+			Assert.True(page.Apply());
+			CompanySettingConfig.InstanceOf().LoadConfig();
+			Assert.Equal(m_customers, CompanySettingConfig.InstanceOf().DefaultCategoryId);
 
-				ChangeCategories(categories => categories.RemoveAll(c => c.Id == m_customers));
-				Open(new CtrlCompanySetting());
-				CompanySettingConfig.InstanceOf().LoadConfig();
-				Assert.Equal(Guid.Empty, CompanySettingConfig.InstanceOf().DefaultCategoryId);
-			}
-			finally
-			{
-				PELDEBEXMessageBox.Answer = null;
-			}
+			ChangeCategories(categories => categories.RemoveAll(c => c.Id == m_customers));
+			Open(new CtrlCompanySetting());
+			CompanySettingConfig.InstanceOf().LoadConfig();
+			Assert.Equal(Guid.Empty, CompanySettingConfig.InstanceOf().DefaultCategoryId);
 		}
 
 		[Fact]
 		public void ContactSettingSavesThePickedCategoryAndRefusesTheRoot()
 		{
 			PELDEBEXMessageBox.Answer = (text, caption, buttons) => DialogResult.OK;
-			try
-			{
-				CtrlContactSetting page = Open(new CtrlContactSetting());
-				Pick(page, "m_btnCategory", "Customers");
-				Pick(page, "m_btnCategory", "All categories");
-				Assert.Equal("Customers", Field<LabelControl>(page, "lblCategoryName").Text);
-				Assert.True(page.Apply());
-				ContactSettingConfig.InstanceOf().LoadConfig();
-				Assert.Equal(m_customers, ContactSettingConfig.InstanceOf().DefaultCategoryId);
+			CtrlContactSetting page = Open(new CtrlContactSetting());
+			Pick(page, "m_btnCategory", "Customers");
+			Pick(page, "m_btnCategory", "All categories");
+			Assert.Equal("Customers", Field<LabelControl>(page, "lblCategoryName").Text);
+			Assert.True(page.Apply());
+			ContactSettingConfig.InstanceOf().LoadConfig();
+			Assert.Equal(m_customers, ContactSettingConfig.InstanceOf().DefaultCategoryId);
 
-				Click(Field<SimpleButton>(Open(page = new CtrlContactSetting()), "m_btnClearCategory"));
-				Assert.True(page.Apply());
-				ContactSettingConfig.InstanceOf().LoadConfig();
-				Assert.Equal(Guid.Empty, ContactSettingConfig.InstanceOf().DefaultCategoryId);
-			}
-			finally
-			{
-				PELDEBEXMessageBox.Answer = null;
-			}
+			Click(Field<SimpleButton>(Open(page = new CtrlContactSetting()), "m_btnClearCategory"));
+			Assert.True(page.Apply());
+			ContactSettingConfig.InstanceOf().LoadConfig();
+			Assert.Equal(Guid.Empty, ContactSettingConfig.InstanceOf().DefaultCategoryId);
 		}
 
 		[Fact]
 		public void ProjectGeneralSavesThePickedCategoryAndRefusesTheRoot()
 		{
 			PELDEBEXMessageBox.Answer = (text, caption, buttons) => DialogResult.OK;
-			try
-			{
-				CtrlProjectGeneral page = Open(new CtrlProjectGeneral());
-				Pick(page, "m_btnSelectCategory", "Customers");
-				Pick(page, "m_btnSelectCategory", "All categories");
-				Assert.True(page.Apply());
-				ProjectConfig.InstanceOf().LoadConfig();
-				Assert.Equal(m_customers, ProjectConfig.InstanceOf().DefaultCategoryId);
-				Assert.Equal("Customers", Field<LabelControl>(Open(new CtrlProjectGeneral()), "lblCategory").Text);
-			}
-			finally
-			{
-				PELDEBEXMessageBox.Answer = null;
-			}
+			CtrlProjectGeneral page = Open(new CtrlProjectGeneral());
+			Pick(page, "m_btnSelectCategory", "Customers");
+			Pick(page, "m_btnSelectCategory", "All categories");
+			Assert.True(page.Apply());
+			ProjectConfig.InstanceOf().LoadConfig();
+			Assert.Equal(m_customers, ProjectConfig.InstanceOf().DefaultCategoryId);
+			Assert.Equal("Customers", Field<LabelControl>(Open(new CtrlProjectGeneral()), "lblCategory").Text);
 		}
 	}
 }

@@ -43,8 +43,8 @@ namespace Preference.Tests
 		{
 			Click(Field<Control>(page, "m_cmdNew"));
 			int row = view.FocusedRowHandle;
-			Assert.True(FieldPageTests.Edit(view, row, "FieldName", name));
-			Assert.True(FieldPageTests.Edit(view, row, "DataType", type));
+			Assert.True(Edit(view, row, "FieldName", name));
+			Assert.True(Edit(view, row, "DataType", type));
 			return row;
 		}
 
@@ -67,7 +67,7 @@ namespace Preference.Tests
 			GridView view = Field<GridView>(page, "m_grvMain");
 			Field<TextEdit>(page, "m_txtTabName").Text = "Extras";
 			int row = AddField(page, view, "Colour", DataType.Combo);
-			Assert.True(FieldPageTests.Edit(view, row, "Length", 20));
+			Assert.True(Edit(view, row, "Length", 20));
 
 			var timer = new Timer { Interval = 20 };
 			timer.Tick += (s, e) =>
@@ -113,14 +113,14 @@ namespace Preference.Tests
 			int row = AddField(page, view, "Size", DataType.Text);
 			Assert.True(Editable(view, row, "Length"));
 			Assert.False(Editable(view, row, "DataValues") || Editable(view, row, "MultiSelect"));
-			Assert.True(FieldPageTests.Edit(view, row, "DataType", DataType.Date));
+			Assert.True(Edit(view, row, "DataType", DataType.Date));
 			Assert.False(Editable(view, row, "Length"));
-			Assert.True(FieldPageTests.Edit(view, row, "DataType", DataType.Combo));
+			Assert.True(Edit(view, row, "DataType", DataType.Combo));
 			Assert.True(Editable(view, row, "DataValues") && Editable(view, row, "MultiSelect"));
 
-			Assert.False(FieldPageTests.Edit(view, row, "SectionName", " Public "));
-			Assert.False(FieldPageTests.Edit(view, row, "FieldName", "website"));
-			Assert.True(FieldPageTests.Edit(view, row, "SectionName", "Extra"));
+			Assert.False(Edit(view, row, "SectionName", " Public "));
+			Assert.False(Edit(view, row, "FieldName", "website"));
+			Assert.True(Edit(view, row, "SectionName", "Extra"));
 		}
 	}
 }

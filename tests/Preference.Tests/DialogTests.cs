@@ -106,24 +106,17 @@ namespace Preference.Tests
 		{
 			string prompt = null;
 			PELDEBEXMessageBox.Answer = (text, caption, buttons) => { prompt = prompt ?? text; return buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK; };
-			try
-			{
-				Show();
-				Field<SimpleButton>(Open(PreferenceType.TaskCustom), "m_cmdNew").PerformClick();
-				Field<SimpleButton>(m_form, "m_btnOK").PerformClick();
-				Application.DoEvents();
-				Assert.True(m_form.Visible);
-				Assert.True(Field<SimpleButton>(m_form, "m_btnApply").Enabled);
+			Show();
+			Field<SimpleButton>(Open(PreferenceType.TaskCustom), "m_cmdNew").PerformClick();
+			Field<SimpleButton>(m_form, "m_btnOK").PerformClick();
+			Application.DoEvents();
+			Assert.True(m_form.Visible);
+			Assert.True(Field<SimpleButton>(m_form, "m_btnApply").Enabled);
 
-				prompt = null;
-				Field<SimpleButton>(m_form, "m_btnCancel").PerformClick();
-				Assert.Equal("999", prompt);
-				Assert.True(m_form.Visible);
-			}
-			finally
-			{
-				PELDEBEXMessageBox.Answer = null;
-			}
+			prompt = null;
+			Field<SimpleButton>(m_form, "m_btnCancel").PerformClick();
+			Assert.Equal("999", prompt);
+			Assert.True(m_form.Visible);
 		}
 
 		public override void Dispose()

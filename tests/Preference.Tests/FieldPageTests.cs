@@ -36,18 +36,6 @@ namespace Preference.Tests
 			return config;
 		}
 
-		/// <summary>Edits a cell as a user does; false when the cell refuses the editor or the value.</summary>
-		internal static bool Edit(GridView view, int row, string field, object value)
-		{
-			view.FocusedRowHandle = row;
-			view.FocusedColumn = view.Columns[field];
-			view.ShowEditor();
-			view.EditingValue = value;
-			view.CloseEditor();
-			view.HideEditor();
-			return Equals(view.GetRowCellValue(row, view.Columns[field]), value);
-		}
-
 		[Theory]
 		[MemberData(nameof(PageNames))]
 		public void PageRenamesAndHidesAFieldButNotALockedOne(string name)

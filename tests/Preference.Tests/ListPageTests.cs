@@ -222,17 +222,5 @@ namespace Preference.Tests
 		{
 			return Enumerable.Range(0, view.RowCount).Select(row => ((IName)view.GetRow(row)).Name).ToList();
 		}
-
-		/// <summary>Types a value into a cell, as a user does; false when the grid refuses it.</summary>
-		private static bool Edit(GridView view, int row, string field, object value)
-		{
-			view.FocusedRowHandle = row;
-			view.FocusedColumn = view.Columns[field];
-			view.ShowEditor();
-			view.EditingValue = value;
-			view.CloseEditor();
-			view.HideEditor();
-			return Equals(view.GetRowCellValue(row, view.Columns[field]), value);
-		}
 	}
 }

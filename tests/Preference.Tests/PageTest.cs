@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Main.Preference;
+using PELDEBEX.Library.FormLibrary;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,7 +13,8 @@ using Xunit;
 namespace Preference.Tests
 {
 	/// <summary>
-	/// Gives each test its own data folder, signed in as admin, and opens pages in a window, as the dialog does.
+	/// Gives each test its own data folder, signed in as admin, and opens pages in a window, as the dialog does;
+	/// a message box answer a test sets ends with the test.
 	/// </summary>
 	public abstract class PageTest : IDisposable
 	{
@@ -58,8 +61,21 @@ namespace Preference.Tests
 			throw new MissingFieldException(owner.GetType().Name, name);
 		}
 
+		/// <summary>Edits a grid cell as a user does; false when the cell refuses the editor or the value.</summary>
+		protected static bool Edit(GridView view, int row, string field, object value)
+		{
+			view.FocusedRowHandle = row;
+			view.FocusedColumn = view.Columns[field];
+			view.ShowEditor();
+			view.EditingValue = value;
+			view.CloseEditor();
+			view.HideEditor();
+			return Equals(view.GetRowCellValue(row, view.Columns[field]), value);
+		}
+
 		public virtual void Dispose()
 		{
+			PELDEBEXMessageBox.Answer = null;
 			m_host?.Dispose();
 			Environment.SetEnvironmentVariable("PELDEBEX_DATA", null);
 			Directory.Delete(m_dataFolder, true);
