@@ -62,14 +62,8 @@ namespace PELDEBEX.ServerCluster.Server
 			Store.Save();
 		}
 
-		/// <summary>Whether a stored record refers to the item.</summary>
-		public bool IsUsed(Guid id)
-		{
-			return IsReferred(id);
-		}
-
-		/// <summary>Overridden by the lists whose items other records refer to.</summary>
-		protected virtual bool IsReferred(Guid id)
+		/// <summary>Whether a stored record refers to the item; overridden by the lists whose items other records refer to.</summary>
+		public virtual bool IsUsed(Guid id)
 		{
 			return false;
 		}

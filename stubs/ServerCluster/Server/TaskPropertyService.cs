@@ -26,7 +26,7 @@ namespace PELDEBEX.ServerCluster.Server
 		}
 
 		/// <summary>A property is used while a stored task has it as its type, status or priority.</summary>
-		protected override bool IsReferred(Guid id) =>
+		public override bool IsUsed(Guid id) =>
 			Store.Table<TaskRecord>().Any(r => r.TypeId == id || r.StatusId == id || r.PriorityId == id);
 	}
 }
