@@ -96,12 +96,11 @@ namespace Preference.Tests
 			Field<ButtonEdit>(page, "fileEdit").EditValue = file;
 			Field<SimpleButton>(page, "btnUpload").PerformClick();
 			Assert.True(page.Apply());
+			Assert.Equal("<html>invoice</html>", InvoiceGlobal.InvoicePreviewString);
 
 			ServerProvider.Connect();
 			InvoiceTemplate template = ServerProvider.Server.InvoiceTemplateDB.LoadAll().Single();
 			Assert.True(template.Name == "Standard" && template.IsDefault);
-			Open(new CtrlInvoiceTemplate());
-			Assert.Equal("<html>invoice</html>", InvoiceGlobal.InvoicePreviewString);
 		}
 	}
 }

@@ -13,8 +13,6 @@ namespace PELDEBEX.Client.Access.Proxy
 
 		private static InvoiceCompany s_invoiceCompany;
 
-		private static IList<InvoiceTemplate> s_invoiceTemplates;
-
 		/// <summary>The estimate and invoice statuses, as the status page last read them.</summary>
 		public static IList<InvoiceStatus> InvoiceStatuses { get; set; }
 
@@ -32,15 +30,10 @@ namespace PELDEBEX.Client.Access.Proxy
 			set { s_invoiceCompany = value; }
 		}
 
-		/// <summary>The invoice templates.</summary>
+		/// <summary>The invoice templates, as the server holds them now.</summary>
 		public static IList<InvoiceTemplate> InvoiceTemplates
 		{
-			get
-			{
-				Connect();
-				return s_invoiceTemplates ?? (s_invoiceTemplates = s_server.InvoiceTemplateDB.LoadAll());
-			}
-			set { s_invoiceTemplates = value; }
+			get { return ServerProvider.Server.InvoiceTemplateDB.LoadAll(); }
 		}
 
 		/// <summary>Drops what was read from another connection.</summary>
@@ -50,7 +43,6 @@ namespace PELDEBEX.Client.Access.Proxy
 			{
 				s_server = ServerProvider.Server;
 				s_invoiceCompany = null;
-				s_invoiceTemplates = null;
 			}
 		}
 	}
