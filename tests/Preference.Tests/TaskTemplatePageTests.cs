@@ -25,8 +25,7 @@ namespace Preference.Tests
 
 		public TaskTemplatePageTests()
 		{
-			// Under Mono a modal form starts closing as soon as its DialogResult is set, before the
-			// template dialog clears its changed flag, so it asks to close: the user says Yes.
+			// The user says Yes to a question; Save and close asks none (checked after the dialogs).
 			PELDEBEXMessageBox.Answer = (text, caption, buttons) =>
 			{
 				m_messages.Add(text);
@@ -91,6 +90,7 @@ namespace Preference.Tests
 				return false;
 			});
 			Field<RepositoryItemButtonEdit>(page, "mRepRealName").RaiseClick();
+			Assert.DoesNotContain("PPCAP_CONFIRM_CLOSE", m_messages);
 			Assert.True(page.Apply());
 
 			ServerProvider.Connect();

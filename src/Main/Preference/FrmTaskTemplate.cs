@@ -697,10 +697,10 @@ namespace PELDEBEX.Client.Main.Preference
                 // Any exception keeps the dialog open with the user's edits and leaves
                 // DialogResult unchanged.
                 ApplyToTemplate();
-                DialogResult = DialogResult.OK;
-                // Cleared before Close so OnFormClosing does not ask to discard changes that were
-                // just applied.
+                // Cleared before DialogResult and Close, either of which may close the dialog, so
+                // OnFormClosing does not ask to discard changes that were just applied.
                 isDirty = false;
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception ex)
