@@ -117,10 +117,10 @@ namespace PELDEBEX.Client.Main.Preference
 			checkIncomCallNotify.Checked = PELDEBEX.Client.Config.Telephony.IncomingCallNotification;
 
             // Gains are stored as fractions and shown as percent on a 0..300 slider, so a stored
-            // 1.25 shows as 125. The cast truncates, so 0.999 becomes 99.
-            int micGainLevel = (int)(100d * PELDEBEX.Client.Config.Telephony.MicGainLevel);
+            // 1.25 shows as 125. Rounded, so a stored 0.39f comes back as 39, not 38.
+            int micGainLevel = (int)Math.Round(100d * PELDEBEX.Client.Config.Telephony.MicGainLevel);
             this.micTrackBarControl.Value = micGainLevel;
-			int speakerGainLevel = (int)(100d * PELDEBEX.Client.Config.Telephony.SpeakerGainLevel);
+			int speakerGainLevel = (int)Math.Round(100d * PELDEBEX.Client.Config.Telephony.SpeakerGainLevel);
             this.spkTrackBarControl.Value = speakerGainLevel;
 
             // Show gain control text

@@ -56,10 +56,10 @@ namespace PELDEBEX.Client.Main.Preference
             m_chkMonitorIncomingCall.Checked = Telephony.MonitorIncomingCall;
             m_chkIncomingCallNotification.Checked = Telephony.IncomingCallNotification;
             // Gain is stored as a fraction, and the slider shows percent from 0 to 300. For
-            // example, 1.25 shows as 125, and 0.555 is cut down to 55 by the int cast.
-            var micLevel = (int) (100d*Telephony.MicGainLevel);
+            // example, 1.25 shows as 125, and a stored 0.39f is rounded back to 39.
+            var micLevel = (int) Math.Round(100d*Telephony.MicGainLevel);
             m_rangeMic.Value = micLevel;
-            int speakerLevel = (int) (100d*Telephony.SpeakerGainLevel);
+            int speakerLevel = (int) Math.Round(100d*Telephony.SpeakerGainLevel);
             m_rangeSpeaker.Value = speakerLevel;
             // The handlers are called directly so the percentage labels match the loaded values
             // whether or not the change event fired.

@@ -128,16 +128,16 @@ namespace Preference.Tests
 			CtrlTelephony page = Open(new CtrlTelephony());
 			Assert.False(Field<CheckedListBoxControl>(page, "comboBoxRecordDevice").Enabled);
 			Assert.False(Field<CheckedListBoxControl>(page, "comboBoxPlaybackDevice").Enabled);
-			Field<TrackBarControl>(page, "micTrackBarControl").Value = 150;
-			Assert.Equal("150%", Field<LabelControl>(page, "labelMicPercent").Text);
+			Field<TrackBarControl>(page, "micTrackBarControl").Value = 39;
+			Assert.Equal("39%", Field<LabelControl>(page, "labelMicPercent").Text);
 			Field<CheckEdit>(page, "checkMonitorInCom").Checked = true;
 			Assert.True(page.Apply());
 
 			Telephony.InstanceOf().LoadConfig();
-			Assert.Equal(1.5f, Telephony.MicGainLevel);
+			Assert.Equal(0.39f, Telephony.MicGainLevel);
 			Assert.Equal(1f, Telephony.SpeakerGainLevel);
 			Assert.True(Telephony.MonitorIncomingCall);
-			Assert.Equal(150, Field<TrackBarControl>(Open(new CtrlTelephony()), "micTrackBarControl").Value);
+			Assert.Equal(39, Field<TrackBarControl>(Open(new CtrlTelephony()), "micTrackBarControl").Value);
 		}
 
 		[Fact]
