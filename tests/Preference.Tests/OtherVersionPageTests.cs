@@ -115,6 +115,17 @@ namespace Preference.Tests
 			Assert.Equal(("Area", "Regioncode", PELDEBEX.ServerCluster.MetaData.DataType.Text), (stored.Description, stored.Name, stored.DataType));
 		}
 		[Fact]
+		public void OldCustomFieldUnitNumbersEachCreatedField()
+		{
+			using var unit = new CtrlCustomFieldUnit<PELDEBEX.ServerCluster.MetaData.ContactMeta>();
+			unit.LoadControls(new PELDEBEX.ServerCluster.MetaData.ContactMeta[0]);
+			var create = Field<SimpleButton>(unit, "m_CreateButton");
+			create.PerformClick();
+			Assert.Equal("Column1", unit.Added.Single().Name);
+			create.PerformClick();
+			Assert.Equal("Column2", unit.Added[1].Name);
+		}
+		[Fact]
 		public void AddEntityDialogHandsBackTheTickedEntitiesAndWantsOne()
 		{
 			var messages = new System.Collections.Generic.List<string>();
