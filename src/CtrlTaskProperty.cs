@@ -218,8 +218,9 @@ namespace PELDEBEX.Client.Main.Preference
             if (builtInit) return;
 
             BindingList<TaskProperty> list = (BindingList<TaskProperty>) sender;
-            // The item is read at NewIndex, so only add and change notifications are handled here.
-            TaskProperty taskProperty = list[e.NewIndex];
+            // Only add and change notifications carry an item at NewIndex, and only they are
+            // handled here; a deletion's NewIndex may be past the end of the list.
+            TaskProperty taskProperty = e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemChanged ? list[e.NewIndex] : null;
 
             switch (e.ListChangedType)
             {

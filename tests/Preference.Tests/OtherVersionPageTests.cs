@@ -65,6 +65,20 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OldPropertyPageDeletesTheLastProperty()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.Yes;
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Design", PropertyType = TaskPropertyType.Project });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Build", PropertyType = TaskPropertyType.Project, OrderIndex = 1 });
+			CtrlTaskProperty page = Open(new CtrlTaskProperty());
+			var unit = Field<CtrlTaskPropertyUnit>(page, "ctrlTaskPropertyUnit");
+			Field<GridView>(unit, "gridViewTaskProperty").FocusedRowHandle = 0;
+			Field<SimpleButton>(unit, "removeTaskPropertyButton").PerformClick();
+			Assert.True(page.Apply());
+			Assert.Equal("Design", Assert.Single(ServerProvider.Server.TaskPropertyDB.LoadAll()).Name);
+		}
+
+		[Fact]
 		public void OldOpportunityPageNeedsOneWonStageAndSavesTypesAndStages()
 		{
 			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.OK;
