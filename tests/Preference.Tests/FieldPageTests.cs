@@ -12,7 +12,7 @@ namespace Preference.Tests
 	/// </summary>
 	public class FieldPageTests : PageTest
 	{
-		/// <summary>Each page, its grid, display-name and visible columns, the row of a locked field, and the stored labels.</summary>
+		/// <summary>Each page, its grid, display-name and visible columns, the row of a locked field (the first on the ticket page, whose fields are all locked), and the stored labels.</summary>
 		private static readonly Dictionary<string, (Func<BasePreference> Page, string View, string Display, string Visible, int Locked, Func<IList<FieldLabelConfig>> Stored)> Pages =
 			new Dictionary<string, (Func<BasePreference>, string, string, string, int, Func<IList<FieldLabelConfig>>)>
 			{
@@ -21,7 +21,7 @@ namespace Preference.Tests
 				["InvoiceItem"] = (() => new CtrlInvoiceFields(), "m_gridViewInvoiceItem", "DisplayName", "IsVisible", 1, () => Reload<InvoiceItemFieldsConfig>().GetInvoiceItemFieldsList()),
 				["Project"] = (() => new CtrlProjectFields(), "m_gridView", "Name", "IsVisible", 1, () => Reload<ProjectFieldsConfig>().GetProjectFieldsList()),
 				["Task"] = (() => new CtrlTaskFields(), "m_gridView", "DISPLAYNAME", "IS_VISIBLE", 9, () => Reload<TaskFieldsConfig>().GetTaskFieldsList()),
-				["Ticket"] = (() => new CtrlTicketFields(), "m_gridView", "DisplayName", "IsVisible", -1, () => Reload<TicketFieldsConfig>().GetTicketFieldsList()),
+				["Ticket"] = (() => new CtrlTicketFields(), "m_gridView", "DisplayName", "IsVisible", 0, () => Reload<TicketFieldsConfig>().GetTicketFieldsList()),
 			};
 
 		public static IEnumerable<object[]> PageNames
@@ -44,18 +44,15 @@ namespace Preference.Tests
 			BasePreference control = Open(page.Page());
 			GridView view = Field<GridView>(control, page.View);
 			Assert.True(Edit(view, 0, page.Display, "Renamed"));
-			Assert.True(Edit(view, 0, page.Visible, false));
-			if (page.Locked >= 0)
-			{
-				Assert.False(Edit(view, page.Locked, page.Visible, false));
-			}
+			Assert.Equal(page.Locked != 0, Edit(view, 0, page.Visible, false));
+			Assert.False(Edit(view, page.Locked, page.Visible, false));
 			Assert.True(control.IfModified);
 			Assert.True(control.Apply());
 
 			IList<FieldLabelConfig> stored = page.Stored();
 			Assert.Equal("Renamed", stored[0].DisplayName);
-			Assert.False(stored[0].IsVisible);
-			Assert.True(stored[Math.Max(page.Locked, 1)].IsVisible);
+			Assert.Equal(page.Locked == 0, stored[0].IsVisible);
+			Assert.True(stored[page.Locked].IsVisible);
 		}
 	}
 }

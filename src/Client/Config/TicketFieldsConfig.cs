@@ -9,7 +9,7 @@ namespace PELDEBEX.Client.Config
 	{
 		protected override string[] FieldIds
 		{
-			get { return new[] { "Name", "Category", "Status" }; }
+			get { return new[] { "FIELD_ID_1", "FIELD_ID_2", "FIELD_ID_3", "FIELD_ID_4", "FIELD_ID_5", "FIELD_ID_6", "FIELD_ID_7", "FIELD_ID_8" }; }
 		}
 
 		public List<FieldLabelConfig> GetTicketFieldsList()
