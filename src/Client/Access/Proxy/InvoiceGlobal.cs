@@ -4,8 +4,8 @@ using PELDEBEX.ServerCluster.Module;
 namespace PELDEBEX.Client.Access.Proxy
 {
 	/// <summary>
-	/// The invoice data the client's screens share, read from the server when first asked for and
-	/// again after a new connection.
+	/// The invoice data the client's screens share: the company read from the server when first asked
+	/// for and again after a new connection, the templates read each time.
 	/// </summary>
 	public static class InvoiceGlobal
 	{
