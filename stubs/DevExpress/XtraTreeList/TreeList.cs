@@ -38,6 +38,7 @@ namespace DevExpress.XtraTreeList
 		private int m_lockCount;
 		private int m_nextId;
 		private bool m_syncing;
+		private bool m_pressedExpanded;
 
 		public TreeList()
 		{
@@ -53,6 +54,8 @@ namespace DevExpress.XtraTreeList
 			m_grid.MultiSelect = false;
 			m_grid.BackgroundColor = SystemColors.Window;
 			m_grid.RowHeadersWidth = 24;
+			// Whether the pressed node was expanded before the press focused it (focusing may expand it).
+			m_grid.CellMouseDown += (s, e) => m_pressedExpanded = e.RowIndex >= 0 && e.RowIndex < m_shown.Count && m_shown[e.RowIndex].Expanded;
 			m_grid.CellClick += OnGridCellClick;
 			m_grid.CellDoubleClick += OnGridCellDoubleClick;
 			m_grid.CellContentClick += OnGridCellContentClick;
@@ -653,7 +656,7 @@ namespace DevExpress.XtraTreeList
 				Rectangle cell = m_grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 				if (m_grid.PointToClient(MousePosition).X - cell.X < (node.Level + 1) * IndentWidth)
 				{
-					node.Expanded = !node.Expanded;
+					node.Expanded = !m_pressedExpanded;
 					return;
 				}
 			}
