@@ -332,6 +332,7 @@ namespace DevExpress.XtraEditors
 			m_upDown.Maximum = decimal.MaxValue;
 			m_properties.Changed += (s, e) => ApplyProperties();
 			m_upDown.ValueChanged += (s, e) => { if (!Syncing) ChangeValue(m_upDown.Value); };
+			m_upDown.Leave += (s, e) => TakeTypedValue();
 			Host(m_upDown);
 			base.EditValue = 0m;
 		}
@@ -344,6 +345,13 @@ namespace DevExpress.XtraEditors
 		public override RepositoryItem PropertiesBase
 		{
 			get { return m_properties; }
+		}
+
+		/// <summary>The value, with digits typed into the box taken first.</summary>
+		public override object EditValue
+		{
+			get { TakeTypedValue(); return base.EditValue; }
+			set { base.EditValue = value; }
 		}
 
 		public decimal Value
@@ -368,6 +376,15 @@ namespace DevExpress.XtraEditors
 				number = Math.Min(Math.Max(number, m_properties.MinValue), m_properties.MaxValue);
 			}
 			return number;
+		}
+
+		/// <summary>Takes the digits typed into the box (the box itself takes only its arrows), as when it is left.</summary>
+		private void TakeTypedValue()
+		{
+			if (!Syncing && decimal.TryParse(m_upDown.Text, out decimal typed))
+			{
+				ChangeValue(typed);
+			}
 		}
 
 		private void ApplyProperties()
