@@ -14,13 +14,14 @@ namespace DevExpress.XtraEditors.Container
 		public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 
 		/// <summary>Makes the in-place editor for a repository item, with its settings.</summary>
-		protected static BaseEdit CreateEditor(RepositoryItem item)
+		protected internal static BaseEdit CreateEditor(RepositoryItem item)
 		{
 			BaseEdit editor;
 			var images = item as RepositoryItemImageComboBox;
 			var combo = item as RepositoryItemComboBox;
 			var spin = item as RepositoryItemSpinEdit;
 			var text = item as RepositoryItemTextEdit;
+			var button = item as RepositoryItemButtonEdit;
 			if (images != null)
 			{
 				var edit = new ComboBoxEdit();
@@ -50,6 +51,17 @@ namespace DevExpress.XtraEditors.Container
 			{
 				editor = new CheckEdit();
 			}
+			else if (item is RepositoryItemColorEdit)
+			{
+				editor = new ColorEdit();
+			}
+			else if (button != null)
+			{
+				var edit = new ButtonEdit();
+				edit.Properties.MaxLength = button.MaxLength;
+				edit.ButtonClick += (s, e) => button.RaiseButtonClick(s, e);
+				editor = edit;
+			}
 			else
 			{
 				var edit = new TextEdit();
@@ -64,8 +76,8 @@ namespace DevExpress.XtraEditors.Container
 		}
 
 		/// <summary>Passes an in-place editor's value changes on to its item's EditValueChanged (and an image
-		/// combo's SelectedValueChanged), and a click on it to the item's Click.</summary>
-		protected static void ForwardChanges(BaseEdit editor, RepositoryItem item)
+		/// combo's SelectedValueChanged), and a click on it or its button to the item's Click.</summary>
+		protected internal static void ForwardChanges(BaseEdit editor, RepositoryItem item)
 		{
 			if (item != null)
 			{

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.Repository;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Main.Preference;
 using PELDEBEX.ServerCluster.MetaData;
@@ -83,8 +82,8 @@ namespace Preference.Tests
 			view.FocusedColumn = view.Columns["DataValues"];
 			view.ShowEditor();
 			timer.Start();
-			Field<RepositoryItemButtonEdit>(page, "m_repItemBtnDataValues").RaiseClick();
-			view.HideEditor();
+			view.ActiveEditor.Controls.OfType<Button>().Single().PerformClick();
+			view.CloseEditor();
 			Assert.True(page.Apply());
 
 			IEntityMeta stored = Pages[name].Stored().Single();

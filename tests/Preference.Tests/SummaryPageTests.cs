@@ -56,5 +56,24 @@ namespace Preference.Tests
 			Assert.Equal(new[] { 9, int.MinValue }, blocks.Take(2).Select(b => b.Max));
 			Assert.False(statistics[0].Visible);
 		}
+
+		[Theory]
+		[MemberData(nameof(PageNames))]
+		public void TwoMovesUpAreStoredAsTheGridShowsThem(string name)
+		{
+			var page = Pages[name];
+			BasePreference control = Open(page.Page());
+			GridView general = Field<GridView>(control, page.General);
+			int last = general.RowCount - 1;
+			string moved = (string)general.GetDataRow(last)["Id"];
+			general.FocusedRowHandle = last;
+			Field<Button>(control, page.Up).PerformClick();
+			Field<Button>(control, page.Up).PerformClick();
+			Assert.True(control.Apply());
+
+			List<string> shown = Enumerable.Range(0, general.RowCount).Select(row => (string)general.GetDataRow(row)["Id"]).ToList();
+			Assert.Equal(moved, shown[last - 2]);
+			Assert.Equal(shown, page.Stored().Item1.Select(block => block.Id));
+		}
 	}
 }

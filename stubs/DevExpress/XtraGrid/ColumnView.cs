@@ -10,6 +10,7 @@ using System.Linq;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -258,6 +259,11 @@ namespace DevExpress.XtraGrid.Views.Base
 				}
 				property.SetValue(row, ConvertTo(value, property.PropertyType));
 			}
+			if (m_activeEditor != null && rowHandle == m_focusedRowHandle && column == FocusedColumn)
+			{
+				// The open editor of the cell shows the value set, so closing it later keeps that value.
+				m_activeEditor.EditValue = GetValue(row, column);
+			}
 			GridControl?.ShowRows();
 			CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetValue(row, column)));
 		}
@@ -359,7 +365,10 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (value != m_focusedColumn)
 				{
 					CloseEditor();
-					m_focusedColumn = value;
+					if (m_activeEditor == null)
+					{
+						m_focusedColumn = value;
+					}
 					GridControl?.ShowFocus();
 				}
 			}
@@ -447,17 +456,17 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return;
 			}
-			BaseEdit editor = InPlaceEditor.Create(column.ColumnEdit);
+			BaseEdit editor = EditorContainer.CreateEditor(column.ColumnEdit);
 			editor.EditValue = GetRowCellValue(m_focusedRowHandle, column);
 			int handle = m_focusedRowHandle;
 			editor.EditValueChanging += (s, e) => column.ColumnEdit?.RaiseEditValueChanging(s, e);
-			editor.EditValueChanged += (s, e) => column.ColumnEdit?.RaiseEditValueChanged(s);
+			EditorContainer.ForwardChanges(editor, column.ColumnEdit);
 			editor.EditValueChanged += (s, e) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(handle, column, editor.EditValue));
 			m_activeEditor = editor;
 			GridControl?.ShowEditor(editor, column);
 		}
 
-		/// <summary>Posts the editor's value; a value that ValidatingEditor refuses is not taken. Returns whether it was.</summary>
+		/// <summary>Posts the editor's value; a value that does not convert to the cell's type or that ValidatingEditor refuses is not taken. Returns whether it was.</summary>
 		public bool PostEditor()
 		{
 			if (m_activeEditor == null)
@@ -471,8 +480,12 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return true;
 			}
-			var args = new BaseContainerValidateEditorEventArgs(value);
-			ValidatingEditor?.Invoke(this, args);
+			string error = ConversionError(column, value);
+			var args = new BaseContainerValidateEditorEventArgs(value) { Valid = error == null, ErrorText = error };
+			if (args.Valid)
+			{
+				ValidatingEditor?.Invoke(this, args);
+			}
 			if (!args.Valid)
 			{
 				GridControl?.ShowError(args.ErrorText);
@@ -491,15 +504,31 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 		}
 
-		/// <summary>Closes the editor without posting.</summary>
+		/// <summary>Closes the editor without posting, and clears the cell's error mark.</summary>
 		public void HideEditor()
 		{
 			BaseEdit editor = m_activeEditor;
 			if (editor != null)
 			{
+				GridControl?.ShowError(null);
 				m_activeEditor = null;
 				GridControl?.HideEditor(editor);
 				editor.Dispose();
+			}
+		}
+
+		/// <summary>Why a value does not convert to the type of the focused row's bound field; null when it does.</summary>
+		private string ConversionError(GridColumn column, object value)
+		{
+			PropertyDescriptor property = column.UnboundType == UnboundColumnType.Bound ? TypeDescriptor.GetProperties(GetFocusedRow()).Find(column.FieldName, false) : null;
+			try
+			{
+				ConvertTo(value, property?.PropertyType ?? typeof(object));
+				return null;
+			}
+			catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException || e is InvalidCastException)
+			{
+				return e.Message;
 			}
 		}
 

@@ -57,12 +57,12 @@ namespace DevExpress.XtraGrid
 			get { return m_dataSource; }
 			set
 			{
-				if (m_dataSource is IBindingList oldList)
+				if (BoundList is IBindingList oldList)
 				{
 					oldList.ListChanged -= OnListChanged;
 				}
 				m_dataSource = value;
-				if (m_dataSource is IBindingList newList)
+				if (BoundList is IBindingList newList)
 				{
 					newList.ListChanged += OnListChanged;
 				}
@@ -131,16 +131,23 @@ namespace DevExpress.XtraGrid
 			get { return m_mainView as ColumnView; }
 		}
 
+		/// <summary>The list the rows come from: the DataSource, or the list it has (a DataTable's view).</summary>
+		private object BoundList
+		{
+			get { return (m_dataSource as IListSource)?.GetList() ?? m_dataSource; }
+		}
+
+		/// <summary>A change to the rows, a changed row too, shows them again in the view's order.</summary>
 		private void OnListChanged(object sender, ListChangedEventArgs e)
 		{
-			if (e.ListChangedType != ListChangedType.ItemChanged)
-			{
-				m_mainView?.RefreshData();
-			}
-			else
-			{
-				m_table.Invalidate();
-			}
+			m_mainView?.RefreshData();
+		}
+
+		/// <summary>Leaving the grid for another control posts the open editor.</summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			View?.CloseEditor();
+			base.OnLeave(e);
 		}
 
 		#region Drawing the view
@@ -267,11 +274,19 @@ namespace DevExpress.XtraGrid
 			}
 			editor.Bounds = m_table.GetCellDisplayRectangle(index, row, false);
 			m_table.Controls.Add(editor);
+			ListenToKeys(editor);
+			(editor.Controls.Count > 0 ? editor.Controls[0] : editor).Focus();
+		}
+
+		/// <summary>Return and Escape in the controls of an editor go to the editor, not to the table (which would move to the next row).</summary>
+		private void ListenToKeys(Control editor)
+		{
 			foreach (Control inner in editor.Controls)
 			{
+				inner.PreviewKeyDown += (s, e) => e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
 				inner.KeyDown += OnEditorKeyDown;
+				ListenToKeys(inner);
 			}
-			editor.Focus();
 		}
 
 		internal void HideEditor(BaseEdit editor)
