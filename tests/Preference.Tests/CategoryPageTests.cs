@@ -17,12 +17,8 @@ namespace Preference.Tests
 {
 	public class CategoryPageTests : PageTest
 	{
-		private readonly Guid m_customers = Guid.NewGuid();
-
-		public CategoryPageTests()
-		{
-			ChangeCategories(categories => categories.Add(new Category { Id = m_customers, ParentId = CategoryDB.GetRootCategoryId(), Name = "Customers" }));
-		}
+		/// <summary>The category a fresh server holds under the root.</summary>
+		private readonly Guid m_customers = new Guid("5c1e0b7a-3d2f-4e61-8a90-1b2c3d4e5f02");
 
 		/// <summary>Changes the stored categories as another client would, then reconnects.</summary>
 		private void ChangeCategories(Action<System.Collections.Generic.List<Category>> change)

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using PELDEBEX.Client.Access.Proxy;
@@ -107,7 +108,9 @@ namespace Preference.Tests
 			string prompt = null;
 			PELDEBEXMessageBox.Answer = (text, caption, buttons) => { prompt = prompt ?? text; return buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK; };
 			Show();
-			Field<SimpleButton>(Open(PreferenceType.TaskCustom), "m_cmdNew").PerformClick();
+			BasePreference page = Open(PreferenceType.TaskCustom);
+			Field<SimpleButton>(page, "m_cmdNew").PerformClick();
+			Assert.True(Edit(Field<GridView>(page, "m_grvMain"), 3, "IsDefault", true));
 			Field<SimpleButton>(m_form, "m_btnOK").PerformClick();
 			Application.DoEvents();
 			Assert.True(m_form.Visible);

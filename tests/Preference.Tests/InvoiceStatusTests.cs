@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Main.Preference;
 using PELDEBEX.ServerCluster.Module;
-using PELDEBEX.ServerCluster.Server;
 using Xunit;
 
 namespace Preference.Tests
@@ -24,15 +23,7 @@ namespace Preference.Tests
 		[Fact]
 		public void StatusesAreRenamedAndKeepOneDefault()
 		{
-			ServerHost other = ServerHost.Connect(DataFolder);
-			other.Store.Table<InvoiceStatus>().AddRange(new[]
-			{
-				new InvoiceStatus { Id = Guid.NewGuid(), Name = "Draft", Type = InvoiceType.Estimate, IsDefault = true },
-				new InvoiceStatus { Id = Guid.NewGuid(), Name = "Sent", Type = InvoiceType.Estimate },
-				new InvoiceStatus { Id = Guid.NewGuid(), Name = "Open", Type = InvoiceType.Invoice, IsDefault = true },
-			});
-			other.Store.Save();
-			ServerProvider.Connect();
+			ServerProvider.Server.InvoiceStatusDB.Save(new InvoiceStatus { Id = Guid.NewGuid(), Name = "Sent", Type = InvoiceType.Estimate });
 
 			CtrlInvoiceStatus page = Open(new CtrlInvoiceStatus());
 			var view = Field<GridView>(page, "m_gridViewEstimate");

@@ -64,16 +64,8 @@ namespace Preference.Tests
 		[MemberData(nameof(PageNames))]
 		public void PageAddsRenamesMovesAndSaves(string name)
 		{
-			// Task and ticket statuses have no column for the completed or closing flag: the server's
-			// list holds that status, as the default.
-			if (name == "TaskStatus")
-			{
-				ServerProvider.Server.TaskStatusDB.Save(new TaskStatus { Name = "Done", IsCompleted = true, IsDefault = true });
-			}
-			if (name == "TicketStatus")
-			{
-				ServerProvider.Server.TicketStatusDB.Save(new TicketStatus { Name = "Closed", IsClose = true, IsDefault = true });
-			}
+			// Task and ticket statuses have no column for the completed or closing flag: a fresh
+			// server's list holds that status.
 			BasePreference page = Open(Pages[name].Page());
 			GridView view = Grid(page);
 			int first = view.RowCount;
@@ -95,8 +87,6 @@ namespace Preference.Tests
 		[Fact]
 		public void CurrencyPageSetsTheDefaultAndOrder()
 		{
-			ServerProvider.Server.CurrencyDB.Save(new Currency { Name = "EUR", OrderIndex = 0, IsDefault = true });
-			ServerProvider.Server.CurrencyDB.Save(new Currency { Name = "USD", OrderIndex = 1 });
 			CtrlInvoiceCurrency page = Open(new CtrlInvoiceCurrency());
 			GridView view = Grid(page);
 			Assert.False(Field<SimpleButton>(page, "m_cmdNew").Visible);
@@ -107,14 +97,14 @@ namespace Preference.Tests
 
 			ServerProvider.Connect();
 			List<Currency> stored = ServerProvider.Server.CurrencyDB.LoadAll();
-			Assert.Equal(new[] { "USD", "EUR" }, stored.Select(currency => currency.Name));
+			Assert.Equal(new[] { "EUR", "USD" }, stored.Select(currency => currency.Name));
 			Assert.True(stored[0].IsDefault && !stored[1].IsDefault);
 		}
 
 		[Fact]
 		public void NamesMustBeFilledAndUnique()
 		{
-			CtrlTaskType page = Open(new CtrlTaskType());
+			CtrlNoteType page = Open(new CtrlNoteType());
 			GridView view = Grid(page);
 			Click(page, "m_cmdNew");
 			Click(page, "m_cmdNew");
@@ -127,7 +117,7 @@ namespace Preference.Tests
 		[Fact]
 		public void ExactlyOneDefaultIsSaved()
 		{
-			CtrlTaskType page = Open(new CtrlTaskType());
+			CtrlNoteType page = Open(new CtrlNoteType());
 			GridView view = Grid(page);
 			Click(page, "m_cmdNew");
 			Click(page, "m_cmdNew");
@@ -138,22 +128,22 @@ namespace Preference.Tests
 			Assert.True(Edit(view, 0, "IsDefault", false));
 			Assert.True(Edit(view, 1, "IsDefault", false));
 			Assert.False(page.Apply());
-			Assert.Empty(ServerProvider.Server.TaskTypeDB.LoadAll());
+			Assert.Empty(ServerProvider.Server.NoteTypeDB.LoadAll());
 			Assert.True(Edit(view, 0, "IsDefault", true));
 			Assert.True(page.Apply());
-			Assert.Single(ServerProvider.Server.TaskTypeDB.LoadAll(), type => type.IsDefault);
+			Assert.Single(ServerProvider.Server.NoteTypeDB.LoadAll(), type => type.IsDefault);
 		}
 
 		[Fact]
 		public void AnItemInUseIsNotRemoved()
 		{
-			CtrlTaskType page = Open(new CtrlTaskType());
+			CtrlNoteType page = Open(new CtrlNoteType());
 			Click(page, "m_cmdNew");
 			Click(page, "m_cmdNew");
 			Assert.True(page.Apply());
-			List<TaskType> types = ServerProvider.Server.TaskTypeDB.LoadAll();
+			List<NoteType> types = ServerProvider.Server.NoteTypeDB.LoadAll();
 			ServerHost other = ServerHost.Connect(DataFolder);
-			other.Store.Table<TaskRecord>().Add(new TaskRecord { Id = Guid.NewGuid(), TypeId = types[0].Id });
+			other.Store.Table<NoteRecord>().Add(new NoteRecord { Id = Guid.NewGuid(), TypeId = types[0].Id });
 			other.Store.Save();
 			ServerProvider.Connect();
 
@@ -165,13 +155,13 @@ namespace Preference.Tests
 			Click(page, "m_cmdRemove");
 			Assert.Equal(new[] { "Untitled 1" }, Names(view));
 			Assert.True(page.Apply());
-			Assert.Equal(new[] { types[0].Id }, ServerProvider.Server.TaskTypeDB.LoadAll().Select(type => type.Id));
+			Assert.Equal(new[] { types[0].Id }, ServerProvider.Server.NoteTypeDB.LoadAll().Select(type => type.Id));
 		}
 
 		[Fact]
 		public void MovesKeepTheirOrder()
 		{
-			CtrlTaskPriority page = Open(new CtrlTaskPriority());
+			CtrlNoteType page = Open(new CtrlNoteType());
 			GridView view = Grid(page);
 			var up = Field<SimpleButton>(page, "m_cmdMoveUp");
 			var down = Field<SimpleButton>(page, "m_cmdMoveDown");
@@ -186,7 +176,7 @@ namespace Preference.Tests
 			down.PerformClick();
 			Assert.Equal(new[] { "Untitled 3", "Untitled 1", "Untitled 2" }, Names(view));
 			Assert.True(page.Apply());
-			Assert.Equal(Names(view), ServerProvider.Server.TaskPriorityDB.LoadAll().Select(priority => priority.Name));
+			Assert.Equal(Names(view), ServerProvider.Server.NoteTypeDB.LoadAll().Select(type => type.Name));
 		}
 
 		[Fact]

@@ -71,7 +71,6 @@ namespace Preference.Tests
 			ServerProvider.Server.OpportunityTypeDB.Save(new OpportunityType { Name = "New", IsDefault = true });
 			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Won", IsDefault = true, IsCompletedWon = true });
 			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Lost", IsCompletedLost = true, OrderIndex = 1 });
-			ServerProvider.Server.CurrencyDB.Save(new PELDEBEX.ServerCluster.Property.Currency { Name = "EUR", IsDefault = true });
 			ctrlOppotunityProperties page = Open(new ctrlOppotunityProperties());
 			page.FindForm().Size = new System.Drawing.Size(900, 900);
 			Field<DevExpress.XtraTab.XtraTabControl>(page, "m_tbcProjectProperties").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "m_tbpStageList");

@@ -34,13 +34,6 @@ namespace Preference.Tests
 			};
 		}
 
-		private static void SeedTaskDefaults()
-		{
-			ServerProvider.Server.TaskStatusDB.Save(new TaskStatus { Name = "Open", IsDefault = true });
-			ServerProvider.Server.TaskPriorityDB.Save(new TaskPriority { Name = "Normal", IsDefault = true });
-			ServerProvider.Server.TaskTypeDB.Save(new TaskType { Name = "Call", IsDefault = true });
-		}
-
 		/// <summary>Acts on the first shown form of a type each time one appears, until act returns true.</summary>
 		private static void WhenShown<T>(Func<T, bool> act) where T : Form
 		{
@@ -65,7 +58,6 @@ namespace Preference.Tests
 		[Fact]
 		public void WorkflowIsSavedWithTheTemplateMadeInItsDialogs()
 		{
-			SeedTaskDefaults();
 			CtrlTaskWorkFlow page = Open(new CtrlTaskWorkFlow());
 			Field<SimpleButton>(page, "m_cmdNew").PerformClick();
 			WhenShown<FrmTaskTemplate>(form =>
@@ -97,18 +89,13 @@ namespace Preference.Tests
 			TaskTemplateList stored = ServerProvider.Server.TaskTemplateListDB.LoadAll().Single();
 			TaskTemplate template = stored.TaskTemplates.Single();
 			Assert.Equal("Call the client", template.Subject);
-			Assert.Equal("Open", template.Status.Name);
+			Assert.Equal("Not started", template.Status.Name);
 			Assert.Equal(TaskTemplateDateType.FIRST_TASK, template.StartDateType);
 		}
 
 		[Fact]
 		public void TemplateDialogRefusesMissingDefaultsNoSubjectAndGapsOutOfOrder()
 		{
-			using (var form = new FrmTaskTemplate())
-			{
-				Assert.Throws<InvalidOperationException>(() => form.New("Visit"));
-			}
-			SeedTaskDefaults();
 			using (var form = new FrmTaskTemplate())
 			{
 				form.New("");
@@ -132,6 +119,13 @@ namespace Preference.Tests
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 				Assert.Equal(3, form.Template.EndDateGap);
 			}
+			TaskStatus status = ServerProvider.Server.TaskStatusDB.LoadAll().Single(s => s.IsDefault);
+			status.IsDefault = false;
+			ServerProvider.Server.TaskStatusDB.Update(status);
+			using (var form = new FrmTaskTemplate())
+			{
+				Assert.Throws<InvalidOperationException>(() => form.New("Visit"));
+			}
 		}
 
 		[Fact]
@@ -140,7 +134,6 @@ namespace Preference.Tests
 			var residential = new ProjectType { Name = "Residential" };
 			ServerProvider.Server.ProjectTypeDB.Save(residential);
 			ServerProvider.Server.ProjectAutoItemDB.Save(new ProjectAutoItem { ItemName = "Checklist", ItemType = ItemType.DynamicTemplate });
-			SeedTaskDefaults();
 			CtrlProjectAutoItem page = Open(new CtrlProjectAutoItem());
 			var unit = Field<CtrlAutoItemUnit<ProjectAutoItem>>(page, "m_ctrlAutoItemUnit");
 			var tree = Field<TreeList>(unit, "treeList");
