@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -91,6 +92,25 @@ namespace Preference.Tests
 			Assert.Equal("Call the client", template.Subject);
 			Assert.Equal("Not started", template.Status.Name);
 			Assert.Equal(TaskTemplateDateType.FIRST_TASK, template.StartDateType);
+		}
+
+		[Fact]
+		public void StoredTemplateShowsItsTypePriorityAndStatusAgain()
+		{
+			TaskTemplate stored = ServerProvider.Server.TaskTemplateDB.Save(new TaskTemplate
+			{
+				Subject = "Visit",
+				Status = ServerProvider.Server.TaskStatusDB.LoadAll().Single(s => s.IsCompleted),
+				Priority = ServerProvider.Server.TaskPriorityDB.LoadAll().Last(),
+				Type = ServerProvider.Server.TaskTypeDB.LoadAll().Last(),
+			});
+			using (var form = new FrmTaskTemplate())
+			{
+				form.Edit(stored.Id);
+				form.Show();
+				Assert.Equal(new[] { "Completed", "High", "Meeting" },
+					new[] { "cboStatus", "cboPriority", "cboType" }.Select(name => ((IName)((ImageComboBoxItem)Field<ImageComboBoxEdit>(form, name).SelectedItem)?.Value)?.Name));
+			}
 		}
 
 		[Fact]

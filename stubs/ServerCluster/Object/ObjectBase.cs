@@ -17,6 +17,17 @@ namespace PELDEBEX.ServerCluster.Object
 		{
 			return other is IObjectBase record && record.Id == Id;
 		}
+
+		/// <summary>The same record in the same version: a copy of a stored record matches it.</summary>
+		public override bool Equals(object obj)
+		{
+			return obj is ObjectBase record && record.GetType() == GetType() && record.Id == Id && record.Timestamp == Timestamp;
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode();
+		}
 	}
 
 	/// <summary>A record of a list in which one item is the default.</summary>
