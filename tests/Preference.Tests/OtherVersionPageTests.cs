@@ -65,6 +65,17 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OldTaskPageSavesARenamedStatus()
+		{
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
+			ctrlTasks page = Open(new ctrlTasks());
+			Assert.True(Edit(Field<GridView>(Field<ctrlTaskProperties>(page, "tskStatus"), "gridView1"), 0, "Name", "Finished"));
+			Assert.True(page.IfModified);
+			Assert.True(page.Apply());
+			Assert.Equal("Finished", ServerProvider.Server.TaskPropertyDB.ReadAll().Single().Name);
+		}
+
+		[Fact]
 		public void OldOpportunityPageNeedsOneWonStageAndSavesTypesAndStages()
 		{
 			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.OK;

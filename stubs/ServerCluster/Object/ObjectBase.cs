@@ -7,7 +7,7 @@ namespace PELDEBEX.ServerCluster.Object
 	{
 		public Guid Id { get; set; } = Guid.NewGuid();
 
-		public string Name { get; set; }
+		public virtual string Name { get; set; }
 
 		public int OrderIndex { get; set; }
 
@@ -33,6 +33,6 @@ namespace PELDEBEX.ServerCluster.Object
 	/// <summary>A record of a list in which one item is the default.</summary>
 	public abstract class DefaultObjectBase : ObjectBase, IDefault
 	{
-		public bool IsDefault { get; set; }
+		public virtual bool IsDefault { get; set; }
 	}
 }
