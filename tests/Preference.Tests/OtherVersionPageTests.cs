@@ -102,6 +102,17 @@ namespace Preference.Tests
 			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
 		}
 		[Fact]
+		public void OldCustomFieldValuesTypedOnePerLineAreSeparate()
+		{
+			using (var form = new frmDataValues(""))
+			{
+				form.Show();
+				Field<MemoEdit>(form, "m_txtDataValues").Text = "Red\n Blue\n\n";
+				Assert.Equal("Red;Blue;", form.GetDataValues());
+			}
+		}
+
+		[Fact]
 		public void OldCustomFieldNameFollowsItsTextOnlyUntilSaved()
 		{
 			ctrlCustomFields page = Open(new ctrlCustomFields());
