@@ -79,13 +79,23 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OldTaskPageSavesARenamedStatus()
+		{
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
+			ctrlTasks page = Open(new ctrlTasks());
+			Assert.True(Edit(Field<GridView>(Field<ctrlTaskProperties>(page, "tskStatus"), "gridView1"), 0, "Name", "Finished"));
+			Assert.True(page.IfModified);
+			Assert.True(page.Apply());
+			Assert.Equal("Finished", ServerProvider.Server.TaskPropertyDB.ReadAll().Single().Name);
+		}
+
+		[Fact]
 		public void OldOpportunityPageNeedsOneWonStageAndSavesTypesAndStages()
 		{
 			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.OK;
 			ServerProvider.Server.OpportunityTypeDB.Save(new OpportunityType { Name = "New", IsDefault = true });
 			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Won", IsDefault = true, IsCompletedWon = true });
 			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Lost", IsCompletedLost = true, OrderIndex = 1 });
-			ServerProvider.Server.CurrencyDB.Save(new PELDEBEX.ServerCluster.Property.Currency { Name = "EUR", IsDefault = true });
 			ctrlOppotunityProperties page = Open(new ctrlOppotunityProperties());
 			page.FindForm().Size = new System.Drawing.Size(900, 900);
 			Field<DevExpress.XtraTab.XtraTabControl>(page, "m_tbcProjectProperties").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "m_tbpStageList");
@@ -105,6 +115,17 @@ namespace Preference.Tests
 			Assert.True(page.Apply());
 			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
 		}
+		[Fact]
+		public void OldCustomFieldValuesTypedOnePerLineAreSeparate()
+		{
+			using (var form = new frmDataValues(""))
+			{
+				form.Show();
+				Field<MemoEdit>(form, "m_txtDataValues").Text = "Red\n Blue\n\n";
+				Assert.Equal("Red;Blue;", form.GetDataValues());
+			}
+		}
+
 		[Fact]
 		public void OldCustomFieldNameFollowsItsTextOnlyUntilSaved()
 		{

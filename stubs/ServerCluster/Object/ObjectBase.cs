@@ -7,7 +7,7 @@ namespace PELDEBEX.ServerCluster.Object
 	{
 		public Guid Id { get; set; } = Guid.NewGuid();
 
-		public string Name { get; set; }
+		public virtual string Name { get; set; }
 
 		public int OrderIndex { get; set; }
 
@@ -17,11 +17,22 @@ namespace PELDEBEX.ServerCluster.Object
 		{
 			return other is IObjectBase record && record.Id == Id;
 		}
+
+		/// <summary>The same record in the same version: a copy of a stored record matches it.</summary>
+		public override bool Equals(object obj)
+		{
+			return obj is ObjectBase record && record.GetType() == GetType() && record.Id == Id && record.Timestamp == Timestamp;
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode();
+		}
 	}
 
 	/// <summary>A record of a list in which one item is the default.</summary>
 	public abstract class DefaultObjectBase : ObjectBase, IDefault
 	{
-		public bool IsDefault { get; set; }
+		public virtual bool IsDefault { get; set; }
 	}
 }
