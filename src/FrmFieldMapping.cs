@@ -78,7 +78,6 @@ namespace PELDEBEX.Client.Main.Preference
 
                 ctrlFieldmapping.Location = new System.Drawing.Point(16, iTop);
                 ctrlFieldmapping.Name = "lableEditControl" + index;
-                ctrlFieldmapping.Size = new System.Drawing.Size(220, 29);
                 ctrlFieldmapping.TabIndex = index;
                 ctrlFieldmapping.Visible = true;
                 ctrlFieldmapping.Dock = System.Windows.Forms.DockStyle.None;
