@@ -94,6 +94,12 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void APageOpenedIsNotChanged()
+		{
+			Assert.False(Open(new CtrlCompanyCustomField()).IfModified);
+		}
+
+		[Fact]
 		public void SavedFieldsLockTypeLengthAndMultiSelectAndNamesAreChecked()
 		{
 			BasePreference page = Open(new CtrlCompanyCustomField());

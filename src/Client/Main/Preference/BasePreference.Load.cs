@@ -11,11 +11,7 @@ namespace PELDEBEX.Client.Main.Preference
 
 		protected const string CST_LABEL_PROMPT_CHECKOUT_INFO = "CST_LABEL_PROMPT_CHECKOUT_INFO";
 
-		/// <summary>
-		/// Fills the page with m_isLoading set, and from then on a change to any of its editors
-		/// (the hidden ones that pages set to say "changed" among them, and those the page adds
-		/// while loading) or to the check of a list item marks the page modified.
-		/// </summary>
+		/// <summary>Fills the page with m_isLoading set.</summary>
 		private void BasePreference_Load(object sender, EventArgs e)
 		{
 			m_isLoading = true;
@@ -27,6 +23,17 @@ namespace PELDEBEX.Client.Main.Preference
 			{
 				m_isLoading = false;
 			}
+		}
+
+		/// <summary>
+		/// Once every Load handler has filled the page (the pages' own, as CtrlList's, run after
+		/// BasePreference_Load), a change to any of its editors (the hidden ones that pages set to
+		/// say "changed" among them, and those the page adds while loading) or to the check of a
+		/// list item marks the page modified.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
 			WatchEditors(this);
 		}
 
