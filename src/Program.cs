@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Framework.Preference.EventArgs;
 using PELDEBEX.Client.Framework.Preference.Types;
+using PELDEBEX.Client.Global;
+using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Main.Preference
 {
@@ -13,7 +15,8 @@ namespace PELDEBEX.Client.Main.Preference
 	{
 		/// <summary>
 		/// Signs in as the user the first argument names (admin when none), connects to the server and
-		/// opens the preferences dialog, at the page the second argument names when there is one.
+		/// opens the preferences dialog, at the page the second argument names when there is one, in the
+		/// language the user chose to use instead of the default one.
 		/// </summary>
 		[STAThread]
 		private static void Main(string[] args)
@@ -22,6 +25,11 @@ namespace PELDEBEX.Client.Main.Preference
 			Application.SetCompatibleTextRenderingDefault(false);
 			ServerProvider.Connect();
 			ServerProvider.SignIn(args.Length > 0 ? args[0] : "admin");
+			ClientRegistry.LoadGlobalization();
+			if (ClientRegistry.IfOverwriteLanguageSettings)
+			{
+				LanguageService.ChangeUILanguage(ClientRegistry.LanguageName);
+			}
 			var form = new FrmPreference();
 			Global.Global.FrmMain = form;
 			if (args.Length > 1)
