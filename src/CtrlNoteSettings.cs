@@ -79,7 +79,7 @@ namespace PELDEBEX.Client.Main.Preference
             checkBox_CallOn.DataBindings.Add("Checked", m_bsSource, "CallOnNote", true, DataSourceUpdateMode.OnPropertyChanged);
             // The Enabled state of checkBox_CallOn follows checkBox_CallOut's Checked value,
             // passed through BindingUtils.SwitchBool before it is applied.
-            var checkBoxBinding = new Binding("Enabled", checkBox_CallOut, "Checked", true, DataSourceUpdateMode.OnPropertyChanged);
+            var checkBoxBinding = new Binding("Enabled", checkBox_CallOut, "Checked", true, DataSourceUpdateMode.Never);
             checkBoxBinding.Format += BindingUtils.SwitchBool;
             checkBox_CallOn.DataBindings.Add(checkBoxBinding);
         }

@@ -20,14 +20,17 @@ namespace Preference.Tests
 			CtrlNoteSettings page = Open(new CtrlNoteSettings());
 			Field<CheckEdit>(page, "checkBox_SMS").Checked = true;
 			Field<CheckEdit>(page, "checkBox_Email").Checked = true;
+			Field<CheckEdit>(page, "checkBox_CallOut").Checked = true;
+			Assert.False(Field<CheckEdit>(page, "checkBox_CallOn").Enabled);
 			Assert.True(page.Apply());
 
 			ServerProvider.Connect();
 			NoteSettings settings = ServerProvider.Server.NoteSettingsDB.Get();
-			Assert.True(settings.SMSNote && settings.EmailNote);
-			Assert.False(settings.CallOutNote || settings.CallOnNote);
+			Assert.True(settings.SMSNote && settings.EmailNote && settings.CallOutNote);
+			Assert.False(settings.CallOnNote);
 			CtrlNoteSettings reloaded = Open(new CtrlNoteSettings());
-			Assert.True(Field<CheckEdit>(reloaded, "checkBox_SMS").Checked);
+			Assert.True(Field<CheckEdit>(reloaded, "checkBox_SMS").Checked && Field<CheckEdit>(reloaded, "checkBox_CallOut").Checked);
+			Assert.False(Field<CheckEdit>(reloaded, "checkBox_CallOn").Enabled);
 		}
 
 		[Fact]
