@@ -109,13 +109,13 @@ namespace Preference.Tests
 			Assert.Equal(new[] { -1, 0 }, list.Nodes.Select(n => n.StateImageIndex));
 
 			list.FocusedNode = list.Nodes[0];
+			Field<SimpleButton>(templates, "m_cmdSetAsDefault").PerformClick();
 			WithDialog<SimpleEditorForm>(Field<SimpleButton>(templates, "_cmdEdit").PerformClick, editor =>
 			{
 				Assert.Equal("<p>Reminder</p>", editor.Html);
 				editor.Html = "<p>Pay now</p>";
 				editor.AcceptButton.PerformClick();
 			});
-			Field<SimpleButton>(templates, "m_cmdSetAsDefault").PerformClick();
 			Assert.True(page.Apply());
 			IMSWordTemplateDB store = ServerProvider.Server.MSWordTemplateDB;
 			MSWordTemplate reminder = store.ReadAll(MSWordTemplateType.Email).Single(t => t.IsDefault);
