@@ -158,7 +158,7 @@ namespace PELDEBEX.Client.Main.Preference
 			// Despite the name, this is the tree node of the item being inserted itself, looked up
 			// by its local id; term is that node's parent, used to re-add it under the same place.
 			DocumentCategoryItem parentCategory = m_ctrlDocumentFolderTree.getItem(nodeId);
-			DocumentCategoryItem term = m_ctrlDocumentFolderTree.getItem(parentCategory.ParentId);
+			DocumentCategoryItem term = parentCategory == null ? null : m_ctrlDocumentFolderTree.getItem(parentCategory.ParentId);
 
 			Guid newNodeId = (Guid)DocumentCategoryDB.Insert(
 				this, (DocumentCategoryItem)ptCategory.Clone());
@@ -172,6 +172,9 @@ namespace PELDEBEX.Client.Main.Preference
 					// this folder targets the server id.
 					tCategory.CategoryId = newNodeId;
 
+					// A folder deleted before the save has no node left to move.
+					if (parentCategory == null)
+						continue;
 					// The node is removed and re-added around the id change, since the tree looks
 					// items up by CategoryId.
 					m_ctrlDocumentFolderTree.removeItem(parentCategory);
@@ -185,8 +188,9 @@ namespace PELDEBEX.Client.Main.Preference
 				if (tCategory.ParentId == nodeId)
 				{
 					tCategory.ParentId = newNodeId;
-					parentCategory = m_ctrlDocumentFolderTree.getItem(tCategory.CategoryId);
-					parentCategory.ParentId = newNodeId;
+					DocumentCategoryItem childCategory = m_ctrlDocumentFolderTree.getItem(tCategory.CategoryId);
+					if (childCategory != null)
+						childCategory.ParentId = newNodeId;
 				}
 			}
 		}

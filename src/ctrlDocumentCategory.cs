@@ -170,7 +170,7 @@ namespace PELDEBEX.Client.Main.Preference
 			Guid oldId = item.CategoryId;
 		    DocumentCategoryItem cItem = this.m_ctrlTreeView.getItem(oldId);
 
-            DocumentCategoryItem parentItem = m_ctrlTreeView.getItem(cItem.ParentId);
+            DocumentCategoryItem parentItem = cItem == null ? null : m_ctrlTreeView.getItem(cItem.ParentId);
             // A clone is sent so the server call cannot change the queued unit. The unit is
             // corrected by the loop below instead.
             Guid newId = PELDEBEX.Client.Access.Cache.Shared.DocumentCategoryDB.Insert(this, item.Clone() as DocumentCategoryItem);
@@ -185,6 +185,9 @@ namespace PELDEBEX.Client.Main.Preference
                 if (item2.CategoryId == oldId)
                 {
                     item2.CategoryId = newId;
+                    // A folder deleted before the save has no node left to move.
+                    if (cItem == null)
+                        continue;
                     // The node is removed and added again, not just relabelled, so that the tree's
                     // lookup by id finds it under the new id.
                     m_ctrlTreeView.removeItem(cItem);
@@ -197,8 +200,9 @@ namespace PELDEBEX.Client.Main.Preference
                 if (item2.ParentId == oldId)    // Is Current item's parent
 				{
                     item2.ParentId = newId;
-                    cItem = m_ctrlTreeView.getItem(item2.CategoryId);
-                    cItem.ParentId = newId;
+                    DocumentCategoryItem childItem = m_ctrlTreeView.getItem(item2.CategoryId);
+                    if (childItem != null)
+                        childItem.ParentId = newId;
 				}
 			}
 		}

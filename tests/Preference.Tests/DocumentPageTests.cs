@@ -95,6 +95,29 @@ namespace Preference.Tests
 	
 
 		[Fact]
+		public void FoldersAddedAndDeletedBeforeApplyAreSavedAsTheTreeShows()
+		{
+			CtrlDocumentFolder page = Open(new CtrlDocumentFolder());
+			var tree = Field<TreeControl>(page, "m_ctrlDocumentFolderTree");
+			void NewFolder(string name) => WithDialog<FrmAddDocumentFolder>(Field<BarButtonItem>(page, "m_btnNewCategory").PerformClick, dialog =>
+			{
+				Field<ImageComboBoxEdit>(dialog, "imageListCombox").SelectedIndex = 0;
+				Answer(dialog, name);
+			});
+			NewFolder("Contracts");
+			NewFolder("Letters");
+			tree.SelectedNode = (Node)tree.Nodes[0].Nodes[0];
+			WithDialog<FrmAddDocumentFolder>(Field<BarButtonItem>(page, "m_btnEdit").PerformClick, dialog => Answer(dialog, "Mail"));
+			NewFolder("Drafts");
+			Field<BarButtonItem>(page, "m_btnDelete").PerformClick();
+			Assert.True(page.Apply());
+
+			DocumentCategory[] stored = ServerProvider.Server.DocumentCategoryDB.ReadAll().ToArray();
+			Assert.Equal(new[] { "Letters", "Mail" }, stored.Skip(1).Select(f => f.CategoryName).OrderBy(n => n));
+			Assert.Equal("Mail", stored.Single(f => f.Id == stored.Single(c => c.CategoryName == "Letters").ParentId).CategoryName);
+		}
+
+		[Fact]
 		public void APastedFolderIsSavedWithItsSubFolder()
 		{
 			DocumentCategoryService folders = ServerProvider.Server.DocumentCategoryDB;

@@ -39,6 +39,30 @@ namespace Preference.Tests
 			Assert.Equal(2, folders.ReadAll().Single(f => f.ParentId == copy.Id && f.CategoryName == "Sent").IconIndex);
 		}
 
+		[Fact]
+		public void OldFolderPageSavesFoldersAddedRenamedAndDeletedBeforeApplyAsTheTreeShows()
+		{
+			ctrlDocumentCategory page = Open(new ctrlDocumentCategory());
+			var tree = Field<ctrlTreeView>(page, "m_ctrlTreeView");
+			void Folder(string menu, string name) => WithDialog<frmCategory>(Field<BarButtonItem>(page, menu).PerformClick, dialog =>
+			{
+				Field<ImageComboBoxEdit>(dialog, "m_cboIcon").SelectedIndex = 0;
+				Field<TextEdit>(dialog, "m_txtName").Text = name;
+				Field<SimpleButton>(dialog, "m_cmdOK").PerformClick();
+			});
+			Folder("m_mnuNew", "Contracts");
+			Folder("m_mnuNew", "Letters");
+			tree.SelectedNode = (Node)tree.Nodes[0].Nodes[0];
+			Folder("m_mnuEdit", "Mail");
+			Folder("m_mnuNew", "Drafts");
+			Field<BarButtonItem>(page, "m_mnuDelete").PerformClick();
+			Assert.True(page.Apply());
+
+			DocumentCategory[] stored = ServerProvider.Server.DocumentCategoryDB.ReadAll().ToArray();
+			Assert.Equal(new[] { "Letters", "Mail" }, stored.Skip(1).Select(f => f.CategoryName).OrderBy(n => n));
+			Assert.Equal("Mail", stored.Single(f => f.Id == stored.Single(c => c.CategoryName == "Letters").ParentId).CategoryName);
+		}
+
 		private static string Docx(string name)
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), name + ".docx");
