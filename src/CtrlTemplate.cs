@@ -618,7 +618,7 @@ public partial class CtrlTemplate : UserControl
             var template = (MSWordTemplate)_lstTemplates.Selection[0].Tag;
             _template = template;
             MSWordTemplateLong t;
-            if (!_dicNew.ContainsKey(template))
+            if (!_listMS.TryGetValue(template, out var edited) || !edited)
             {
                 t = _templateDB!.Read(template.Id);
             }
