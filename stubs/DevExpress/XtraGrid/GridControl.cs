@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid
 			m_table.CellValueNeeded += OnCellValueNeeded;
 			m_table.CellFormatting += OnCellFormatting;
 			m_table.CellMouseDown += OnCellMouseDown;
+			m_table.MouseDown += OnTableMouseDown;
 			m_table.CellMouseClick += OnCellMouseClick;
 			m_table.CellDoubleClick += (s, e) => OpenEditor(e.RowIndex, e.ColumnIndex);
 			m_table.CellContentClick += OnCellContentClick;
@@ -342,6 +343,16 @@ namespace DevExpress.XtraGrid
 		private void OnCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			Focus(e.RowIndex, e.ColumnIndex);
+		}
+
+		/// <summary>A press on a row's header (which raises no cell event) focuses that row, in the focused column.</summary>
+		private void OnTableMouseDown(object sender, MouseEventArgs e)
+		{
+			DataGridView.HitTestInfo hit = m_table.HitTest(e.X, e.Y);
+			if (hit.Type == DataGridViewHitTestType.RowHeader)
+			{
+				Focus(hit.RowIndex, Math.Max(m_shown.IndexOf(View?.FocusedColumn), 0));
+			}
 		}
 
 		private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
