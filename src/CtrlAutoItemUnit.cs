@@ -177,6 +177,8 @@ namespace PELDEBEX.Client.Main.Preference
             }
 
             _itemTypes = itemTypes;
+            // The page loads again after each save, so the combo's list is made anew.
+            itemType.Items.Clear();
             foreach (ItemType type in itemTypes)
             {
                 // update column edit combo box 

@@ -192,5 +192,18 @@ namespace Preference.Tests
 			ProjectAutoItem checklist = stored.Single(i => i.ItemName == "Checklist");
 			Assert.Equal("Checklist", ServerProvider.Server.TaskTemplateDB.Load(checklist.ItemId).Subject);
 		}
+
+		[Fact]
+		public void AutoItemTypeListOffersEachTypeOnceAfterApplies()
+		{
+			CtrlProjectAutoItem page = Open(new CtrlProjectAutoItem());
+			var unit = Field<CtrlAutoItemUnit<ProjectAutoItem>>(page, "m_ctrlAutoItemUnit");
+			for (int i = 0; i < 2; i++)
+			{
+				Field<SimpleButton>(unit, "btnAdd").PerformClick();
+				Assert.True(page.Apply());
+			}
+			Assert.Single(Field<RepositoryItemComboBox>(unit, "itemType").Items);
+		}
 	}
 }

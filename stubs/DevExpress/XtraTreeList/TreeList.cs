@@ -3,8 +3,9 @@
 // with a +/- mark), one grid column for each visible column, and a state image column when a state
 // image list is set. Nodes come from AppendNode (unbound) or from the rows of a DataSource list.
 // Cells are edited in place with an editor made from the column's repository item: ShowEditor,
-// a click on the focused cell, F2 or a double click opens it; Enter, leaving it or CloseEditor
-// checks the value (ValidatingEditor), writes it to the node and raises CellValueChanged.
+// a click on the focused cell, F2 or a double click opens it and takes the keys; Enter, leaving it or
+// CloseEditor checks the value (ValidatingEditor), writes it to the node and raises CellValueChanged.
+// While the editor refuses its value, the focused node and column stay.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -154,10 +155,21 @@ namespace DevExpress.XtraTreeList
 			set { SetFocusedNode(value); }
 		}
 
+		/// <summary>The focused column; moving it posts the open editor, and a refused value keeps it.</summary>
 		public TreeListColumn FocusedColumn
 		{
 			get { return m_focusedColumn ?? VisibleColumns.FirstOrDefault(); }
-			set { m_focusedColumn = value; }
+			set
+			{
+				if (value != FocusedColumn)
+				{
+					CloseEditor();
+				}
+				if (ActiveEditor == null)
+				{
+					m_focusedColumn = value;
+				}
+			}
 		}
 
 		internal int VisibleColumnCount
@@ -261,7 +273,7 @@ namespace DevExpress.XtraTreeList
 			}
 		}
 
-		/// <summary>Focuses a node (showing its parents), which makes it the selection.</summary>
+		/// <summary>Focuses a node (showing its parents), which makes it the selection; an open editor that refuses its value keeps the focus.</summary>
 		public void SetFocusedNode(TreeListNode node)
 		{
 			if (node == m_focusedNode)
@@ -269,6 +281,10 @@ namespace DevExpress.XtraTreeList
 				return;
 			}
 			CloseEditor();
+			if (ActiveEditor != null)
+			{
+				return;
+			}
 			TreeListNode old = m_focusedNode;
 			m_focusedNode = node;
 			Selection.Clear();
@@ -348,11 +364,17 @@ namespace DevExpress.XtraTreeList
 			editor.KeyDown += OnEditorKeyDown;
 			foreach (Control inner in editor.Controls)
 			{
+				// Return and Escape go to the editor, not to the dialog's buttons.
+				inner.PreviewKeyDown += (s, e) => e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
 				inner.KeyDown += OnEditorKeyDown;
 			}
 			editor.Leave += OnEditorLeave;
+			// Adding a list editor makes Mono's table bind again, which moves its current cell to the first row.
+			m_syncing = true;
 			m_grid.Controls.Add(editor);
-			editor.Focus();
+			m_syncing = false;
+			ShowSelection();
+			(editor.Controls.Count > 0 ? editor.Controls[0] : editor).Focus();
 		}
 
 		/// <summary>
@@ -649,7 +671,11 @@ namespace DevExpress.XtraTreeList
 			TreeListColumn column = ColumnAt(e.ColumnIndex);
 			bool wasFocused = node == m_focusedNode && column == m_focusedColumn;
 			SetFocusedNode(node);
-			m_focusedColumn = column;
+			FocusedColumn = column;
+			if (ActiveEditor != null)
+			{
+				return;
+			}
 			OnClick(EventArgs.Empty);
 			if (node.HasChildren && column == m_gridColumns.FirstOrDefault())
 			{
@@ -689,9 +715,9 @@ namespace DevExpress.XtraTreeList
 			{
 				return;
 			}
-			m_focusedColumn = column;
+			FocusedColumn = column;
 			ShowEditor();
-			if (ActiveEditor != null)
+			if (m_editorColumn == column)
 			{
 				ActiveEditor.EditValue = !(ActiveEditor.EditValue is bool && (bool)ActiveEditor.EditValue);
 				CloseEditor();
@@ -742,7 +768,14 @@ namespace DevExpress.XtraTreeList
 		{
 			if (sender == ActiveEditor && IsHandleCreated)
 			{
-				BeginInvoke(new Action(CloseEditor));
+				// Closes the editor that was left only, if it is still open (not one opened since).
+				BeginInvoke(new Action(() =>
+				{
+					if (sender == ActiveEditor)
+					{
+						CloseEditor();
+					}
+				}));
 			}
 		}
 	}
