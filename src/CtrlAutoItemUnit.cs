@@ -162,8 +162,8 @@ namespace PELDEBEX.Client.Main.Preference
                 // all work on this same object.
                 node.Tag = entityItem;
             }
-            // Remove is enabled only when there are rows to remove.
-            btnRemove.Enabled = list.Count > 0;
+            // Remove is enabled only when a node has focus, as after a focus change.
+            btnRemove.Enabled = treeList.FocusedNode != null;
         }
 
         public void LoadItemTypes(IList<ItemType> itemTypes)
@@ -289,6 +289,8 @@ namespace PELDEBEX.Client.Main.Preference
             else if (e.Column == colType)
             {
                 entityItem.ItemType = ((ComboItem)e.Value).ItemType;
+                entityItem.ItemId = Guid.Empty;
+                e.Node[colLink] = new LabelItem { ItemId = Guid.Empty, ItemType = entityItem.ItemType };
             }
             else if (e.Column == colLink)
             {
