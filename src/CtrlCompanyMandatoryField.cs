@@ -145,6 +145,8 @@ public class CtrlCompanyMandatoryField : BasePreference
         chkCompanyEmail.Text = LanguageService.GetString("Preference.CompanyMandatoryField.Email");
         chkCompanyName.Text = LanguageService.GetString("Preference.CompanyMandatoryField.Name");
         chkCompanyWebsite.Text = LanguageService.GetString("Preference.CompanyMandatoryField.Website");
+        chkCompanyPhoneNumber.Text = LanguageService.GetString("Preference.CompanyMandatoryField.PhoneNumber");
+        chkCompanyAddress.Text = LanguageService.GetString("Preference.CompanyMandatoryField.Address");
         m_grpContact.Text = LanguageService.GetString("Preference.CompanyMandatoryField.Group");
     }
 
