@@ -252,6 +252,7 @@ namespace PELDEBEX.Client.Main.Preference
             this.m_repsieColWidth.AutoHeight = false;
             this.m_repsieColWidth.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.m_repsieColWidth.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.m_repsieColWidth.Mask.EditMask = "[0-9]*";
             this.m_repsieColWidth.Name = "m_repsieColWidth";
             // 
