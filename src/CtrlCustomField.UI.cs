@@ -67,9 +67,9 @@ namespace PELDEBEX.Client.Main.Preference
                 {
                     // Any earlier type list is replaced, never merged with the new one.
                     entityMeta.MetaTypes = new List<MetaType>();
-                    // A null cell value produces an empty string here instead of an exception
-                    // because the cast is made before Split.
-                    string[] metaTypeStrings = ((string)e.Value).Split(',');
+                    // A null cell value is treated as an empty string here instead of an exception
+                    // because it is replaced before Split.
+                    string[] metaTypeStrings = ((e.Value as string) ?? string.Empty).Split(',');
                     for (int i = 0; i < metaTypeStrings.Length; i++)
                     {
                         string s = metaTypeStrings[i];
