@@ -132,8 +132,8 @@ namespace PELDEBEX.Client.Main.Preference
                     }, -1);
                 node.Tag = dat;
             }
-            // Delete is enabled whenever the list has rows, even before a node has focus.
-            m_DeleteButton.Enabled = list.Count > 0;
+            // Delete is enabled only when a node has focus.
+            m_DeleteButton.Enabled = m_TreeList.FocusedNode != null;
         }
 
         private DataTable m_MetaTypeConvertTable;
