@@ -92,9 +92,10 @@ namespace PELDEBEX.Client.Main.Preference
 
         public bool SaveChanges()
         {
-            // AllowNullInput lets the font box hold null, and ToString on a null EditValue throws
-            // here.
-            EditorConfig.DefaultFont = m_cmbFontName.EditValue.ToString();
+            // AllowNullInput lets the font box hold null; a null EditValue keeps the current font
+            // setting.
+            if (m_cmbFontName.EditValue != null)
+                EditorConfig.DefaultFont = m_cmbFontName.EditValue.ToString();
             // The size list holds only whole numbers as text, but the setting is a float, so "12"
             // becomes 12.0.
             EditorConfig.DefaultFontSize = Convert.ToSingle(m_cmbSize.EditValue.ToString());

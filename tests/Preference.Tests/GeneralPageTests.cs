@@ -74,6 +74,20 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void EditorKeepsTheFontWhenItsBoxIsCleared()
+		{
+			string font = EditorConfig.DefaultFont;
+			CtrlGeneral page = Open(new CtrlGeneral());
+			var editor = Field<CtrlEditor>(page, "m_ctrlEditor");
+			Field<FontEdit>(editor, "m_cmbFontName").EditValue = null;
+			Field<ComboBoxEdit>(editor, "m_cmbSize").SelectedItem = "14";
+			Assert.True(page.Apply());
+			EditorConfig.InstanceOf().LoadConfig();
+			Assert.Equal(14f, EditorConfig.DefaultFontSize);
+			Assert.Equal(font, EditorConfig.DefaultFont);
+		}
+
+		[Fact]
 		public void EntityAndItemNamesShowOnlyWithTheSystemConfigurationRight()
 		{
 			CtrlGeneral page = Open(new CtrlGeneral());
