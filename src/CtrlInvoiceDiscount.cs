@@ -245,8 +245,8 @@ namespace PELDEBEX.Client.Main.Preference
             // 
             // gridColumn5
             // 
-            this.gridColumn5.Caption = "Name";
-            this.gridColumn5.FieldName = "Name";
+            this.gridColumn5.Caption = "Apply To Tax";
+            this.gridColumn5.FieldName = "ApplyToTax";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 3;

@@ -119,6 +119,13 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 		}
 
+		/// <summary>The type of the rows' property that a column shows; null when unknown.</summary>
+		internal Type FieldType(GridColumn column)
+		{
+			IList source = SourceList;
+			return source == null ? null : System.Windows.Forms.ListBindingHelper.GetListItemProperties(source).Find(column.FieldName, false)?.PropertyType;
+		}
+
 		/// <summary>Reads the rows again from the DataSource, sorts them and keeps the focused row.</summary>
 		public override void RefreshData()
 		{
@@ -456,7 +463,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				return;
 			}
-			BaseEdit editor = EditorContainer.CreateEditor(column.ColumnEdit);
+			BaseEdit editor = EditorContainer.CreateEditor(column.RealColumnEdit);
 			editor.EditValue = GetRowCellValue(m_focusedRowHandle, column);
 			int handle = m_focusedRowHandle;
 			editor.EditValueChanging += (s, e) => column.ColumnEdit?.RaiseEditValueChanging(s, e);

@@ -31,6 +31,7 @@ namespace DevExpress.XtraGrid.Columns
 		private int m_visibleIndex = -1;
 		private int m_width = 75;
 		private RepositoryItem m_columnEdit;
+		private RepositoryItemCheckEdit m_checkEdit;
 		private ColumnSortOrder m_sortOrder;
 		private UnboundColumnType m_unboundType;
 
@@ -64,6 +65,12 @@ namespace DevExpress.XtraGrid.Columns
 		{
 			get { return m_columnEdit; }
 			set { m_columnEdit = value; Changed(); }
+		}
+
+		/// <summary>The editor the column uses: ColumnEdit, else a check editor for a true/false field.</summary>
+		public RepositoryItem RealColumnEdit
+		{
+			get { return m_columnEdit ?? (View?.FieldType(this) == typeof(bool) ? m_checkEdit ?? (m_checkEdit = new RepositoryItemCheckEdit()) : null); }
 		}
 
 		public int Width

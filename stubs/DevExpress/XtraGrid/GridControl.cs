@@ -67,6 +67,7 @@ namespace DevExpress.XtraGrid
 				{
 					newList.ListChanged += OnListChanged;
 				}
+				BuildColumns();
 				m_mainView?.RefreshData();
 			}
 		}
@@ -141,6 +142,7 @@ namespace DevExpress.XtraGrid
 		/// <summary>A change to the rows, a changed row too, shows them again in the view's order.</summary>
 		private void OnListChanged(object sender, ListChangedEventArgs e)
 		{
+			BuildColumns();
 			m_mainView?.RefreshData();
 		}
 
@@ -162,7 +164,9 @@ namespace DevExpress.XtraGrid
 				return;
 			}
 			List<GridColumn> shown = view.VisibleColumns.ToList();
-			if (shown.SequenceEqual(m_shown) && m_table.Columns.Count == shown.Count)
+			// A column's kind of cells can follow the type of its field (RealColumnEdit), which a new list can change.
+			if (shown.SequenceEqual(m_shown) && m_table.Columns.Count == shown.Count
+				&& shown.Select((column, i) => m_table.Columns[i] is DataGridViewCheckBoxColumn == column.RealColumnEdit is RepositoryItemCheckEdit).All(same => same))
 			{
 				for (int i = 0; i < shown.Count; i++)
 				{
@@ -180,7 +184,7 @@ namespace DevExpress.XtraGrid
 				foreach (GridColumn column in shown)
 				{
 					DataGridViewColumn tableColumn;
-					if (column.ColumnEdit is RepositoryItemCheckEdit)
+					if (column.RealColumnEdit is RepositoryItemCheckEdit)
 					{
 						tableColumn = new DataGridViewCheckBoxColumn();
 					}
@@ -319,7 +323,7 @@ namespace DevExpress.XtraGrid
 				return;
 			}
 			GridColumn column = m_shown[e.ColumnIndex];
-			e.Value = column.ColumnEdit is RepositoryItemCheckEdit
+			e.Value = column.RealColumnEdit is RepositoryItemCheckEdit
 				? view.GetRowCellValue(e.RowIndex, column) is bool check && check
 				: (object)view.GetRowCellDisplayText(e.RowIndex, column);
 		}
@@ -370,7 +374,7 @@ namespace DevExpress.XtraGrid
 				return;
 			}
 			GridColumn column = m_shown[e.ColumnIndex];
-			if (column.ColumnEdit is RepositoryItemCheckEdit)
+			if (column.RealColumnEdit is RepositoryItemCheckEdit)
 			{
 				View.ShowEditor();
 				if (View.IsEditing)

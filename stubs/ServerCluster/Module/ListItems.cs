@@ -70,6 +70,8 @@ namespace PELDEBEX.ServerCluster.Module
 	public class InvoiceDiscount : DefaultObjectBase
 	{
 		public InvoiceDiscountType Type { get; set; }
+
+		public bool ApplyToTax { get; set; }
 	}
 
 	public class InvoicePaymentMethod : DefaultObjectBase
