@@ -129,7 +129,7 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 if (m_EstimateDefaultItemIndex != -1)
                 {
-                    var prestatus = m_gridViewEstimate.GetRow(m_EstimateDefaultItemIndex) as InvoiceStatus;
+                    var prestatus = m_gridViewEstimate.GetRow(m_gridViewEstimate.GetRowHandle(m_EstimateDefaultItemIndex)) as InvoiceStatus;
                     if (prestatus == null)
                     {
                         return;
@@ -140,7 +140,7 @@ namespace PELDEBEX.Client.Main.Preference
                     {
                         m_Update[prestatus.Id] = true;
                     }
-                    m_gridViewEstimate.RefreshRow(m_EstimateDefaultItemIndex);
+                    m_gridViewEstimate.RefreshRow(m_gridViewEstimate.GetRowHandle(m_EstimateDefaultItemIndex));
                 }
                 m_EstimateDefaultItemIndex = m_gridViewEstimate.GetDataSourceRowIndex(e.RowHandle);
             }
@@ -168,7 +168,7 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 if (m_InvoiceDefaultItemIndex != -1)
                 {
-                    var prestatus = m_gridViewInvoice.GetRow(m_InvoiceDefaultItemIndex) as InvoiceStatus;
+                    var prestatus = m_gridViewInvoice.GetRow(m_gridViewInvoice.GetRowHandle(m_InvoiceDefaultItemIndex)) as InvoiceStatus;
                     if (prestatus == null)
                     {
                         return;
@@ -179,7 +179,7 @@ namespace PELDEBEX.Client.Main.Preference
                     {
                         m_Update[prestatus.Id] = true;
                     }
-                    m_gridViewInvoice.RefreshRow(m_InvoiceDefaultItemIndex);
+                    m_gridViewInvoice.RefreshRow(m_gridViewInvoice.GetRowHandle(m_InvoiceDefaultItemIndex));
                 }
                 m_InvoiceDefaultItemIndex = m_gridViewInvoice.GetDataSourceRowIndex(e.RowHandle);
             }
@@ -233,7 +233,7 @@ namespace PELDEBEX.Client.Main.Preference
                 InvoiceStatus prestatus = m_gridViewEstimate.GetRow(i) as InvoiceStatus;
                 if (prestatus != null && prestatus.IsDefault)
                 {
-                    m_EstimateDefaultItemIndex = i;
+                    m_EstimateDefaultItemIndex = m_gridViewEstimate.GetDataSourceRowIndex(i);
                     break;
                 }
             }
@@ -257,7 +257,7 @@ namespace PELDEBEX.Client.Main.Preference
             m_EstimateStatuses.Add(status);
             m_estimateGrid.MainView.RefreshData();
 
-            m_gridViewEstimate.FocusedRowHandle = m_gridViewEstimate.RowCount - 1;
+            m_gridViewEstimate.FocusedRowHandle = m_gridViewEstimate.GetRowHandle(m_EstimateStatuses.Count - 1);
             m_gridViewEstimate.FocusedColumn = estimateGridNameColumn;
             m_gridViewEstimate.ShowEditor();
 
@@ -306,7 +306,7 @@ namespace PELDEBEX.Client.Main.Preference
                 InvoiceStatus prestatus = m_gridViewInvoice.GetRow(i) as InvoiceStatus;
                 if (prestatus != null && prestatus.IsDefault)
                 {
-                    m_InvoiceDefaultItemIndex = i;
+                    m_InvoiceDefaultItemIndex = m_gridViewInvoice.GetDataSourceRowIndex(i);
                     break;
                 }
             }
@@ -327,7 +327,7 @@ namespace PELDEBEX.Client.Main.Preference
             m_InvoiceStatuses.Add(status);
             m_invoiceGrid.MainView.RefreshData();
 
-            m_gridViewInvoice.FocusedRowHandle = m_gridViewInvoice.RowCount - 1;
+            m_gridViewInvoice.FocusedRowHandle = m_gridViewInvoice.GetRowHandle(m_InvoiceStatuses.Count - 1);
             m_gridViewInvoice.FocusedColumn = invoiceNameColumn;
             m_gridViewInvoice.ShowEditor();
 
@@ -381,7 +381,7 @@ namespace PELDEBEX.Client.Main.Preference
                 InvoiceStatus prestatus = m_gridViewEstimate.GetRow(i) as InvoiceStatus;
                 if (prestatus != null && prestatus.IsDefault)
                 {
-                    m_EstimateDefaultItemIndex = i;
+                    m_EstimateDefaultItemIndex = m_gridViewEstimate.GetDataSourceRowIndex(i);
                     break;
                 }
             }
@@ -391,7 +391,7 @@ namespace PELDEBEX.Client.Main.Preference
                 InvoiceStatus prestatus = m_gridViewInvoice.GetRow(i) as InvoiceStatus;
                 if (prestatus != null && prestatus.IsDefault)
                 {
-                    m_InvoiceDefaultItemIndex = i;
+                    m_InvoiceDefaultItemIndex = m_gridViewInvoice.GetDataSourceRowIndex(i);
                     break;
                 }
             }
