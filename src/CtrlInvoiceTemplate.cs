@@ -78,7 +78,8 @@ namespace PELDEBEX.Client.Main.Preference
                     {
                         // If the stored index no longer resolves to a template, the whole change
                         // is dropped without marking anything modified.
-                        if (m_gridView.GetRow(m_defaultRowIndex) is not InvoiceTemplate previous)
+                        int previousHandle = m_gridView.GetRowHandle(m_defaultRowIndex);
+                        if (m_gridView.GetRow(previousHandle) is not InvoiceTemplate previous)
                             return;
                         previous.IsDefault = false;
                         // A template added in this session is sent with Save, so flagging it as
@@ -86,11 +87,10 @@ namespace PELDEBEX.Client.Main.Preference
                         // stored yet.
                         if (!m_added.ContainsKey(previous.Id))
                             m_modified[previous.Id] = true;
-                        m_gridView.RefreshRow(m_defaultRowIndex);
+                        m_gridView.RefreshRow(previousHandle);
                     }
-                    // Stores the data-source index, while the previous-default lookup above passes
-                    // it to GetRow as a row handle; the two agree only while the grid is unsorted
-                    // and unfiltered.
+                    // Stores the data-source index; the previous-default lookup above converts it
+                    // back to a row handle, so sorting does not change which row it refers to.
                     m_defaultRowIndex = m_gridView.GetDataSourceRowIndex(e.RowHandle);
                 }
                 if (!m_added.ContainsKey(id))
@@ -126,7 +126,7 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 if ((m_gridView.GetRow(i) as InvoiceTemplate)?.IsDefault ?? false)
                 {
-                    m_defaultRowIndex = i;
+                    m_defaultRowIndex = m_gridView.GetDataSourceRowIndex(i);
                     break;
                 }
             }
@@ -149,9 +149,9 @@ namespace PELDEBEX.Client.Main.Preference
             m_templates[template.Id] = template;
             m_templateList.Add(template);
             TemplateGrid.MainView.RefreshData();
-            // The new row is appended last, so RowCount - 1 focuses it when the grid is unsorted,
-            // and the Name editor opens there at once.
-            m_gridView.FocusedRowHandle = m_gridView.RowCount - 1;
+            // The new row is appended last to the list; its row handle is focused, wherever a sort
+            // puts it, and the Name editor opens there at once.
+            m_gridView.FocusedRowHandle = m_gridView.GetRowHandle(m_templateList.Count - 1);
             m_gridView.FocusedColumn = colName;
             m_gridView.ShowEditor();
             btnDelete.Enabled = true;
@@ -183,7 +183,7 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 if ((m_gridView.GetRow(i) as InvoiceTemplate)?.IsDefault ?? false)
                 {
-                    m_defaultRowIndex = i;
+                    m_defaultRowIndex = m_gridView.GetDataSourceRowIndex(i);
                     break;
                 }
             }
