@@ -136,10 +136,9 @@ namespace PELDEBEX.Client.Main.Preference
             PELDEBEX.Client.Config.Map.ShowTraffic = this.chkTrafficLayer.Checked;
             PELDEBEX.Client.Config.Map.ShowRoute = this.chkShowRoute.Checked;
             PELDEBEX.Client.Config.Map.ShowMyAddress = this.chkShowMyAddress.Checked;
-            // Miles is detected by comparing the selected item's text with the current miles
-            // string; anything else is saved as kilometres. If the language changed after the
-            // items were loaded, the texts may no longer match and the choice falls to kilometres.
-            if (LanguageService.GetString(PreferenceMapLanguage.IDS_MILES) == this.cbDistanceUnits.Properties.Items[this.cbDistanceUnits.SelectedIndex].ToString())
+            // Miles is detected by the selected index, since index 0 is always miles; anything
+            // else is saved as kilometres.
+            if (this.cbDistanceUnits.SelectedIndex == 0)
             {
                 PELDEBEX.Client.Config.Map.DistanceUnit= PELDEBEX.Client.Config.Map.DistanceUnits.miles;
             }
