@@ -221,7 +221,12 @@ namespace PELDEBEX.Client.Main.Preference
                 {
                     // Deleting shifts the handles of the rows below, so the selection is read
                     // again by index on each pass instead of from one saved array.
+                    int deletedIndex = gridView.GetDataSourceRowIndex(gridView.GetSelectedRows()[i]);
                     gridView.DeleteRow(gridView.GetSelectedRows()[i]);
+                    if (deletedIndex == _currentlyChecked)
+                        _currentlyChecked = -1;
+                    else if (deletedIndex >= 0 && deletedIndex < _currentlyChecked)
+                        _currentlyChecked--;
                     deleteList[current.Id] = true;
                     // A currency sits in at most one of dirtyList and newList, so removing it from
                     // whichever holds it keeps Save from inserting or updating a deleted record. A
@@ -341,9 +346,9 @@ namespace PELDEBEX.Client.Main.Preference
         /// <returns></returns>
         private bool ValidateData()
         {
-            // This counts the in-memory Currency objects, not the grid rows, so a currency deleted
-            // from the grid but still held in currencyList still counts toward the one default.
-            int checkCount = currencyList.Values.Count(property => property.IsDefault);
+            // This counts the in-memory Currency objects, not the grid rows, leaving out any
+            // currency deleted from the grid but still held in currencyList.
+            int checkCount = currencyList.Values.Count(property => property.IsDefault && !deleteList.ContainsKey(property.Id));
 
             bool result = true;
             string message = string.Empty;

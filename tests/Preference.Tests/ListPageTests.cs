@@ -135,6 +135,21 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OpportunityCurrenciesKeepOneDefaultWhenTheDefaultIsDeleted()
+		{
+			CtrlOpportunityCurrency page = Open(new CtrlOpportunityCurrency());
+			GridView view = Field<GridView>(page, "gvCurrency");
+			view.FocusedRowHandle = 1;
+			Assert.Equal("USD", view.GetFocusedRowCellValue(view.Columns["Name"]));
+			Click(page, "btnDelete");
+			Assert.False(page.Apply());
+			Assert.True(Edit(view, 0, "IsDefault", true));
+			Assert.True(page.Apply());
+			Currency stored = Assert.Single(ServerProvider.Server.CurrencyDB.LoadAll());
+			Assert.True(stored.Name == "EUR" && stored.IsDefault);
+		}
+
+		[Fact]
 		public void AnItemInUseIsNotRemoved()
 		{
 			CtrlNoteType page = Open(new CtrlNoteType());
