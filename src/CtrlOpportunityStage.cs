@@ -109,8 +109,8 @@ namespace PELDEBEX.Client.Main.Preference
 			base.OnLanguageChanged();
 
             m_lblDescription.Text = LanguageService.GetString(LangItem.msgPreferenceOpportunityStageDescription);
-            m_colCompletedWon.Caption = LanguageService.GetString(LangItem.Default);
-            m_colCompletedLost.Caption = LanguageService.GetString(LangItem.CompletedWon);
+            m_colCompletedWon.Caption = LanguageService.GetString(LangItem.CompletedWon);
+            m_colCompletedLost.Caption = LanguageService.GetString(LangItem.CompletedLost);
             m_colProbability.Caption = LanguageService.GetString(LangItem.Probability);
 		}
 	}
