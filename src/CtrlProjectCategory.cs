@@ -113,16 +113,17 @@ namespace PELDEBEX.Client.Main.Preference
 			m_cmdRemovePriority.Click += new EventHandler(m_cmdRemovePriority_Click);
 			m_colPriorityName.ColumnEdit.EditValueChanged += new EventHandler(m_colPriorityName_EditValueChanged);
 			m_colStatusName.ColumnEdit.EditValueChanged += new EventHandler(m_colStatusName_EditValueChanged);
+			repositoryItemTextEdit.EditValueChanged += new EventHandler(repositoryItemTextEdit_EditValueChanged);
 		}
 
 		private void m_colStatusName_EditValueChanged(object sender, System.EventArgs e)
 		{
-			// The name editor is shared by every row, so the edit is tied to the single selected
-			// node. With several nodes selected, no change notification is raised.
-			if (m_lstStatuses.Selection == null || m_lstStatuses.Selection.Count != 1)
+			// The name editor is shared by every row, so the edit is tied to the focused node,
+			// whose cell the editor is on.
+			if (m_lstStatuses.FocusedNode == null)
 				return;
 
-			ProjectProperty property = (ProjectProperty)m_lstStatuses.Selection[0].Tag;
+			ProjectProperty property = (ProjectProperty)m_lstStatuses.FocusedNode.Tag;
 			// Only items loaded from the server are flagged. New items are already queued for
 			// saving.
 			if (m_propertyChanged.ContainsKey(property))
@@ -133,10 +134,10 @@ namespace PELDEBEX.Client.Main.Preference
 
 		private void m_colPriorityName_EditValueChanged(object sender, System.EventArgs e)
 		{
-			if (m_lstPriorities.Selection == null || m_lstPriorities.Selection.Count != 1)
+			if (m_lstPriorities.FocusedNode == null)
 				return;
 
-			ProjectProperty property = (ProjectProperty)m_lstPriorities.Selection[0].Tag;
+			ProjectProperty property = (ProjectProperty)m_lstPriorities.FocusedNode.Tag;
 			if (m_propertyChanged.ContainsKey(property))
 				m_propertyChanged[property] = true;
 
@@ -291,11 +292,11 @@ namespace PELDEBEX.Client.Main.Preference
 			if (m_lstPriorities.Selection == null || m_lstPriorities.Selection.Count == 0)
 				return;
 
-			TreeListNode node = m_lstPriorities.Selection[0];
+			TreeListNode node = m_lstPriorities.FocusedNode;
 			// The active editor holds the newly picked value, which has not yet been written to
 			// the cell.
 			object obj_new = ((ComboBoxEdit)(m_lstPriorities.ActiveEditor)).EditValue.ToString();
-			ProjectProperty property = (ProjectProperty)m_lstPriorities.Selection[0].Tag;
+			ProjectProperty property = (ProjectProperty)node.Tag;
 			property.IconIndex = Convert.ToInt32(obj_new);
 			// A new item stays in the add queue. A loaded item is flagged as changed.
 			if (m_propertyAdded.ContainsKey(property)) m_propertyAdded[property] = true;
@@ -308,9 +309,9 @@ namespace PELDEBEX.Client.Main.Preference
 			if (m_lstStatuses.Selection == null || m_lstStatuses.Selection.Count == 0)
 				return;
 
-			TreeListNode node = m_lstStatuses.Selection[0];
+			TreeListNode node = m_lstStatuses.FocusedNode;
 			object obj_new = ((ComboBoxEdit)(m_lstStatuses.ActiveEditor)).EditValue.ToString();
-			ProjectProperty property = (ProjectProperty)m_lstStatuses.Selection[0].Tag;
+			ProjectProperty property = (ProjectProperty)node.Tag;
 			property.IconIndex = Convert.ToInt32(obj_new);
 			if (m_propertyAdded.ContainsKey(property)) m_propertyAdded[property] = true;
 			else if (m_propertyChanged.ContainsKey(property)) m_propertyChanged[property] = true;
@@ -478,9 +479,9 @@ namespace PELDEBEX.Client.Main.Preference
 			if (m_lstCategories.Selection == null || m_lstCategories.Selection.Count == 0)
 				return;
 
-			TreeListNode node = m_lstCategories.Selection[0];
+			TreeListNode node = m_lstCategories.FocusedNode;
 			object obj_new = ((ComboBoxEdit)(m_lstCategories.ActiveEditor)).EditValue.ToString();
-			ProjectCategory category = (ProjectCategory)m_lstCategories.Selection[0].Tag;
+			ProjectCategory category = (ProjectCategory)node.Tag;
 			category.IconIndex = Convert.ToInt32(obj_new);
 			if (m_added.ContainsKey(category)) m_added[category] = true;
 			else if (m_changed.ContainsKey(category)) m_changed[category] = true;
