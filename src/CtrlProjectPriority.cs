@@ -74,12 +74,12 @@ namespace PELDEBEX.Client.Main.Preference
         }
         void NameEditor_EditValueChanged(Object Sender, EventArgs e)
         {
-            if (m_lstPriorities.Selection == null || m_lstPriorities.Selection.Count != 1)
+            if (m_lstPriorities.FocusedNode == null)
             {
                 return;
             }
 
-            ProjectProperty hp = (ProjectProperty)m_lstPriorities.Selection[0].Tag;
+            ProjectProperty hp = (ProjectProperty)m_lstPriorities.FocusedNode.Tag;
             // Only loaded priorities are flagged here. A new priority is already in the insert map
             // with a true flag, and the name is read from the grid cell at save time.
             if (m_UpdateDic.ContainsKey(hp))
@@ -189,7 +189,7 @@ namespace PELDEBEX.Client.Main.Preference
             DevExpress.XtraEditors.ComboBoxEdit test = (DevExpress.XtraEditors.ComboBoxEdit)m_lstPriorities.ActiveEditor;
             var value = test.EditValue.ToString();
 
-            ProjectProperty pp = (ProjectProperty)m_lstPriorities.Selection[0].Tag;
+            ProjectProperty pp = (ProjectProperty)m_lstPriorities.FocusedNode.Tag;
             pp.IconIndex = Convert.ToInt32(value);
             if (m_InsertDic.ContainsKey(pp))
             {
