@@ -173,13 +173,12 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void clmComplete_EditValueChanged(object sender, EventArgs e)
         {
-            // A change made while several rows are selected is not flagged for update, but the
-            // page is still not marked either, because the method returns early.
-            if (m_lstStatuses.Selection == null || m_lstStatuses.Selection.Count != 1)
+            // The edited cell belongs to the focused row, so that status is flagged for update.
+            if (m_lstStatuses.FocusedNode == null)
             {
                 return;
             }
-            ProjectProperty pp = (ProjectProperty)m_lstStatuses.Selection[0].Tag;
+            ProjectProperty pp = (ProjectProperty)m_lstStatuses.FocusedNode.Tag;
             if (m_dicSaveStatuses.ContainsKey(pp))
             {
                 m_dicSaveStatuses[pp] = true;
@@ -189,11 +188,11 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void clmStatus_EditValueChanged(object sender, EventArgs e)
         {
-            if (m_lstStatuses.Selection == null || m_lstStatuses.Selection.Count != 1)
+            if (m_lstStatuses.FocusedNode == null)
             {
                 return;
             }
-            ProjectProperty pp = (ProjectProperty)m_lstStatuses.Selection[0].Tag;
+            ProjectProperty pp = (ProjectProperty)m_lstStatuses.FocusedNode.Tag;
             if (m_dicSaveStatuses.ContainsKey(pp))
             {
                 m_dicSaveStatuses[pp] = true;
@@ -286,7 +285,7 @@ namespace PELDEBEX.Client.Main.Preference
             // Reads the active editor's value. The selection check above does not ensure there is
             // an active editor.
             string value = ((ComboBoxEdit)m_lstStatuses.ActiveEditor).EditValue.ToString();
-            ProjectProperty pp = (ProjectProperty)m_lstStatuses.Selection[0].Tag;
+            ProjectProperty pp = (ProjectProperty)m_lstStatuses.FocusedNode.Tag;
             // Unlike name and complete, the icon is written to pp straight away.
             pp.IconIndex = Convert.ToInt32(value);
             if (m_dicInsertStatuses.ContainsKey(pp))

@@ -74,6 +74,25 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void StatusRenamedWhileTwoAreSelectedIsSaved()
+		{
+			CtrlProjectStatus page = Open(new CtrlProjectStatus());
+			AddRow(page, "m_btnNew", "m_lstStatuses", "Open");
+			AddRow(page, "m_btnNew", "m_lstStatuses", "Done");
+			Assert.True(page.Apply());
+			page = Open(new CtrlProjectStatus());
+			var tree = Field<TreeList>(page, "m_lstStatuses");
+			tree.SetFocusedNode(tree.Nodes[1]);
+			tree.SelectNode(tree.Nodes[0]);
+			tree.FocusedColumn = tree.Columns["Status"];
+			tree.ShowEditor();
+			tree.ActiveEditor.EditValue = "Closed";
+			tree.CloseEditor();
+			Assert.True(page.Apply());
+			Assert.Equal(new[] { "Closed", "Done" }, Stored(ProjectPropertyType.Status).Select(p => p.Name).OrderBy(n => n));
+		}
+
+		[Fact]
 		public void PriorityIsSavedAndAUsedOneKept()
 		{
 			CtrlProjectPriority page = Open(new CtrlProjectPriority());
