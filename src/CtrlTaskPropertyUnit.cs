@@ -192,7 +192,10 @@ namespace PELDEBEX.Client.Main.Preference
             }
             foreach(var tp in removeTaskProperties)
             {
+                int removedIndex = this.TaskProperties.IndexOf(tp);
                 this.TaskProperties.Remove(tp);
+                if (removedIndex == mDefaultIndex) mDefaultIndex = -1;
+                else if (removedIndex != -1 && removedIndex < mDefaultIndex) mDefaultIndex--;
                 // Raised once per entry actually removed, after it has left the list. Entries
                 // refused as in use raise nothing.
                 if (TaskPropertyDeleted != null) TaskPropertyDeleted(tp);
@@ -254,7 +257,7 @@ namespace PELDEBEX.Client.Main.Preference
         public TaskProperty GetTaskProperty(int index)
         {
             if (this.gridViewTaskProperty.RowCount == 0) return null;
-            return (TaskProperty)this.gridViewTaskProperty.GetRow(0);
+            return (TaskProperty)this.gridViewTaskProperty.GetRow(index);
         }
 
         #endregion

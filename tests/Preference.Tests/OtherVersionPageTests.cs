@@ -79,6 +79,23 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OldPropertyPageKeepsOneDefaultAfterADeletion()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.Yes;
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Alpha", PropertyType = TaskPropertyType.Project });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Beta", PropertyType = TaskPropertyType.Project, IsDefault = true, OrderIndex = 1 });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Gamma", PropertyType = TaskPropertyType.Project, OrderIndex = 2 });
+			CtrlTaskProperty page = Open(new CtrlTaskProperty());
+			var unit = Field<CtrlTaskPropertyUnit>(page, "ctrlTaskPropertyUnit");
+			GridView view = Field<GridView>(unit, "gridViewTaskProperty");
+			view.FocusedRowHandle = 0;
+			Field<SimpleButton>(unit, "removeTaskPropertyButton").PerformClick();
+			Assert.True(Edit(view, 1, "IsDefault", true));
+			Assert.True(page.Apply());
+			Assert.Equal("Gamma", Assert.Single(ServerProvider.Server.TaskPropertyDB.LoadAll(), p => p.IsDefault).Name);
+		}
+
+		[Fact]
 		public void OldTaskPageSavesARenamedStatus()
 		{
 			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
