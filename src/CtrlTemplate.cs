@@ -630,6 +630,7 @@ public partial class CtrlTemplate : UserControl
             }
             if (string.IsNullOrEmpty(t.TempLoc))
             {
+                _template = null;
                 return;
             }
             var oldPath = t.TempLoc;
@@ -660,6 +661,7 @@ public partial class CtrlTemplate : UserControl
         catch (Exception ex)
         {
             Logger.LogError(ex, "Error in CtrlTemplate.");
+            _template = null;
             PELDEBEXMessageBox.Show(LanguageService.GetString("edit-file-failed", LanguageService.GetString("this").ToLower()), LanguageService.GetString("information"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
