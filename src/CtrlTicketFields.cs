@@ -161,23 +161,23 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void OnSelectedFieldVisibleChanged(object sender, EventArgs e)
         {
-            // Edits are ignored unless exactly one row is selected, so the focused row is the one
+            // Edits are ignored unless a data row is focused, since the focused row is the one
             // being changed.
-            if (m_gridView.GetSelectedRows() == null || m_gridView.GetSelectedRows().Length != 1)
+            if (m_gridView.GetDataRow(m_gridView.FocusedRowHandle) == null)
             {
                 return;
             }
             string id = (string)m_gridView.GetDataRow(m_gridView.FocusedRowHandle)["ID"];
             // EditingValue is the value still in the editor, so the model gets the new check state
-            // before the grid commits it to the row. With MultiSelect on, this applies only when
-            // exactly one row is selected.
+            // before the grid commits it to the row. With MultiSelect on, this applies only to
+            // the focused row.
             fields[id].IsVisible = (bool)m_gridView.EditingValue;
             SetEditorText();
         }
 
         private void OnSelectedFieldDisplayNameChanged(object sender, EventArgs e)
         {
-            if (m_gridView.GetSelectedRows() == null || m_gridView.GetSelectedRows().Length != 1)
+            if (m_gridView.GetDataRow(m_gridView.FocusedRowHandle) == null)
             {
                 return;
             }
