@@ -859,6 +859,7 @@ namespace PELDEBEX.Client.Main.Preference
                 PELDEBEXMessageBox.Show(this, ex.Message,
                     LanguageService.GetString("PPCAP_SYS_WARNING_TITLE"),
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             LoadTemplate();
         }
