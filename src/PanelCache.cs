@@ -44,8 +44,8 @@ namespace PELDEBEX.Client.Main.Preference
         {
             lock (_lock)
             {
-                // The dictionary is not cleared here, so after Unload it still holds the disposed
-                // panels and GetPanel would hand them back for those types.
+                // The dictionary is cleared after the loop, so GetPanel builds new panels for
+                // those types instead of handing back disposed ones.
                 foreach (var item in m_items)
                 {
                     try
@@ -62,6 +62,7 @@ namespace PELDEBEX.Client.Main.Preference
                         _logger.LogError(ex, $"{nameof(PanelCache)}.{nameof(Unload)} error");
                     }
                 }
+                m_items.Clear();
             }
         }
 
