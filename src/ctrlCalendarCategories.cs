@@ -307,9 +307,9 @@ namespace PELDEBEX.Client.Main.Preference
             nCat.IconIndex = 0;
             // Gives each new category a random colour. Next(255) yields 0 to 254 per channel.
             nCat.BackgroundColour = Color.FromArgb(r.Next(255), r.Next(255), r.Next(255));
-            // The new item is last in the list. Its position is used as the row handle, and then
-            // the Name editor opens so the default name can be replaced.
-            this.gridView1.FocusedRowHandle = this.CalendarCategories.Count - 1;
+            // The new item is last in the list. The row handle of that position is focused, and
+            // then the Name editor opens so the default name can be replaced.
+            this.gridView1.FocusedRowHandle = this.gridView1.GetRowHandle(this.CalendarCategories.Count - 1);
             this.gridView1.FocusedColumn = this.colName;
             this.gridView1.ShowEditor();
         }
@@ -322,14 +322,14 @@ namespace PELDEBEX.Client.Main.Preference
             string sCaption = LanguageService.GetString("Form.Main.Preference.ctrlCalendarCategories.Caption.Delete");
             if (PELDEBEXMessageBox.Show(sMessage, sCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) return;
 
-            // Listeners are told before DeleteSelectedRows, while the selected handles still index
+            // Listeners are told before DeleteSelectedRows, while the selected handles still identify
             // the categories being removed.
             if (CalendarCategoryDeleted != null)
             {
                 int[] selectedRows = gridView1.GetSelectedRows();
                 foreach (int r in selectedRows)
                 {
-                    CalendarCategoryDeleted((CalendarCategory)CalendarCategories[r]);
+                    CalendarCategoryDeleted((CalendarCategory)CalendarCategories[gridView1.GetDataSourceRowIndex(r)]);
                 }
             }
             gridView1.DeleteSelectedRows();
