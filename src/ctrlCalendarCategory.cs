@@ -172,7 +172,7 @@ namespace PELDEBEX.Client.Main.Preference
         {
             try
             {
-                foreach (var obj in _dicItems.Keys)
+                foreach (var obj in _dicItems.Keys.ToList())
                 {
                     switch (_dicItems[obj])
                     {
@@ -186,6 +186,7 @@ namespace PELDEBEX.Client.Main.Preference
                             ServerProvider.Server.CalendarCategoryDB.Delete(obj);
                             break;
                     }
+                    _dicItems.Remove(obj);
                 }
             }
             catch (Exception ex)
@@ -193,7 +194,6 @@ namespace PELDEBEX.Client.Main.Preference
                 logger.LogError(ex, "FTtYMBgTVWLWesLlVPk");
                 return false;
             }
-            _dicItems.Clear();
             return base.SaveChanges();
         }
 
@@ -260,9 +260,9 @@ namespace PELDEBEX.Client.Main.Preference
             folder.IconIndex = 0;
             // Next(255) gives 0 to 254, so each channel ranges from 0 to 254. The alpha is 255.
             folder.BackgroundColour = Color.FromArgb(rnd.Next(255), rnd.Next(255), rnd.Next(255));
-            // This focuses the last list position, which is where AddNew appended the item, then
-            // opens the name editor on it.
-            gridView.FocusedRowHandle = CalendarCategories.Count - 1;
+            // This focuses the row for the last list position, which is where AddNew appended the
+            // item, then opens the name editor on it.
+            gridView.FocusedRowHandle = gridView.GetRowHandle(CalendarCategories.Count - 1);
             gridView.FocusedColumn = colName;
             gridView.ShowEditor();
         }
