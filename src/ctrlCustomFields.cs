@@ -20,6 +20,7 @@ namespace PELDEBEX.Client.Main.Preference {
         private ctrlCustomFieldsUnit<CompanyMeta> m_ctrlCompanyFields;
         private ctrlCustomFieldsUnit<ContactMeta> m_ctrlContactFields;
         private ctrlCustomFieldsUnit<ProjectMeta> m_ctrlProjectFields;
+        private string m_lastDefaultTabName;
 
         public ctrlCustomFields() {
             this.InitializeComponent();
@@ -273,10 +274,13 @@ namespace PELDEBEX.Client.Main.Preference {
         private void ChangeUILanguage() {
             if (!LanguageService.Enabled)
                 return;
-            // This overwrites the tab name with the localized default. On a language change, a
-            // stored or typed name is replaced until LoadControls runs again. In InitControls it
+            // The tab name takes the localized default only on the first run or while it still
+            // shows the previous default, so a stored or typed name is kept. In InitControls it
             // runs before LoadControls, so the stored name still wins at load.
-            m_txtTabName.Text = LanguageService.GetString("Form.Main.Preference.ctrlCustomFields.txtTabName");
+            string defaultTabName = LanguageService.GetString("Form.Main.Preference.ctrlCustomFields.txtTabName");
+            if (m_lastDefaultTabName == null || m_txtTabName.Text == m_lastDefaultTabName)
+                m_txtTabName.Text = defaultTabName;
+            m_lastDefaultTabName = defaultTabName;
             m_lblCustomFields.Text = LanguageService.GetString("Form.Main.Preference.ctrlCustomFields.lblCustomFields");
             m_tpgCompany.Text = string.Format(LanguageService.GetString("Form.Main.Preference.ctrlCustomFields.tpgName"), EntityName.BusinessEntityCompanyNameSingle);
             m_tpgContact.Text = string.Format(LanguageService.GetString("Form.Main.Preference.ctrlCustomFields.tpgName"), EntityName.BusinessEntityContactNameSingle);
