@@ -385,6 +385,8 @@ namespace PELDEBEX.Client.Main.Preference
             p.Order = (int)drUp["Order"];
             if (!m_propertyAdded.ContainsKey(p))
                 m_propertyChanged[p] = true;
+
+            OnChange();
         }
 
         private void m_cmdMoveDown_Click(object sender, EventArgs e)
@@ -700,6 +702,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             foreach (var v in m_properties.Values)
             {
+                if (m_propertyDeleted.ContainsKey(v)) continue;
                 if (v.PropertyType == OpportunityPropertyType.OpportunityType)
                 {
                     //Number of default type
@@ -719,7 +722,7 @@ namespace PELDEBEX.Client.Main.Preference
 
             //For Currency
             foreach (var v in m_currencies.Values)
-                if (v.IsDefault) defaultCurrencyNumber++;
+                if (v.IsDefault && !m_currencyDeleted.ContainsKey(v)) defaultCurrencyNumber++;
 
             
             //For messages

@@ -133,6 +133,25 @@ namespace Preference.Tests
 			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
 		}
 		[Fact]
+		public void OldOpportunityPageSavesADefaultStageInPlaceOfADeletedOne()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => buttons == System.Windows.Forms.MessageBoxButtons.YesNo ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.OK;
+			ServerProvider.Server.OpportunityTypeDB.Save(new OpportunityType { Name = "New", IsDefault = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Open", IsDefault = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Won", IsCompletedWon = true, OrderIndex = 1 });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Lost", IsCompletedLost = true, OrderIndex = 2 });
+			ctrlOppotunityProperties page = Open(new ctrlOppotunityProperties());
+			page.FindForm().Size = new System.Drawing.Size(900, 900);
+			Field<DevExpress.XtraTab.XtraTabControl>(page, "m_tbcProjectProperties").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "m_tbpStageList");
+			GridView stages = Field<GridView>(page, "m_gvwStages");
+			stages.FocusedRowHandle = 0;
+			Field<SimpleButton>(page, "m_cmdRemoveStage").PerformClick();
+			Assert.True(Edit(stages, 0, "IsDefaultStage", true));
+			Assert.True(page.Apply());
+			Assert.Equal("Won", ServerProvider.Server.OpportunityStageDB.LoadAll().Single(s => s.IsDefault).Name);
+		}
+
+		[Fact]
 		public void OldCustomFieldValuesTypedOnePerLineAreSeparate()
 		{
 			using (var form = new frmDataValues(""))
