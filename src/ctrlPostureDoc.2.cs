@@ -42,6 +42,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void initEvents()
         {
             LanguageService.OnLanguageChanged += new LanguageChangedDlg(LanguageService_OnLanguageChanged);
+            this.Disposed += delegate { LanguageService.OnLanguageChanged -= new LanguageChangedDlg(LanguageService_OnLanguageChanged); };
         }
         protected override void LoadControls()
         {
