@@ -80,13 +80,13 @@ namespace PELDEBEX.Client.Main.Preference
         void cmdAdd_Click(object sender, EventArgs e)
         {
             // TaskProperties must be set before this; AddNew appends, so Count - 1 is the new
-            // row's handle, assuming the grid shows rows in list order.
+            // row's list index, turned into its row handle.
             TaskProperty task = this.TaskProperties.AddNew();
             task.IconIndex = 0;
             task.IsDefault = false;
 
             //Focus and start editing.
-            gridView1.FocusedRowHandle = this.TaskProperties.Count - 1;
+            gridView1.FocusedRowHandle = gridView1.GetRowHandle(this.TaskProperties.Count - 1);
             gridView1.FocusedColumn = colName;
             // Opening the editor on Name lets the user type the new entry's name at once.
             gridView1.ShowEditor();
@@ -109,8 +109,9 @@ namespace PELDEBEX.Client.Main.Preference
             if (TaskPropertyDeleted != null)
             {
                 int[] selectedRows = gridView1.GetSelectedRows();
-                foreach (int selectRow in selectedRows)
+                foreach (int selectHandle in selectedRows)
                 {
+                    int selectRow = gridView1.GetDataSourceRowIndex(selectHandle);
                     if (this.TaskProperties[selectRow].Id != Guid.Empty)
                     {
                         // A stored property that is still in use gets a warning and is not passed
@@ -120,12 +121,10 @@ namespace PELDEBEX.Client.Main.Preference
                             strMessage = string.Format(LanguageService.GetString("Form.Main.Preference.ctrlTaskProperties.Message.IsUsed"), this.TaskProperties[selectRow].Name);
                             strCaption = LanguageService.GetString("Form.Main.Preference.ctrlTaskProperties.Caption.Delete");
 
-                            // The box has only an OK button, so the result is never Yes and this
-                            // return always runs: the first in-use row stops the loop, and no
-                            // selected rows are removed from the grid.
+                            // The box has only an OK button; the in-use row is unselected so it
+                            // stays in the grid while the other selected rows are still handled.
                             result = PELDEBEXMessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            if (result != DialogResult.Yes)
-                                return;
+                            gridView1.UnselectRow(selectHandle);
 
                             continue;
                         }

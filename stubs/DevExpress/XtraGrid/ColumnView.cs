@@ -401,6 +401,15 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 		}
 
+		public void UnselectRow(int rowHandle)
+		{
+			object row = GetRow(rowHandle);
+			if (row != null && m_selected.Remove(row))
+			{
+				SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
+			}
+		}
+
 		public void ClearSelection()
 		{
 			m_selected.Clear();
