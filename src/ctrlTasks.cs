@@ -147,8 +147,9 @@ namespace PELDEBEX.Client.Main.Preference {
     protected override bool SaveChanges() {
       try {
         // Each recorded entry is sent once with its final state; the first server call that throws
-        // stops the loop, is logged, and the save reports false.
-        foreach ( TaskProperty taskProperty in TaskPropertyChanges.Keys ) {
+        // stops the loop, is logged, and the save reports false. Entries already sent are no
+        // longer pending, so a retry does not send them again.
+        foreach ( TaskProperty taskProperty in TaskPropertyChanges.Keys.ToList() ) {
           switch ( TaskPropertyChanges[taskProperty] ) {
             case ListChangedType.ItemAdded:
               ServerProvider.Server.TaskPropertyDB.Insert( taskProperty );
@@ -160,6 +161,7 @@ namespace PELDEBEX.Client.Main.Preference {
               ServerProvider.Server.TaskPropertyDB.Delete( taskProperty );
               break;
           }
+          TaskPropertyChanges.Remove( taskProperty );
         }
         return base.SaveChanges();
       } catch ( Exception ex ) {

@@ -107,6 +107,25 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OldTaskPageDeletesAStatusAddedAndAppliedBefore()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.Yes;
+			ctrlTasks page = Open(new ctrlTasks());
+			Field<DevExpress.XtraTab.XtraTabControl>(page, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "tabStatus");
+			var statuses = Field<ctrlTaskProperties>(page, "tskStatus");
+			GridView view = Field<GridView>(statuses, "gridView1");
+			Field<SimpleButton>(statuses, "cmdAdd").PerformClick();
+			view.ActiveEditor.EditValue = "Review";
+			view.CloseEditor();
+			Assert.True(page.Apply());
+			Assert.Contains(ServerProvider.Server.TaskPropertyDB.ReadAll(), p => p.Name == "Review");
+			view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(row => Equals(view.GetRowCellValue(row, view.Columns["Name"]), "Review"));
+			Field<SimpleButton>(statuses, "cmdDelete").PerformClick();
+			Assert.True(page.Apply());
+			Assert.DoesNotContain(ServerProvider.Server.TaskPropertyDB.ReadAll(), p => p.Name == "Review");
+		}
+
+		[Fact]
 		public void OldOpportunityPageNeedsOneWonStageAndSavesTypesAndStages()
 		{
 			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.OK;
