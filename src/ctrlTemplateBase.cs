@@ -220,12 +220,13 @@ namespace PELDEBEX.Client.Main.Preference
         {
             try
             {
-                foreach (MSWordTemplateLong newTemplate in m_addedTemplates)
+                foreach (MSWordTemplateLong newTemplate in new List<MSWordTemplateLong>(m_addedTemplates))
                 {
                     // Insert returns the server-assigned Id. It must be stored on the template
                     // before the read-back, and before the default Id is taken from the node's Tag
                     // further down.
                     newTemplate.Template.Id = m_MSWordTemplateDB.Insert(newTemplate);
+                    m_addedTemplates.Remove(newTemplate);
                     MSWordTemplateLong templateFromServer = m_MSWordTemplateDB.Read(newTemplate.Template.Id);
                     newTemplate.Template.Version = templateFromServer.Template.Version;
                     newTemplate.Template.Timestamp = templateFromServer.Template.Timestamp;
@@ -659,7 +660,10 @@ namespace PELDEBEX.Client.Main.Preference
                 MSWordTemplate editing = (MSWordTemplate)node.Tag;
                 m_editing = editing;
                 MSWordTemplateLong template;
-                if (!m_changedTemplates.ContainsKey(editing))
+                // The local copy is used only while a file edit since the last save is pending
+                // (value true); a rename or mappings change leaves it false, and a save deletes
+                // the copy.
+                if (!m_changedTemplates.ContainsKey(editing) || !m_changedTemplates[editing])
                     template = m_MSWordTemplateDB.Read(editing.Id);
                 else
                 {
@@ -668,7 +672,7 @@ namespace PELDEBEX.Client.Main.Preference
                     template.TempLoc = m_TempLoc[editing];
                 }
 
-                if (string.IsNullOrEmpty(template.TempLoc)) return;
+                if (string.IsNullOrEmpty(template.TempLoc)) { m_editing = null; return; }
 
                 file = template.TempLoc;
                 // The working copy is renamed to the template name plus its original extension.
@@ -704,6 +708,7 @@ namespace PELDEBEX.Client.Main.Preference
             catch (Exception ex)
             {
                 m_logger.Debug("Failed to open template. ex:" + ex.Message + " file:" + file + " dest:" + dest + " stack:" + ex.StackTrace);
+                m_editing = null;
                 PELDEBEXMessageBox.Show(LanguageService.GetString("Form.Main.Preference.ctrlMsWordTemplates.Message10"), LanguageService.GetString("Form.Main.Preference.ctrlMsWordTemplates.Message10.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
