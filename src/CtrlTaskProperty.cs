@@ -256,9 +256,9 @@ namespace PELDEBEX.Client.Main.Preference
         {
             try
             {
-                // An exception partway through leaves the earlier calls applied on the server
-                // while every entry stays pending, so a retry sends them again.
-                foreach (Guid changedPropertyId in changedTaskProperties.Keys)
+                // An entry leaves the pending set once it is sent, so after an exception partway
+                // through a retry sends only the rest.
+                foreach (Guid changedPropertyId in changedTaskProperties.Keys.ToList())
                 {
                     switch (changedTaskProperties[changedPropertyId].ListChangedType)
                     {
@@ -272,6 +272,7 @@ namespace PELDEBEX.Client.Main.Preference
                             ServerProvider.Server.TaskPropertyDB.Delete(changedTaskProperties[changedPropertyId].TaskProperty);
                             break;
                     }
+                    changedTaskProperties.Remove(changedPropertyId);
                 }
 
                 // Reloading only after every call succeeds keeps the grid in step with the
