@@ -115,9 +115,9 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void ItemMaxEditValueChanged(object sender, System.EventArgs e)
         {
-            // MultiSelect is on. The change is applied only when exactly one row is selected, and
-            // the focused row is taken as that row.
-            if (this.m_gvwItems.GetSelectedRows() == null || this.m_gvwItems.GetSelectedRows().Length != 1)
+            // MultiSelect is on. The edited cell is on the focused row, so the change is applied
+            // to that row even when several rows are selected.
+            if (this.m_gvwItems.GetDataRow(this.m_gvwItems.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -133,7 +133,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void MaxEditValueChanged(object sender, System.EventArgs e)
         {
-            if (this.m_gvwGeneral.GetSelectedRows() == null || this.m_gvwGeneral.GetSelectedRows().Length != 1)
+            if (this.m_gvwGeneral.GetDataRow(this.m_gvwGeneral.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -152,7 +152,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// <param name="e"></param>
         private void IVisible_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (this.m_gvwItems.GetSelectedRows() == null || this.m_gvwItems.GetSelectedRows().Length != 1)
+            if (this.m_gvwItems.GetDataRow(this.m_gvwItems.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// <param name="e"></param>
         private void GVisible_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (this.m_gvwGeneral.GetSelectedRows() == null || this.m_gvwGeneral.GetSelectedRows().Length != 1)
+            if (this.m_gvwGeneral.GetDataRow(this.m_gvwGeneral.FocusedRowHandle) == null)
             {
                 return;
             }

@@ -103,9 +103,9 @@ namespace PELDEBEX.Client.Main.Preference
         private void RepositoryItemSpinEdit2_EditValueChanged(object sender, System.EventArgs e)
         {
 
-            // Edits are applied only when exactly one row is selected, because multi-select is on
-            // and the Id is taken from the focused row.
-            if (((ColumnView)gridItemUnits).GetSelectedRows() == null || ((ColumnView)gridItemUnits).GetSelectedRows().Length != 1)
+            // Multi-select is on; the edited cell is on the focused row, so the Id is taken from
+            // that row even when several rows are selected.
+            if (((ColumnView)gridItemUnits).GetDataRow(((ColumnView)gridItemUnits).FocusedRowHandle) == null)
             {
                 return;
             }
@@ -119,7 +119,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void repositoryItemSpinEdit_EditValueChanged(object sender, EventArgs e)
         {
 
-            if (((ColumnView)gridGeneralUnits).GetSelectedRows() == null || ((ColumnView)gridGeneralUnits).GetSelectedRows().Length != 1)
+            if (((ColumnView)gridGeneralUnits).GetDataRow(((ColumnView)gridGeneralUnits).FocusedRowHandle) == null)
             {
                 return;
             }
@@ -132,7 +132,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void chkPIVisible_CheckedChanged(object sender, EventArgs e)
         {
-            if (((ColumnView)gridItemUnits).GetSelectedRows() == null || ((ColumnView)gridItemUnits).GetSelectedRows().Length != 1)
+            if (((ColumnView)gridItemUnits).GetDataRow(((ColumnView)gridItemUnits).FocusedRowHandle) == null)
             {
                 return;
             }
@@ -145,7 +145,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void chkVisibleRecordGeneralUnits_CheckedChanged(object sender, EventArgs e)
         {
-            if (((ColumnView)gridGeneralUnits).GetSelectedRows() == null || ((ColumnView)gridGeneralUnits).GetSelectedRows().Length != 1)
+            if (((ColumnView)gridGeneralUnits).GetDataRow(((ColumnView)gridGeneralUnits).FocusedRowHandle) == null)
             {
                 return;
             }

@@ -55,7 +55,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void Visible_CheckedChanged(object sender, EventArgs e)
         {
-            if (m_gridViewInvoice.GetSelectedRows() == null || m_gridViewInvoice.GetSelectedRows().Length != 1)
+            if (m_gridViewInvoice.GetDataRow(m_gridViewInvoice.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -68,7 +68,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void DisplayName_TextChanged(object sender, EventArgs e)
         {
-            if (m_gridViewInvoice.GetSelectedRows() == null || m_gridViewInvoice.GetSelectedRows().Length != 1)
+            if (m_gridViewInvoice.GetDataRow(m_gridViewInvoice.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -81,7 +81,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void QA_Visible_CheckedChanged(object sender, EventArgs e)
         {
-            if (m_gridViewInvoiceItem.GetSelectedRows() == null || m_gridViewInvoiceItem.GetSelectedRows().Length != 1)
+            if (m_gridViewInvoiceItem.GetDataRow(m_gridViewInvoiceItem.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -94,7 +94,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void QA_DisplayName_TextChanged(object sender, EventArgs e)
         {
-            if (m_gridViewInvoiceItem.GetSelectedRows() == null || m_gridViewInvoiceItem.GetSelectedRows().Length != 1)
+            if (m_gridViewInvoiceItem.GetDataRow(m_gridViewInvoiceItem.FocusedRowHandle) == null)
             {
                 return;
             }

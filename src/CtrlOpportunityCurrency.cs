@@ -152,7 +152,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// <param name="e"></param>
         private void repCheckbox_CheckedChanged(object sender, EventArgs e)
         {
-            if (gvCurrency.GetSelectedRows() == null || gvCurrency.GetSelectedRows().Length != 1)
+            if (gvCurrency.GetDataRow(gvCurrency.FocusedRowHandle) == null)
                 return;
 
             DataRow selectedRow = gvCurrency.GetDataRow(gvCurrency.FocusedRowHandle);
@@ -174,7 +174,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// <param name="e"></param>
         private void ColumnEdit_EditValueChanged(object sender, EventArgs e)
         {
-            if (gvCurrency.GetSelectedRows() == null || gvCurrency.GetSelectedRows().Length != 1)
+            if (gvCurrency.GetDataRow(gvCurrency.FocusedRowHandle) == null)
                 return;
 
             DataRow selectedRow = gvCurrency.GetDataRow(gvCurrency.FocusedRowHandle);

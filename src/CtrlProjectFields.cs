@@ -63,9 +63,9 @@ namespace PELDEBEX.Client.Main.Preference
         /// <param name="e"></param>
         private void clmHidden_CheckStateChanged(object sender, EventArgs e)
         {
-            // MultiSelect is on, so a change is written back only when exactly one row is
-            // selected, and the focused row is taken as that row.
-            if (m_gridView.GetSelectedRows() == null || m_gridView.GetSelectedRows().Length != 1)
+            // MultiSelect is on; the edited cell is on the focused row, so the change is written
+            // back to that row even when several rows are selected.
+            if (m_gridView.GetDataRow(m_gridView.FocusedRowHandle) == null)
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// <param name="e"></param>
         private void clmDisplayName_EditValueChanged(object sender, System.EventArgs e)
         {
-            if (m_gridView.GetSelectedRows() == null || m_gridView.GetSelectedRows().Length != 1)
+            if (m_gridView.GetDataRow(m_gridView.FocusedRowHandle) == null)
             {
                 return;
             }

@@ -73,9 +73,9 @@ namespace PELDEBEX.Client.Main.Preference
 
         void nbUnitItemValue_EditValueChanged(object sender, EventArgs e)
         {
-            // MultiSelect is on, so the edit is ignored unless exactly one row is selected.
-            // Otherwise the focused row could differ from what the user thinks they are editing.
-            if (m_gvwItems.GetSelectedRows() == null || m_gvwItems.GetSelectedRows().Length != 1) return;
+            // MultiSelect is on; the edited cell is on the focused row, so the edit applies to that
+            // row even when several rows are selected.
+            if (m_gvwItems.GetDataRow(m_gvwItems.FocusedRowHandle) == null) return;
             var id = (string)m_gvwItems.GetDataRow(m_gvwItems.FocusedRowHandle)["Name"];
             // The value comes from the active spin editor rather than the row, because the cell
             // has not been posted yet when this event fires. Item limits are 1 to 10.
@@ -85,7 +85,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         void ckItemVisible_CheckedChanged(object sender, EventArgs e)
         {
-            if (m_gvwItems.GetSelectedRows() == null || m_gvwItems.GetSelectedRows().Length != 1) return;
+            if (m_gvwItems.GetDataRow(m_gvwItems.FocusedRowHandle) == null) return;
             var id = (string)m_gvwItems.GetDataRow(m_gvwItems.FocusedRowHandle)["Name"];
             // EditingValue holds the check state while the cell is still in edit mode, before it
             // reaches the DataRow.
@@ -95,7 +95,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         void nbUnitGeneralValue_EditValueChanged(object sender, EventArgs e)
         {
-            if (m_gvwGeneral.GetSelectedRows() == null || m_gvwGeneral.GetSelectedRows().Length != 1) return;
+            if (m_gvwGeneral.GetDataRow(m_gvwGeneral.FocusedRowHandle) == null) return;
             var id = (string)m_gvwGeneral.GetDataRow(m_gvwGeneral.FocusedRowHandle)["Id"];
             // General section limits are 1 to 100, whole numbers only.
             _generalUnitDictionary[id].Max = Convert.ToInt32(((SpinEdit)m_gvwGeneral.ActiveEditor).EditValue);
@@ -104,7 +104,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         void ckVisible_CheckedChanged(object sender, EventArgs e)
         {
-            if (m_gvwGeneral.GetSelectedRows() == null || m_gvwGeneral.GetSelectedRows().Length != 1) return;
+            if (m_gvwGeneral.GetDataRow(m_gvwGeneral.FocusedRowHandle) == null) return;
             var id = (string)m_gvwGeneral.GetDataRow(m_gvwGeneral.FocusedRowHandle)["Id"];
             _generalUnitDictionary[id].Visible = (bool)m_gvwGeneral.EditingValue;
             ResetTestBesideLabel();

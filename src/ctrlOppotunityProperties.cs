@@ -81,7 +81,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void m_gvwStages_RowClick(object sender, RowClickEventArgs e)
         {
-            // Multi-select is on in the grid, but handlers here act only when exactly one row is
+            // Multi-select is on in the grid, but this handler acts only when exactly one row is
             // selected.
             if (m_gvwStages.GetSelectedRows() == null || m_gvwStages.GetSelectedRows().Length != 1)
                 return;
@@ -99,7 +99,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_repIsDefaultCurrency_CheckedChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwCurrency.GetSelectedRows() == null || m_gvwCurrency.GetSelectedRows().Length != 1) return;
+            if (m_gvwCurrency.GetDataRow(m_gvwCurrency.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwCurrency.GetDataRow(m_gvwCurrency.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             Currency c = m_currencies[id];
@@ -115,7 +115,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_colCurrencyName_ColumnEdit_EditValueChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwCurrency.GetSelectedRows() == null || m_gvwCurrency.GetSelectedRows().Length != 1) return;
+            if (m_gvwCurrency.GetDataRow(m_gvwCurrency.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwCurrency.GetDataRow(m_gvwCurrency.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             Currency c = m_currencies[id];
@@ -280,7 +280,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_repCompletedLost_CheckedChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwStages.GetSelectedRows() == null || m_gvwStages.GetSelectedRows().Length != 1) return;
+            if (m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             OpportunityProperty p = m_properties[id];
@@ -297,7 +297,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_repCompletedWon_CheckedChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwStages.GetSelectedRows() == null || m_gvwStages.GetSelectedRows().Length != 1) return;
+            if (m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             OpportunityProperty p = m_properties[id];
@@ -314,7 +314,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_repIsDefaultStage_CheckedChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwStages.GetSelectedRows() == null || m_gvwStages.GetSelectedRows().Length != 1) return;
+            if (m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             OpportunityProperty p = m_properties[id];
@@ -331,7 +331,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_colStageName_ColumnEdit_EditValueChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwStages.GetSelectedRows() == null || m_gvwStages.GetSelectedRows().Length != 1) return;
+            if (m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwStages.GetDataRow(m_gvwStages.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             OpportunityProperty p = m_properties[id];
@@ -465,7 +465,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_repIsDefaultType_CheckedChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwTypes.GetSelectedRows() == null || m_gvwTypes.GetSelectedRows().Length != 1) return;
+            if (m_gvwTypes.GetDataRow(m_gvwTypes.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwTypes.GetDataRow(m_gvwTypes.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             OpportunityProperty p = m_properties[id];
@@ -486,7 +486,7 @@ namespace PELDEBEX.Client.Main.Preference
         private void m_colTypeName_ColumnEdit_EditValueChanged(object sender, EventArgs e)
         {
             //Notify change
-            if (m_gvwTypes.GetSelectedRows() == null || m_gvwTypes.GetSelectedRows().Length != 1) return;
+            if (m_gvwTypes.GetDataRow(m_gvwTypes.FocusedRowHandle) == null) return;
             DataRow dr = m_gvwTypes.GetDataRow(m_gvwTypes.FocusedRowHandle);
             Guid id = (Guid)dr["Id"];
             OpportunityProperty p = m_properties[id];
