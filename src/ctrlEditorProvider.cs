@@ -97,8 +97,9 @@ namespace PELDEBEX.Client.Main.Preference
         /// </summary>
         protected override bool SaveChanges()
         {
-            // Saving Font name
-            EditorConfig.DefaultFont = this.m_edtFont.EditValue.ToString();
+            // Saving Font name; a null EditValue (AllowNullInput) keeps the current font setting
+            if (this.m_edtFont.EditValue != null)
+                EditorConfig.DefaultFont = this.m_edtFont.EditValue.ToString();
 
             // Saving Font size
             EditorConfig.DefaultFontSize = Convert.ToSingle(this.m_cboFontSize.EditValue);
