@@ -123,8 +123,8 @@ namespace PELDEBEX.Client.Main.Preference
 				Map.Provider = newProvider;
 
             PELDEBEX.Client.Config.Map.DistanceUnits du = PELDEBEX.Client.Config.Map.DistanceUnits.miles;
-            // Any text other than the Miles string is read as kilometers.
-            if (LanguageService.GetString(@"Map.DistanceUnits.Miles") == m_cboDistanceUnit.Properties.Items[m_cboDistanceUnit.SelectedIndex].ToString())
+            // Index 0 is always Miles; any other choice is read as kilometers.
+            if (m_cboDistanceUnit.SelectedIndex == 0)
                 du = PELDEBEX.Client.Config.Map.DistanceUnits.miles;
             else
                 du = PELDEBEX.Client.Config.Map.DistanceUnits.kilpmeters;
