@@ -79,6 +79,23 @@ namespace Preference.Tests
 		}
 
 		[Fact]
+		public void OldPropertyPageKeepsOneDefaultAfterADeletion()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.Yes;
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Alpha", PropertyType = TaskPropertyType.Project });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Beta", PropertyType = TaskPropertyType.Project, IsDefault = true, OrderIndex = 1 });
+			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Gamma", PropertyType = TaskPropertyType.Project, OrderIndex = 2 });
+			CtrlTaskProperty page = Open(new CtrlTaskProperty());
+			var unit = Field<CtrlTaskPropertyUnit>(page, "ctrlTaskPropertyUnit");
+			GridView view = Field<GridView>(unit, "gridViewTaskProperty");
+			view.FocusedRowHandle = 0;
+			Field<SimpleButton>(unit, "removeTaskPropertyButton").PerformClick();
+			Assert.True(Edit(view, 1, "IsDefault", true));
+			Assert.True(page.Apply());
+			Assert.Equal("Gamma", Assert.Single(ServerProvider.Server.TaskPropertyDB.LoadAll(), p => p.IsDefault).Name);
+		}
+
+		[Fact]
 		public void OldTaskPageSavesARenamedStatus()
 		{
 			ServerProvider.Server.TaskPropertyDB.Insert(new TaskProperty { Name = "Done", PropertyType = TaskPropertyType.Status, IsCompleted = true });
@@ -87,6 +104,25 @@ namespace Preference.Tests
 			Assert.True(page.IfModified);
 			Assert.True(page.Apply());
 			Assert.Equal("Finished", ServerProvider.Server.TaskPropertyDB.ReadAll().Single().Name);
+		}
+
+		[Fact]
+		public void OldTaskPageDeletesAStatusAddedAndAppliedBefore()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => System.Windows.Forms.DialogResult.Yes;
+			ctrlTasks page = Open(new ctrlTasks());
+			Field<DevExpress.XtraTab.XtraTabControl>(page, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "tabStatus");
+			var statuses = Field<ctrlTaskProperties>(page, "tskStatus");
+			GridView view = Field<GridView>(statuses, "gridView1");
+			Field<SimpleButton>(statuses, "cmdAdd").PerformClick();
+			view.ActiveEditor.EditValue = "Review";
+			view.CloseEditor();
+			Assert.True(page.Apply());
+			Assert.Contains(ServerProvider.Server.TaskPropertyDB.ReadAll(), p => p.Name == "Review");
+			view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(row => Equals(view.GetRowCellValue(row, view.Columns["Name"]), "Review"));
+			Field<SimpleButton>(statuses, "cmdDelete").PerformClick();
+			Assert.True(page.Apply());
+			Assert.DoesNotContain(ServerProvider.Server.TaskPropertyDB.ReadAll(), p => p.Name == "Review");
 		}
 
 		[Fact]
@@ -115,6 +151,25 @@ namespace Preference.Tests
 			Assert.True(page.Apply());
 			Assert.Equal(new[] { "Won", "Lost", "Closed" }, ServerProvider.Server.OpportunityStageDB.LoadAll().Select(s => s.Name));
 		}
+		[Fact]
+		public void OldOpportunityPageSavesADefaultStageInPlaceOfADeletedOne()
+		{
+			PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Answer = (text, caption, buttons) => buttons == System.Windows.Forms.MessageBoxButtons.YesNo ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.OK;
+			ServerProvider.Server.OpportunityTypeDB.Save(new OpportunityType { Name = "New", IsDefault = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Open", IsDefault = true });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Won", IsCompletedWon = true, OrderIndex = 1 });
+			ServerProvider.Server.OpportunityStageDB.Save(new OpportunityStage { Name = "Lost", IsCompletedLost = true, OrderIndex = 2 });
+			ctrlOppotunityProperties page = Open(new ctrlOppotunityProperties());
+			page.FindForm().Size = new System.Drawing.Size(900, 900);
+			Field<DevExpress.XtraTab.XtraTabControl>(page, "m_tbcProjectProperties").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "m_tbpStageList");
+			GridView stages = Field<GridView>(page, "m_gvwStages");
+			stages.FocusedRowHandle = 0;
+			Field<SimpleButton>(page, "m_cmdRemoveStage").PerformClick();
+			Assert.True(Edit(stages, 0, "IsDefaultStage", true));
+			Assert.True(page.Apply());
+			Assert.Equal("Won", ServerProvider.Server.OpportunityStageDB.LoadAll().Single(s => s.IsDefault).Name);
+		}
+
 		[Fact]
 		public void OldCustomFieldValuesTypedOnePerLineAreSeparate()
 		{
