@@ -41,7 +41,7 @@ namespace PELDEBEX.Client.Main.Preference
         private RepositoryItemImageComboBox repositoryItemImageComboBox001;
         private RepositoryItemColorEdit repositoryItemColorEdit;
         private Label lblDescription;
-        private TextEdit texbox10;
+        private TextEdit m_txtForApply;
         private GridColumn colName;
         private GridColumn m_colCounter;
         private GridColumn m_colDefaultColumn;
@@ -80,7 +80,7 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void RegisterEvents()
         {
-            LanguageService.LanguageChanged += ewdLanguageChanged;
+            LanguageService.LanguageChanged += LanguageService_LanguageChanged;
             CalendarCategoryDeleted += OnCalendarCategoryDeleted;
             btnAdd.Click += OnbtnAdd;
             btnRemove.Click += OnbtnRemove;
@@ -199,8 +199,8 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void RefreshGridApperance()
         {
-            texbox10.Text = "";
-            texbox10.Text = "changed";
+            m_txtForApply.Text = "";
+            m_txtForApply.Text = "changed";
         }
 
         protected override void Dispose(bool disposing)
@@ -209,7 +209,7 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 // LanguageService is static and would otherwise keep this control alive through
                 // the handler.
-                LanguageService.LanguageChanged -= ewdLanguageChanged;
+                LanguageService.LanguageChanged -= LanguageService_LanguageChanged;
                 components?.Dispose();
             }
             base.Dispose(disposing);
@@ -232,7 +232,7 @@ namespace PELDEBEX.Client.Main.Preference
         /// Language changes can be raised off the UI thread, so LoadLanguage is marshalled with
         /// BeginInvoke when needed.
         /// </summary>
-        private void ewdLanguageChanged(object sender, string cultureInfo)
+        private void LanguageService_LanguageChanged(object sender, string newLanguage)
         {
             if (InvokeRequired)
                 BeginInvoke(new Action(LoadLanguage));
@@ -302,7 +302,7 @@ namespace PELDEBEX.Client.Main.Preference
             this.m_colDefaultColumn = new GridColumn();
             this.repositoryItemColorEdit = new RepositoryItemColorEdit();
             this.lblDescription = new Label();
-            this.texbox10 = new TextEdit();
+            this.m_txtForApply = new TextEdit();
             ((ISupportInitialize)(this.m_picTitle)).BeginInit();
             ((ISupportInitialize)(this.m_pnlTitleLine)).BeginInit();
             ((ISupportInitialize)(this.gridControl)).BeginInit();
@@ -310,7 +310,7 @@ namespace PELDEBEX.Client.Main.Preference
             ((ISupportInitialize)(this.repositoryItemTextEdit)).BeginInit();
             ((ISupportInitialize)(this.repositoryItemImageComboBox001)).BeginInit();
             ((ISupportInitialize)(this.repositoryItemColorEdit)).BeginInit();
-            ((ISupportInitialize)(this.texbox10.Properties)).BeginInit();
+            ((ISupportInitialize)(this.m_txtForApply.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // m_lblTitle
@@ -455,19 +455,19 @@ namespace PELDEBEX.Client.Main.Preference
             this.lblDescription.TabIndex = 1;
             this.lblDescription.Text = "Description";
             // 
-            // texbox10
+            // m_txtForApply
             // 
-            this.texbox10.Location = new Point(516, 550);
-            this.texbox10.Name = "texbox10";
-            this.texbox10.Size = new Size(14, 20);
-            this.texbox10.TabIndex = 30;
-            this.texbox10.Visible = false;
+            this.m_txtForApply.Location = new Point(516, 550);
+            this.m_txtForApply.Name = "m_txtForApply";
+            this.m_txtForApply.Size = new Size(14, 20);
+            this.m_txtForApply.TabIndex = 30;
+            this.m_txtForApply.Visible = false;
             // 
             // CtrlCalendarCategory
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.texbox10);
+            this.Controls.Add(this.m_txtForApply);
             this.Controls.Add(this.lblDescription);
             this.Controls.Add(this.gridControl);
             this.Controls.Add(this.btnRemove);
@@ -478,7 +478,7 @@ namespace PELDEBEX.Client.Main.Preference
             this.Controls.SetChildIndex(this.btnRemove, 0);
             this.Controls.SetChildIndex(this.gridControl, 0);
             this.Controls.SetChildIndex(this.lblDescription, 0);
-            this.Controls.SetChildIndex(this.texbox10, 0);
+            this.Controls.SetChildIndex(this.m_txtForApply, 0);
             this.Controls.SetChildIndex(this.m_lblTitle, 0);
             this.Controls.SetChildIndex(this.m_pnlTitleLine, 0);
             this.Controls.SetChildIndex(this.m_picTitle, 0);
@@ -489,7 +489,7 @@ namespace PELDEBEX.Client.Main.Preference
             ((ISupportInitialize)(this.repositoryItemTextEdit)).EndInit();
             ((ISupportInitialize)(this.repositoryItemImageComboBox001)).EndInit();
             ((ISupportInitialize)(this.repositoryItemColorEdit)).EndInit();
-            ((ISupportInitialize)(this.texbox10.Properties)).EndInit();
+            ((ISupportInitialize)(this.m_txtForApply.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
