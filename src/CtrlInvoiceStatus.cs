@@ -118,13 +118,13 @@ namespace PELDEBEX.Client.Main.Preference
         /// </summary>
         private void m_gridView_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
-            InvoiceStatus is1 = m_gridViewEstimate.GetRow(m_gridViewEstimate.FocusedRowHandle) as InvoiceStatus;
-            if (is1 == null)
+            InvoiceStatus focusedStatus = m_gridViewEstimate.GetRow(m_gridViewEstimate.FocusedRowHandle) as InvoiceStatus;
+            if (focusedStatus == null)
             {
                 return;
             }
 
-            var id = is1.Id;
+            var id = focusedStatus.Id;
             if (e.Column == isDefaultDataGridViewCheckBoxColumn && (bool)e.Value)
             {
                 if (m_EstimateDefaultItemIndex != -1)
@@ -157,13 +157,13 @@ namespace PELDEBEX.Client.Main.Preference
         /// </summary>
         private void m_gridViewInvoice_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
-            InvoiceStatus is1 = m_gridViewInvoice.GetRow(m_gridViewInvoice.FocusedRowHandle) as InvoiceStatus;
-            if (is1 == null)
+            InvoiceStatus focusedStatus = m_gridViewInvoice.GetRow(m_gridViewInvoice.FocusedRowHandle) as InvoiceStatus;
+            if (focusedStatus == null)
             {
                 return;
             }
 
-            var id = is1.Id;
+            var id = focusedStatus.Id;
             if (e.Column == invoiceDefaultCheckBoxColumn && (bool)e.Value)
             {
                 if (m_InvoiceDefaultItemIndex != -1)

@@ -186,8 +186,8 @@ namespace PELDEBEX.Client.Main.Preference
 
             // This assumes the active editor is the combo box that raised the event. The chosen
             // value is one of the numbers 1 to ProjectPriorityIconCount set up in CreateControl.
-            DevExpress.XtraEditors.ComboBoxEdit test = (DevExpress.XtraEditors.ComboBoxEdit)m_lstPriorities.ActiveEditor;
-            var value = test.EditValue.ToString();
+            DevExpress.XtraEditors.ComboBoxEdit iconEditor = (DevExpress.XtraEditors.ComboBoxEdit)m_lstPriorities.ActiveEditor;
+            var value = iconEditor.EditValue.ToString();
 
             ProjectProperty pp = (ProjectProperty)m_lstPriorities.FocusedNode.Tag;
             pp.IconIndex = Convert.ToInt32(value);
