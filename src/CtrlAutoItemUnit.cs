@@ -401,27 +401,26 @@ namespace PELDEBEX.Client.Main.Preference
             // CreateNew caption.
             item.ItemType = ItemType.PhoneNo;
             item.ItemId = Guid.Empty;
-            T newItem = item;
             TreeListNode newNode = treeList.AppendNode(new object[]
                                                            {
-                                                               newItem.Id, 
-                                                               newItem.ItemName, 
-                                                               new ComboItem {ItemType = newItem.ItemType},
+                                                               item.Id, 
+                                                               item.ItemName, 
+                                                               new ComboItem {ItemType = item.ItemType},
                                                                new LabelItem
                                                                     {
-                                                                        ItemId = newItem.ItemId,
-                                                                        ItemType = newItem.ItemType
+                                                                        ItemId = item.ItemId,
+                                                                        ItemType = item.ItemType
                                                                     },
-                                                               GetMetaTypeValue(newItem.MetaTypes)
+                                                               GetMetaTypeValue(item.MetaTypes)
                                                            }, -1);
-            newNode.Tag = newItem;
+            newNode.Tag = item;
 
             // Selects the new row so a following Remove acts on it; Remove uses Selection[0].
             treeList.Selection.Clear();
             treeList.Selection.Add(newNode);
-            if (!Added.Contains(newItem))
+            if (!Added.Contains(item))
             {
-                Added.Add(newItem);
+                Added.Add(item);
             }
             // Call the modified handler
             _modifiedHandler?.Invoke(this, null);
