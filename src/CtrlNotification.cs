@@ -108,8 +108,8 @@ namespace PELDEBEX.Client.Main.Preference
             // Scan and SMS groups are hidden, not removed, when the feature is not enabled; their
             // values are still loaded above and still written back in SaveChanges, so hidden
             // settings keep whatever was read from the config.
-            this.m_grpScan.Visible = Global.Global.IsEnabled(ClientFeatureType.Scans); ;
-            this.m_grpSMS.Visible = Global.Global.IsEnabled(ClientFeatureType.SMS); ;
+            this.m_grpScan.Visible = Global.Global.IsEnabled(ClientFeatureType.Scans);
+            this.m_grpSMS.Visible = Global.Global.IsEnabled(ClientFeatureType.SMS);
         }
 
         /// <summary>

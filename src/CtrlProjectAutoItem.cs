@@ -76,11 +76,11 @@ namespace PELDEBEX.Client.Main.Preference
                 using (FrmTaskTemplate frm = new FrmTaskTemplate())
                 {
                     frm.Edit(id);
-                    result = frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK; ;
+                    result = frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
                     if (result)
                     {
                         TaskTemplate data = frm.Template;
-                        ServerProvider.Server.TaskTemplateDB.Update(data); ;
+                        ServerProvider.Server.TaskTemplateDB.Update(data);
                     }
                 }
             }

@@ -283,7 +283,7 @@ namespace PELDEBEX.Client.Main.Preference
                     else
                         settings.MSWordTemplateId = Guid.Empty;
                 }
-                settings.SaveConfig(); ;
+                settings.SaveConfig();
                 m_changedTemplates.Clear();
 
                 m_addedNew = false;
