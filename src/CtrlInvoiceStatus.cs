@@ -129,7 +129,8 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 if (m_EstimateDefaultItemIndex != -1)
                 {
-                    var prestatus = m_gridViewEstimate.GetRow(m_gridViewEstimate.GetRowHandle(m_EstimateDefaultItemIndex)) as InvoiceStatus;
+                    int previousHandle = m_gridViewEstimate.GetRowHandle(m_EstimateDefaultItemIndex);
+                    var prestatus = m_gridViewEstimate.GetRow(previousHandle) as InvoiceStatus;
                     if (prestatus == null)
                     {
                         return;
@@ -140,7 +141,7 @@ namespace PELDEBEX.Client.Main.Preference
                     {
                         m_Update[prestatus.Id] = true;
                     }
-                    m_gridViewEstimate.RefreshRow(m_gridViewEstimate.GetRowHandle(m_EstimateDefaultItemIndex));
+                    m_gridViewEstimate.RefreshRow(previousHandle);
                 }
                 m_EstimateDefaultItemIndex = m_gridViewEstimate.GetDataSourceRowIndex(e.RowHandle);
             }
@@ -168,7 +169,8 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 if (m_InvoiceDefaultItemIndex != -1)
                 {
-                    var prestatus = m_gridViewInvoice.GetRow(m_gridViewInvoice.GetRowHandle(m_InvoiceDefaultItemIndex)) as InvoiceStatus;
+                    int previousHandle = m_gridViewInvoice.GetRowHandle(m_InvoiceDefaultItemIndex);
+                    var prestatus = m_gridViewInvoice.GetRow(previousHandle) as InvoiceStatus;
                     if (prestatus == null)
                     {
                         return;
@@ -179,7 +181,7 @@ namespace PELDEBEX.Client.Main.Preference
                     {
                         m_Update[prestatus.Id] = true;
                     }
-                    m_gridViewInvoice.RefreshRow(m_gridViewInvoice.GetRowHandle(m_InvoiceDefaultItemIndex));
+                    m_gridViewInvoice.RefreshRow(previousHandle);
                 }
                 m_InvoiceDefaultItemIndex = m_gridViewInvoice.GetDataSourceRowIndex(e.RowHandle);
             }

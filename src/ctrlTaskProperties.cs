@@ -123,7 +123,7 @@ namespace PELDEBEX.Client.Main.Preference
 
                             // The box has only an OK button; the in-use row is unselected so it
                             // stays in the grid while the other selected rows are still handled.
-                            result = PELDEBEXMessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            PELDEBEXMessageBox.Show(strMessage, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             gridView1.UnselectRow(selectHandle);
 
                             continue;

@@ -231,7 +231,6 @@ namespace PELDEBEX.Client.Main.Preference
                     newTemplate.Template.Version = templateFromServer.Template.Version;
                     newTemplate.Template.Timestamp = templateFromServer.Template.Timestamp;
                 }
-                m_addedTemplates.Clear();
 
                 foreach (KeyValuePair<MSWordTemplate, bool> changedTemplate in m_changedTemplates)
                 {

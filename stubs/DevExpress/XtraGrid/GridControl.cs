@@ -142,7 +142,10 @@ namespace DevExpress.XtraGrid
 		/// <summary>A change to the rows, a changed row too, shows them again in the view's order.</summary>
 		private void OnListChanged(object sender, ListChangedEventArgs e)
 		{
-			BuildColumns();
+			if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+			{
+				BuildColumns();
+			}
 			m_mainView?.RefreshData();
 		}
 
