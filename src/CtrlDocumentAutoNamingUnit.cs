@@ -62,7 +62,7 @@ namespace PELDEBEX.Client.Main.Preference
 
 		protected virtual IList<DocumentAutoNamingField> _LoadEntityFields()
 		{
-			return null;
+			return new List<DocumentAutoNamingField>();
 		}
 
 		protected virtual void _SaveEnabled(bool enabled)

@@ -645,6 +645,7 @@ namespace PELDEBEX.Client.Main.Preference
 
 			Stack<DocumentCategoryItem> parentStack = new Stack<DocumentCategoryItem>();
 			parentStack.Push(parentItem);
+			HashSet<Guid> pastedIds = new HashSet<Guid>();
 
 			while (stack.Count != 0)
 			{
@@ -661,15 +662,18 @@ namespace PELDEBEX.Client.Main.Preference
 
 				DocumentCategoryItem term2 = new DocumentCategoryItem(newDocumentCategory);
 				m_ctrlDocumentFolderTree.addItem(term2, parentItemItem);
+				pastedIds.Add(term2.CategoryId);
 
 				m_itemList.Add(
 					new DocumentFolderOperationUnit((DocumentCategoryItem)term2.Clone(),
 					ItemOperationType.Insert));
 
-				// Children are read from the copied node's id in the live tree, so if the paste
-				// target lies inside the copied subtree, newly added nodes can be visited again.
+				// Children are read from the copied node's id in the live tree. Nodes this paste
+				// added are skipped, so a paste into the copied subtree copies it as it was.
 				foreach (DocumentCategoryItem childItemItem in m_ctrlDocumentFolderTree.getChildItems(itemCopy.CategoryId))
 				{
+					if (pastedIds.Contains(childItemItem.CategoryId))
+						continue;
 					stack.Push(childItemItem);
 					parentStack.Push(term2);
 				}

@@ -207,7 +207,6 @@ namespace PELDEBEX.Client.Main.Preference
                 bsiInvoiceCompay.DataSource = InvoiceShipper;
 
                 _invoiceShipperData = InvoiceGlobal.InvoiceCompany;
-                _isModifyPicture = false;
                 // An empty LogoId means no logo is stored. In that case the upload button is
                 // brought to the front in place of the picture.
                 if (_invoiceShipperData.LogoId != Guid.Empty)
@@ -224,9 +223,11 @@ namespace PELDEBEX.Client.Main.Preference
                 }
 
                 // The zoom is reset on every load so the track bar and the viewer start in step at
-                // 100 percent.
+                // 100 percent. The logo counts as untouched only after that, since moving the track
+                // bar marks it modified.
                 picLogo.Properties.ZoomPercent = 100;
                 tkbResize.Value = (int)picLogo.Properties.ZoomPercent;
+                _isModifyPicture = false;
             }
             catch (Exception ex)
             {
@@ -305,7 +306,17 @@ namespace PELDEBEX.Client.Main.Preference
 
             // Image.FromFile keeps the chosen file open while the image is alive. The zoom is
             // reset so that a later crop starts from the full image.
-            Image img = Image.FromFile(dlgOpenImg.FileName);
+            Image img;
+            try
+            {
+                img = Image.FromFile(dlgOpenImg.FileName);
+            }
+            catch (Exception ex)
+            {
+                // A file that holds no image, picked through All Files, is refused with its message.
+                PELDEBEX.Library.FormLibrary.PELDEBEXMessageBox.Show(ex.Message, LanguageService.ProductName);
+                return;
+            }
             picLogo.Image = img;
             picLogo.BringToFront();
             picLogo.Properties.ZoomPercent = 100;
@@ -318,9 +329,12 @@ namespace PELDEBEX.Client.Main.Preference
 
         private void BtnClear_Click(object sender, EventArgs e)
         {
-            // Does nothing when there is no image, since SaveCropImage needs one.
+            // Removes the logo; saving then stores an empty LogoId. Does nothing when there is no
+            // image.
             if (picLogo.Image == null) return;
-            SaveCropImage();
+            picLogo.Image = null;
+            _isModifyPicture = true;
+            LocalDebug();
         }
 
         /// <summary>
@@ -386,11 +400,13 @@ namespace PELDEBEX.Client.Main.Preference
         private void PictureEdit1_MouseWheel(object sender, MouseEventArgs e)
         {
             // One standard wheel notch reports Delta 120, so each notch changes the zoom by 24
-            // percent. The result is capped at the track bar maximum so that writing it back to
-            // tkbResize stays in range.
+            // percent. The result is kept within the track bar's minimum and maximum so that
+            // writing it back to tkbResize stays in range.
             picLogo.Properties.ZoomPercent = picLogo.Properties.ZoomPercent + e.Delta / 5d;
             if (picLogo.Properties.ZoomPercent > tkbResize.Properties.Maximum)
                 picLogo.Properties.ZoomPercent = tkbResize.Properties.Maximum;
+            if (picLogo.Properties.ZoomPercent < tkbResize.Properties.Minimum)
+                picLogo.Properties.ZoomPercent = tkbResize.Properties.Minimum;
 
             // Writing the track bar value also raises TkbResize_ValueChanged, which sets the same
             // zoom again and marks the picture as modified.

@@ -114,21 +114,18 @@ namespace PELDEBEX.Client.Main.Preference
             // SingleOrDefault throws if the server returns more than one row of the same type.
             // Exactly one or none is expected for each type.
             this.m_invoiceNumber = list.SingleOrDefault((InvoiceNumber e) => e.Type == InvoiceType.INVOICE);
-            // If the server has no INVOICE row, the method returns here. The credit-memo number,
-            // both number boxes, the template checkboxes, the decimal spinner and the
-            // online-payment fields then keep their previous values. A missing CREDIT_MEMO row
-            // below has the same effect.
-            if (this.m_invoiceNumber == null)
+            // A number box is filled only when the server has its row; a missing row leaves its
+            // box as it was, and SaveChanges then skips that number. The other settings load
+            // either way.
+            if (this.m_invoiceNumber != null)
             {
-                return;
+                this.m_txtInvoiceNumber.Text = this.m_invoiceNumber.Number.ToString();
             }
             this.m_creditMemoNumber = list.SingleOrDefault((InvoiceNumber e) => e.Type == InvoiceType.CREDIT_MEMO);
-            if (this.m_creditMemoNumber == null)
+            if (this.m_creditMemoNumber != null)
             {
-                return;
+                this.m_txtCreditMemoNumber.Text = this.m_creditMemoNumber.Number.ToString();
             }
-            this.m_txtCreditMemoNumber.Text = this.m_creditMemoNumber.Number.ToString();
-            this.m_txtInvoiceNumber.Text = this.m_invoiceNumber.Number.ToString();
             this.m_chkShowLogo.Checked = InvoiceSettingConfig.InvoiceSetting.InvoiceTemplateSetting.ShowLogo;
             this.m_chkShowShippingTo.Checked = InvoiceSettingConfig.InvoiceSetting.InvoiceTemplateSetting.ShowShippingTo;
             this.m_chkShowComment.Checked = InvoiceSettingConfig.InvoiceSetting.InvoiceTemplateSetting.ShowComment;
@@ -149,8 +146,8 @@ namespace PELDEBEX.Client.Main.Preference
             InvoiceSettingConfig.InvoiceSetting.IsDeleteAfterConvert = this.m_chkDeleteAfterConvert.Checked;
             // A tax option must be selected before this cast. A null SelectedItem throws here.
             InvoiceSettingConfig.InvoiceSetting.InvoiceTaxOption = (InvoiceTaxOption)((ImageComboBoxItem)this.m_cboTaxOption.SelectedItem).Value;
-            // Each number is written only when LoadControls found its row. A page whose load
-            // returned early never pushes the number boxes to the server.
+            // Each number is written only when LoadControls found its row, so the box of a
+            // missing row is never pushed to the server.
             if (this.m_creditMemoNumber != null)
             {
                 // int.Parse throws on empty or non-numeric text and on values beyond Int32 range.

@@ -104,10 +104,10 @@ namespace PELDEBEX.Client.Main.Preference
             GridView gridView = (GridView)sender;
 
             // Up is allowed only below the first row and Down only above the last, matching the
-            // guards in MoveItem. A negative handle, such as when no row is focused, leaves Up
+            // guards in MoveItem. A negative handle, such as when no row is focused, leaves both
             // disabled.
             m_cmdMoveUp.Enabled = gridView.FocusedRowHandle > 0;
-            m_cmdMoveDown.Enabled = gridView.FocusedRowHandle < gridView.RowCount - 1;
+            m_cmdMoveDown.Enabled = gridView.FocusedRowHandle >= 0 && gridView.FocusedRowHandle < gridView.RowCount - 1;
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace PELDEBEX.Client.Main.Preference
             {
                 // This reads m_grvMain rather than the gridView parameter; the two are the same
                 // view only because the click handlers pass m_grvMain.
-                if (m_grvMain.FocusedRowHandle == m_grvMain.RowCount - 1)
+                if (focusedRow < 0 || m_grvMain.FocusedRowHandle == m_grvMain.RowCount - 1)
                 {
                     return;
                 }

@@ -98,7 +98,7 @@ namespace PELDEBEX.Client.Main.Preference
             // m_colIsSystem
             // 
             this.m_colIsSystem.Caption = "Default tax";
-            this.m_colIsSystem.FieldName = "Default tax";
+            this.m_colIsSystem.FieldName = "IsSystem";
             this.m_colIsSystem.Name = "Default tax";
             this.m_colIsSystem.Visible = true;
             this.m_colIsSystem.VisibleIndex = 1;

@@ -592,6 +592,7 @@ namespace PELDEBEX.Client.Main.Preference
             stack.Push(m_copyItem);
             Stack<DocumentCategoryItem> stack2 = new Stack<DocumentCategoryItem>();
             stack2.Push(selectedItem);
+            HashSet<Guid> pastedIds = new HashSet<Guid>();
             while (stack.Count != 0)
             {
                 DocumentCategoryItem item = stack.Pop();
@@ -607,6 +608,7 @@ namespace PELDEBEX.Client.Main.Preference
                 DocumentCategoryItem item2 = new DocumentCategoryItem(category);
 
                 this.m_ctrlTreeView.addItem(item2, item1);
+                pastedIds.Add(item2.CategoryId);
                 //
                 // Maintain operation unit.
                 //                            
@@ -614,10 +616,13 @@ namespace PELDEBEX.Client.Main.Preference
 
                 // Children are read from the source subtree, not from the new copy. This makes the
                 // walk cover the whole copied subtree, and each child is queued after its new
-                // parent.
+                // parent. Folders this paste added are skipped, so a paste into the copied
+                // subtree copies it as it was.
                 DocumentCategoryItem[] items2 = m_ctrlTreeView.getChildItems(item.CategoryId);
                 foreach (DocumentCategoryItem index in items2)
                 {
+                    if (pastedIds.Contains(index.CategoryId))
+                        continue;
                     stack.Push(index);
                     stack2.Push(item2);
                 }

@@ -136,6 +136,14 @@ namespace Preference.Tests
 			DocumentCategory copy = folders.ReadAll().Single(f => f.CategoryName == "Letters" && f.ParentId != root);
 			Assert.Equal("Archive", folders.ReadAll().Single(f => f.Id == copy.ParentId).CategoryName);
 			Assert.Equal(2, folders.ReadAll().Single(f => f.ParentId == copy.Id && f.CategoryName == "Sent").IconIndex);
+
+			// Pasted into itself, a folder gets one copy of what it held.
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "Letters");
+			Field<BarButtonItem>(page, "m_btnCopy").PerformClick();
+			Field<BarButtonItem>(page, "m_btnPaste").PerformClick();
+			Assert.True(page.Apply());
+			DocumentCategory inner = folders.ReadAll().Single(f => f.ParentId == letters && f.CategoryName == "Letters");
+			Assert.Equal(new[] { "Sent" }, folders.ReadAll().Where(f => f.ParentId == inner.Id).Select(f => f.CategoryName));
 		}
 
 		/// <summary>Clicks the row of a field in a naming tab's field list.</summary>

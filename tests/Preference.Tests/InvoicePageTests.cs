@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -10,6 +11,7 @@ using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Main.Preference;
 using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Server;
 using Xunit;
 
 namespace Preference.Tests
@@ -68,10 +70,45 @@ namespace Preference.Tests
 			Field<TextEdit>(reloaded, "txtCompanyNewPhone").Text = "555";
 			Assert.True(reloaded.Apply());
 			Guid logoId = ServerProvider.Server.InvoiceCompanyDB.Get().LogoId;
+			Assert.Equal(company.LogoId, logoId);
 			Field<TextEdit>(reloaded, "txtCompanyNewFax").Text = "556";
 			Assert.True(reloaded.Apply());
 			Assert.Equal(logoId, ServerProvider.Server.InvoiceCompanyDB.Get().LogoId);
 			Assert.NotEqual(Guid.Empty, logoId);
+
+			// Wheeled far down, the zoom stops at the track bar's minimum and the logo still saves.
+			PictureEdit picture = Field<PictureEdit>(reloaded, "picLogo");
+			picture.Image = new Bitmap(400, 300);
+			for (int notch = 0; notch < 6; notch++)
+			{
+				typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+			}
+			Assert.True(reloaded.Apply());
+			Field<SimpleButton>(reloaded, "btnClear").PerformClick();
+			Assert.True(reloaded.Apply());
+			Assert.Equal(Guid.Empty, ServerProvider.Server.InvoiceCompanyDB.Get().LogoId);
+		}
+
+		[Theory]
+		[InlineData(InvoiceType.INVOICE)]
+		[InlineData(InvoiceType.CREDIT_MEMO)]
+		public void InvoiceSettingLoadsAndSavesWhenANumberRowIsMissing(InvoiceType missing)
+		{
+			InvoiceSettingConfig.InstanceOf().LoadConfig();
+			InvoiceSettingConfig.InvoiceSetting.InvoiceTemplateSetting.ShowLogo = true;
+			InvoiceSettingConfig.InstanceOf().SaveConfig();
+			ServerHost other = ServerHost.Connect(DataFolder);
+			other.Store.Table<InvoiceNumber>().RemoveAll(number => number.Type == missing);
+			other.Store.Save();
+			ServerProvider.Connect();
+			InvoiceNumber kept = ServerProvider.Server.InvoiceNumberDB.LoadAll().Single();
+
+			CtrlInvoiceSetting page = Open(new CtrlInvoiceSetting());
+			Assert.True(Field<CheckEdit>(page, "m_chkShowLogo").Checked);
+			Assert.Equal(kept.Number.ToString(), Field<TextEdit>(page, kept.Type == InvoiceType.INVOICE ? "m_txtInvoiceNumber" : "m_txtCreditMemoNumber").Text);
+			Field<CheckEdit>(page, "m_chkShowComment").Checked = true;
+			Assert.True(page.Apply());
+			Assert.Equal(kept.Number, ServerProvider.Server.InvoiceNumberDB.LoadAll().Single().Number);
 		}
 
 		[Fact]

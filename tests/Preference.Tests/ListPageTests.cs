@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Main.Preference;
@@ -192,6 +193,21 @@ namespace Preference.Tests
 			Assert.Equal(new[] { "Untitled 3", "Untitled 1", "Untitled 2" }, Names(view));
 			Assert.True(page.Apply());
 			Assert.Equal(Names(view), ServerProvider.Server.NoteTypeDB.LoadAll().Select(type => type.Name));
+			Click(page, "m_cmdRemove");
+			Click(page, "m_cmdRemove");
+			Click(page, "m_cmdRemove");
+			Assert.True(view.RowCount == 0 && !down.Enabled);
+		}
+
+		[Fact]
+		public void TaxPageShowsTheSystemFlag()
+		{
+			ServerHost other = ServerHost.Connect(DataFolder);
+			other.Store.Table<Tax>().Add(new Tax { Id = Guid.NewGuid(), Name = "VAT", IsDefault = true, IsSystem = true });
+			other.Store.Save();
+			ServerProvider.Connect();
+			CtrlTax page = Open(new CtrlTax());
+			Assert.Equal(true, Grid(page).GetRowCellValue(0, Field<GridColumn>(page, "m_colIsSystem")));
 		}
 
 		[Fact]

@@ -37,6 +37,13 @@ namespace Preference.Tests
 			DocumentCategory copy = folders.ReadAll().Single(f => f.CategoryName == "Letters" && f.ParentId != root);
 			Assert.Equal("Archive", folders.ReadAll().Single(f => f.Id == copy.ParentId).CategoryName);
 			Assert.Equal(2, folders.ReadAll().Single(f => f.ParentId == copy.Id && f.CategoryName == "Sent").IconIndex);
+
+			tree.SelectedNode = (Node)tree.Nodes[0].Nodes[1];
+			Field<BarButtonItem>(page, "m_mnuCopy").PerformClick();
+			Field<BarButtonItem>(page, "m_mnuPaste").PerformClick();
+			Assert.True(page.Apply());
+			DocumentCategory inner = folders.ReadAll().Single(f => f.ParentId == letters && f.CategoryName == "Letters");
+			Assert.Equal(new[] { "Sent" }, folders.ReadAll().Where(f => f.ParentId == inner.Id).Select(f => f.CategoryName));
 		}
 
 		[Fact]

@@ -120,6 +120,7 @@ namespace Preference.Tests
 			{
 				form.New("");
 				form.Show();
+				Assert.Equal(3, Field<ImageComboBoxEdit>(form, "cboEndDateType").Properties.Items.Cast<ImageComboBoxItem>().Select(item => item.Description).Distinct().Count());
 				var save = Field<BarButtonItem>(form, "btnSaveAndClose");
 				save.PerformClick();
 				Assert.Contains("PPARGUNOSUBJECT", m_messages);

@@ -182,12 +182,12 @@ namespace PELDEBEX.Client.Main.Preference
             cboStatus.Properties.Items.AddRange(taskStatuses.Select(x => new ImageComboBoxItem(x.Name, x, x.IconIndex)).ToList());
             cboPriority.Properties.Items.AddRange(taskPriorities.Select(x => new ImageComboBoxItem(x.Name, x, x.IconIndex)).ToList());
             cboType.Properties.Items.AddRange(taskTypes.Select(x => new ImageComboBoxItem(x.Name, x)).ToList());
-            cboStartDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_REPEAT_EVERY"), TaskTemplateDateType.FIRST_TASK));
-            cboStartDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_REPEAT_EVERY"), TaskTemplateDateType.PREVIOUS_TASK));
-            cboStartDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_REPEAT_EVERY"), TaskTemplateDateType.SPEIFIED_DATE));
-            cboEndDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_REPEAT_EVERY"), TaskTemplateDateType.FIRST_TASK));
-            cboEndDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_REPEAT_EVERY"), TaskTemplateDateType.PREVIOUS_TASK));
-            cboEndDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_REPEAT_EVERY"), TaskTemplateDateType.SPEIFIED_DATE));
+            cboStartDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_FIRST_TASK"), TaskTemplateDateType.FIRST_TASK));
+            cboStartDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_PREVIOUS_TASK"), TaskTemplateDateType.PREVIOUS_TASK));
+            cboStartDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_SPECIFIED_DATE"), TaskTemplateDateType.SPEIFIED_DATE));
+            cboEndDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_FIRST_TASK"), TaskTemplateDateType.FIRST_TASK));
+            cboEndDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_PREVIOUS_TASK"), TaskTemplateDateType.PREVIOUS_TASK));
+            cboEndDateType.Properties.Items.Add(new ImageComboBoxItem(LanguageService.GetString("PPTABTASK_SPECIFIED_DATE"), TaskTemplateDateType.SPEIFIED_DATE));
             // Description input is capped at 4000 characters.
             memDescription.Properties.MaxLength = 4000;
             chkPopupReminder.Checked = false;

@@ -12,6 +12,7 @@ namespace PELDEBEX.ServerCluster.Property
 
 	public class Tax : DefaultObjectBase
 	{
+		public bool IsSystem { get; set; }
 	}
 
 	/// <summary>Placeholders that page texts are formatted with.</summary>
